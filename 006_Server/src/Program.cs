@@ -1,0 +1,42 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using System.Net.NetworkInformation;
+
+
+
+
+namespace Server
+{
+    static class Program
+    {
+        /// <summary>
+        /// 应用程序的主入口点
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Business.ConfigDB v = new Business.ConfigDB();
+            v.ConfigModel = v.GetModel(1);
+            var pss = System.Diagnostics.Process.GetProcesses();//当前开启的所有窗口进程
+            for (var i = 0; i < pss.Length; i++)
+            {
+                if (pss[i].MainWindowTitle.ToLower() == v.ConfigModel.Name + "使用端登陆" || pss[i].MainWindowTitle.ToLower() == v.ConfigModel.Name + "使用端")
+                {
+                    MessageBox.Show("使用端已登陆，不能再登陆挂机端");
+                    Application.Exit();
+                    return;
+                }
+                else if (pss[i].MainWindowTitle.ToLower() == v.ConfigModel.Name + "挂机端登陆" || pss[i].MainWindowTitle.ToLower() == v.ConfigModel.Name + "挂机端")
+                {
+                    MessageBox.Show("同一台电脑只能登陆一个挂机端");
+                    Application.Exit();
+                    return;
+                }
+            }
+            Application.Run(new UserLogin());
+        }
+    }
+}
