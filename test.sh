@@ -1,0 +1,20 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests (xunit on net48 under Mono), with Xvfb for the forms.
+# Ends with the plain line "N passed, N failed"; exits non-zero when a test fails.
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+log=$(mktemp)
+Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & XVFB=$!
+trap 'kill $XVFB 2>/dev/null' EXIT
+sleep 1
+DISPLAY=:97 dotnet test All.slnx 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+passed=0; failed=0
+while read -r line; do
+  p=$(echo "$line" | sed -E 's/.*Passed: *([0-9]+).*/\1/'); f=$(echo "$line" | sed -E 's/.*Failed: *([0-9]+),.*/\1/')
+  passed=$((passed + p)); failed=$((failed + f))
+done < <(grep -E '^(Passed|Failed)!' "$log")
+rm -f "$log"
+echo "$passed passed, $failed failed"
+[ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "$passed" -gt 0 ]
