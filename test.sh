@@ -6,9 +6,11 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 log=$(mktemp)
 Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & XVFB=$!
-trap 'kill $XVFB 2>/dev/null' EXIT
-sleep 1
-DISPLAY=:97 dotnet test All.slnx 2>&1 | tee "$log"
+trap 'kill $XVFB 2>/dev/null; stubs/stop.sh' EXIT
+dotnet build All.slnx 2>&1 | tee "$log" | grep -E 'error|Warn|Build succeeded'
+[ "${PIPESTATUS[0]}" -eq 0 ] || { echo "build failed"; echo "0 passed, 1 failed"; exit 1; }
+stubs/start.sh
+DISPLAY=:97 dotnet test All.slnx --no-build 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=0; failed=0
 while read -r line; do
