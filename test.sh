@@ -9,6 +9,7 @@ Xvfb :97 -screen 0 1280x1024x24 -nolisten tcp >/dev/null 2>&1 & XVFB=$!
 trap 'kill $XVFB 2>/dev/null; stubs/stop.sh' EXIT
 dotnet build All.slnx 2>&1 | tee "$log" | grep -E 'error|Warn|Build succeeded'
 [ "${PIPESTATUS[0]}" -eq 0 ] || { echo "build failed"; echo "0 passed, 1 failed"; exit 1; }
+export SQLSTANDIN_DATA=$(mktemp -d)   # the SQL stand-in starts each test run on empty catalogs
 stubs/start.sh
 DISPLAY=:97 dotnet test All.slnx --no-build 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
