@@ -290,12 +290,12 @@ namespace BLL
 
         public long SetComIformation(List<Model.Commondity> list, string con,int Is_Syn)
         {
-            return info.GetList(list, con, 0);
+            return info.GetList(list, con, Is_Syn);
         }
 
         public long UpdateCommon(List<Model.Commondity> list, long shopid, string statue, string con,int Is_Syn)
         {
-            return info.UpdateCommonList(list, shopid, statue, con, 0);
+            return info.UpdateCommonList(list, shopid, statue, con, Is_Syn);
         }
 
         public long DeleteGoods(long num_iid,string con)
@@ -463,11 +463,11 @@ namespace BLL
         DAL.SetSkuInformation sku = new DAL.SetSkuInformation();
         public long SetSkuInformation(List<Model.Sku> list, string con, int Is_Syn)
         {
-            return sku.GetSkuList(list, con, 0);
+            return sku.GetSkuList(list, con, Is_Syn);
         }
         public long UpdateSkuList(List<Model.Sku> list, long shopid, string con, int Is_Syn)
         {
-            return sku.UpdateSkuList(list, shopid, con, 0);
+            return sku.UpdateSkuList(list, shopid, con, Is_Syn);
         }
         public long DeleteSkuInfo(long num_iid, string con)
         {

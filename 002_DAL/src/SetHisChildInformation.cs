@@ -112,6 +112,9 @@ namespace DAL
 
                 try
                 {
+                    //标题和卖家昵称在 DALFactory 已转义单引号，按参数和批量写入前还原
+                    tradeDetail.title = tradeDetail.title == null ? null : tradeDetail.title.Replace("''", "'");
+                    tradeDetail.seller_nick = tradeDetail.seller_nick == null ? null : tradeDetail.seller_nick.Replace("''", "'");
                     strSql.Append("update OrdersList set ");
                     strSql.Append("Seller_nick=@Seller_nick,");
                     if (tradeDetail.created.CompareTo(DateTime.Parse("1999-09-09 00:00:00")) < 0)

@@ -11,6 +11,7 @@ using Top.Api.Response;
 using Top.Api.Domain;
 using System.Data.SqlClient;
 using DAL;
+using Trade = Top.Api.Domain.Trade;
 
 namespace DALFactory
 {

@@ -9,6 +9,7 @@ using Top.Api.Request;
 using Top.Api.Response;
 using Top.Api.Domain;
 using Model;
+using Trade = Model.Trade;
 namespace DALFactory
 {
    public class GetHisMain

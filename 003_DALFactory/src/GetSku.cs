@@ -6,6 +6,7 @@ using Top.Api.Domain;
 using Top.Api.Response;
 using DAL;
 using Model;
+using Sku = Model.Sku;
 using System.Threading;
 
 namespace DALFactory

@@ -8,8 +8,6 @@ using Model;
 using Paway.Windows.Forms;
 using System.Media;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 namespace BrareZo
 {
@@ -145,7 +143,6 @@ namespace BrareZo
                         else
                             Lab.Text = "授权到期时间为：" + info.ExpiredTime.ToString("yyyy-MM-dd HH:mm:ss");
                         
-                        Lab.Text = "授权到期时间为：" + info.ExpiredTime.ToString("yyyy-MM-dd HH:mm:ss");
                         Lab.Width = 500;
                         Lab.Left = 120;
                         Lab.Height = 80;
@@ -202,7 +199,6 @@ namespace BrareZo
                         }
                         else
                             Lab.Text = "授权到期时间为：" + info.ExpiredTime.ToString("yyyy-MM-dd HH:mm:ss");
-                        Lab.Text = "授权到期时间为：" + info.ExpiredTime.ToString("yyyy-MM-dd HH:mm:ss");
                         Lab.Width = 500;
                         Lab.Left = 140;
                         Lab.Height = 80;

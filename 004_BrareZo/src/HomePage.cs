@@ -181,20 +181,20 @@ namespace BrareZo
                 if (Country != null)
                 {
                     string str = Convert.ToString(cell.Value);
-                    if(Country.ToolTipText!=null && !Country.ToolTipText.Equals(""))
+                    if(str!=null && !str.Equals(""))
                     {
-                        string[] texts = Country.ToolTipText.Split(',');
+                        string[] texts = str.Split(',');
                         long shopids = long.Parse(texts[1]);
 
                         switch (Country.Name)
                         {
                             case "Column5":
-                                if (Country.ToolTipText.Contains("未配置"))
+                                if (str.Contains("未配置"))
                                 {
                                     dataGridViewX1.ClearSelection();
                                     return;
                                 }
-                                if (Country.ToolTipText.Contains("抓取"))
+                                if (str.Contains("抓取"))
                                 {
                                     Model.ShopInfo shop = null;
                                     foreach (Model.ShopInfo info in ShopInfoList.shop)
@@ -221,17 +221,17 @@ namespace BrareZo
                                     tar.IsBackground = true;
                                     tar.Start(shop);
                                 }
-                                if (Country.ToolTipText.Contains("异常"))
+                                if (str.Contains("异常"))
                                 {
                                     load.child.DeleteAllItem();
                                     SetDataGridViewImageDemo(shopids);
                                 }
-                                if (Country.ToolTipText.Contains("运行中"))
+                                if (str.Contains("运行中"))
                                 {
                                     dataGridViewX1.ClearSelection();
                                     return;
                                 }
-                                if (Country.ToolTipText.Contains("未授权"))
+                                if (str.Contains("未授权"))
                                 {
                                     Model.ShopInfo shop = null;
                                     foreach (Model.ShopInfo info in ShopInfoList.shop)
@@ -465,7 +465,7 @@ namespace BrareZo
                     
                     string path = System.Windows.Forms.Application.StartupPath;
                     Image image = null;
-                    image = Image.FromFile(path + @"\Image\run_one.png");
+                    image = Image.FromFile(System.IO.Path.Combine(path, "Image", "run_one.png"));
                     Country.ToolTipText = Country.Text;
                     Country.Text = "";
                     Country.Image = image;
@@ -475,7 +475,7 @@ namespace BrareZo
                 {
                     string path = System.Windows.Forms.Application.StartupPath;
                     Image image = null;
-                    image = Image.FromFile(path + @"\Image\get_one1.png");                    
+                    image = Image.FromFile(System.IO.Path.Combine(path, "Image", "get_one1.png"));                    
                     Country.Image = image;
                     Country.ToolTipText = Country.Text;
                     Country.Text = "";
@@ -484,7 +484,7 @@ namespace BrareZo
                 {
                     string path = System.Windows.Forms.Application.StartupPath;
                     Image image = null;
-                    image = Image.FromFile(path + @"\Image\get_one.png");
+                    image = Image.FromFile(System.IO.Path.Combine(path, "Image", "get_one.png"));
                     Country.Image = image;
                     Country.ToolTipText = Country.Text;
                     Country.Text = "";
@@ -493,7 +493,7 @@ namespace BrareZo
                 {
                     string path = System.Windows.Forms.Application.StartupPath;
                     Image image = null;
-                    image = Image.FromFile(path + @"\Image\noset_one.png");
+                    image = Image.FromFile(System.IO.Path.Combine(path, "Image", "noset_one.png"));
                     Country.Image = image;
                     Country.ToolTipText = Country.Text;
                     Country.Text = "";
@@ -502,7 +502,7 @@ namespace BrareZo
                 {
                     string path = System.Windows.Forms.Application.StartupPath;
                     Image image = null;
-                    image = Image.FromFile(path + @"\Image\yc.png");
+                    image = Image.FromFile(System.IO.Path.Combine(path, "Image", "yc.png"));
                     Country.Image = image;
                     Country.ToolTipText = Country.Text;
                     Country.Text = "";
@@ -533,7 +533,7 @@ namespace BrareZo
                     HisMainTable hismainlogic = new HisMainTable();
                     List<Trade> tradelist = new List<Trade>();
                     load.child.InsertData("正在为店铺" + info.shopname + "获取主订单信息中！");
-                    result = mainlogic.GetHisMainList(key, secret, session, startTime, endTime,siteid, tradelist, info.TradeConnection);
+                    result = mainlogic.GetHisMainList(key, secret, session, startTime, endTime,siteid, tradelist, info.TradeConnection, 0);
                     if (result)
                     {
                         MianChildTable childlogic = new MianChildTable();
@@ -941,8 +941,8 @@ namespace BrareZo
             long tids = long.Parse(tid);
             if (logictable.GetLogicSingleInfo(list, info.appkey, info.app_secret, info.sessionkey, info.shopid, tids))
             {
-                long result = logicstore.SetLogicInformation(list, info.TradeConnection);
-                if (result > 0)
+                bool result = logicstore.SetLogicInformation(list, info.TradeConnection);
+                if (result)
                 {
                     UserInfoDemo userinfodemo = new UserInfoDemo();
                     userinfodemo.UpdateLastServiceTime(info.shopid, time);

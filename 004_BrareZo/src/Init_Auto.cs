@@ -9,7 +9,6 @@ using Paway.Windows.Forms;
 using System.Security.Cryptography;
 using System.Media;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 
 
 namespace BrareZo

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Model
 {
@@ -263,5 +264,10 @@ namespace Model
         /// 物流单号
         /// </summary>
         public string Out_sid { get; set; }
+        /// <summary>
+        /// 订单明细；合并发货的同一买家其它订单。字段而非属性，ListToTable 不把它们变成列
+        /// </summary>
+        public List<TradeDetail> detail = new List<TradeDetail>();
+        public List<Trade> repeat = new List<Trade>();
 	}
 }

@@ -184,7 +184,7 @@ namespace BrareZo.Tool.Logic
                                         BuyerAdress.Text = "";
                                     }
                                     BuyerAdress.Width = temp.Length;
-                                    BuyerAdress.Height = temp.Height + lasty;
+                                    BuyerAdress.Height = temp.Height;
                                     BuyerAdress.Font = new System.Drawing.Font(temp.Font_Name, temp.Font_Size);
                                     // Bottom fields are stored relative to lasty (see
                                     // button5_Click_1). Adding this order's lasty places them
@@ -393,7 +393,7 @@ namespace BrareZo.Tool.Logic
             Total3.Width = 120;
             Total3.Height = 20;
             Total3.Location = new Point(x + 360, y + 7);
-            Total3.Text = "优惠:" + (-my_trade.adjust_fee) + "元";
+            Total3.Text = "优惠:" + (-my_trade.Adjust_fee) + "元";
             panel1.Controls.Add(Total3);
             MyTextBox Total4 = new MyTextBox();
             Total4.Multiline = true;
@@ -747,7 +747,7 @@ namespace BrareZo.Tool.Logic
                         }
                         BuyerAdress.Width = temp.Length;
                         BuyerAdress.Font = new System.Drawing.Font(temp.Font_Name, temp.Font_Size);
-                        BuyerAdress.Height = temp.Height + lasty;
+                        BuyerAdress.Height = temp.Height;
                         BuyerAdress.Location = new Point(temp.LocationX, temp.LocationY + lasty);
                         BuyerAdress.Show();
                         panel1.Controls.Add(BuyerAdress);
@@ -1095,7 +1095,7 @@ namespace BrareZo.Tool.Logic
                     }
                     else if (name.Contains("PayTime"))
                     {
-                        temp.Text = my_trade.paytime.ToString("yyyy-MM-dd HH:mm:ss");
+                        temp.Text = my_trade.pay_time.ToString("yyyy-MM-dd HH:mm:ss");
                     }
                     else if (name.Equals("Num"))
                     {
@@ -1112,7 +1112,7 @@ namespace BrareZo.Tool.Logic
                     }
                     else if (name.Contains("Weight"))
                     {
-                        temp.Text = my_trade.weight + "";
+                        temp.Text = my_trade.Weight + "";
                     }
                     else if (name.Contains("Perpori"))
                     {
@@ -1503,10 +1503,10 @@ namespace BrareZo.Tool.Logic
             LS_ADJUSTFEE.Width = 120;
             LS_ADJUSTFEE.Height = 20;
             LS_ADJUSTFEE.Location = new Point(x + 360, y + 7);
-            double adjustprice = my_trade.adjust_fee;
+            double adjustprice = -my_trade.Adjust_fee;
             foreach (Trade tes in my_trade.repeat)
             {
-                adjustprice += tes.adjust_fee;
+                adjustprice -= tes.Adjust_fee;
             }
             LS_ADJUSTFEE.Text = "优惠:" + adjustprice + "元";
             panel1.Controls.Add(LS_ADJUSTFEE);
@@ -1560,7 +1560,7 @@ namespace BrareZo.Tool.Logic
             string text66 = my_trade.buyer_message;
             foreach (Trade trd in my_trade.repeat)
             {
-                text66 = text66 + trd.buyer_message;
+                text66 = text66 + "," + trd.buyer_message;
             }
             SellerMemo.Text = text13 + "    " + text66;
             panel1.Controls.Add(SellerMemo);
@@ -1730,6 +1730,7 @@ namespace BrareZo.Tool.Logic
         private static System.Drawing.Point GetScrollPoint(Control MyControl)
         {
             System.Drawing.Point ControlPoint = new System.Drawing.Point();
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return ControlPoint; // user32 只在 Windows 上有
             SCROLLINFO ControlScroll = new SCROLLINFO();
             // cbSize must hold the struct size for the call to fill it. SIF_ALL requests range,
             // page, position and track position.
@@ -1757,6 +1758,7 @@ namespace BrareZo.Tool.Logic
         {
             // Bar 0 is the horizontal bar (SB_HORZ); any other value selects the vertical bar
             // (SB_VERT, 1).
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return; // user32 只在 Windows 上有
             if (Bar == 0)
             {
                 SetScrollPos(MyControl.Handle, 0, Point, true);
@@ -1873,6 +1875,7 @@ namespace BrareZo.Tool.Logic
 
         private void button3_Click_2(object sender, EventArgs e)
         {
+            oldco.Clear();
             foreach (Control temp in panel1.Controls)
             {
 
@@ -1884,6 +1887,7 @@ namespace BrareZo.Tool.Logic
                 con.Stl = temp;
                 oldco.Add(con);
                 pb.WireControl(temp);
+                temp.Click -= new EventHandler(Texts_Click);
                 temp.Click += new EventHandler(Texts_Click);
             }
             button5.Enabled = true;
@@ -2130,6 +2134,7 @@ namespace BrareZo.Tool.Logic
                             new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shopid.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
                         }
                     }
+                    temp.Name = temp.Name.Replace("Top_", "").Replace("Bottom_", "");
                 }
             }
             button8.Hide();
@@ -2464,6 +2469,7 @@ namespace BrareZo.Tool.Logic
             {
                 Control con = temp.Stl;
                 con.Font = new System.Drawing.Font(temp.Font_Name, temp.Font_Size);
+                pb.RemoveControl(con);
                 panel1.Controls.Add(con);
             }
             InitPanel(panel1);
@@ -2632,6 +2638,11 @@ namespace BrareZo.Tool.Logic
 
         private void button2_Click_1(object sender, EventArgs e)
         {
+            if (IsSetOk == false)
+            {
+                Msg.Show("请先保存您的调整！");
+                return;
+            }
             IsPrint = false;
             this.Invalidate();
             if (printDialog1.ShowDialog() == DialogResult.OK)
@@ -2642,7 +2653,8 @@ namespace BrareZo.Tool.Logic
                 // status stays as it was.
                 List<string> list1 = new List<string>();
                 list1.Add(my_trade.tid+"");
-                // The list holds this order's tid.
+                list1.AddRange(my_trade.repeat.ConvertAll(t => t.tid));
+                // The list holds this order's tid and those of the merged orders printed with it.
                 new BLL.HisMainTable().UpdateTradePrintStatue(shopid.shopid, "FHD_IsPrint", list1,shopid.TradeConnection,1);
             }
         }

@@ -243,8 +243,8 @@ namespace BrareZo.Tool.Logic
                     try
                     {
                         //存储面单图片地址
-                        string ImagePath = Application.StartupPath + "\\PostImage" + "\\" + shop.shopid;
-                        pan.BackgroundImage = System.Drawing.Image.FromFile(ImagePath + "\\" + logic[i].ImageUrl);
+                        string ImagePath = System.IO.Path.Combine(Application.StartupPath, "PostImage", shop.shopid.ToString());
+                        pan.BackgroundImage = System.Drawing.Image.FromFile(System.IO.Path.Combine(ImagePath, logic[i].ImageUrl));
                     }
                     catch (Exception)
                     {

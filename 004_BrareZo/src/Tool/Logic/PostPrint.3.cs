@@ -99,13 +99,13 @@ namespace BrareZo.Tool.Logic
                                 else if (item.Contains("ReciveStrret"))
                                     c.Text += sp_trade.receiver_address;
                                 else if (item.Contains("PayTime"))
-                                    c.Text += sp_trade.paytime.ToString("yyyy-MM-dd HH:mm:ss");
+                                    c.Text += sp_trade.pay_time.ToString("yyyy-MM-dd HH:mm:ss");
                                 else if (item.Equals("Num"))
                                     c.Text += detail.num;
                                 else if (item.Contains("PayMent"))
                                     c.Text += sp_trade.payment;
                                 else if (item.Contains("Weight"))
-                                    c.Text += sp_trade.weight;
+                                    c.Text += sp_trade.Weight;
                                 else if (item.Contains("Perpori"))
                                     c.Text += detail.sku_properties_name;
                                 else if (item.Contains("SimpleCheck"))
@@ -188,7 +188,7 @@ namespace BrareZo.Tool.Logic
                     else if (_name.Contains("ReciveStrret"))
                         c.Text = sp_trade.receiver_address;
                     else if (_name.Contains("PayTime"))
-                        c.Text = sp_trade.paytime.ToString("yyyy-MM-dd HH:mm:ss");
+                        c.Text = sp_trade.pay_time.ToString("yyyy-MM-dd HH:mm:ss");
                     else if (_name.Equals("Num"))
                     {
                         // Total quantity across all detail lines. In Print_List this includes
@@ -203,7 +203,7 @@ namespace BrareZo.Tool.Logic
                     else if (_name.Contains("PayMent"))
                         c.Text = "" + sp_trade.payment;
                     else if (_name.Contains("Weight"))
-                        c.Text = "" + sp_trade.weight;
+                        c.Text = "" + sp_trade.Weight;
                     else if (_name.Contains("Perpori"))
                     {
                         // One line per detail, each ending in "\r\n", so the text always ends with
@@ -301,6 +301,7 @@ namespace BrareZo.Tool.Logic
 
                 List<string> l_id = new List<string>();
                 l_id.Add(sp_trade.tid.ToString());
+                l_id.AddRange(sp_trade.repeat.ConvertAll(t => t.tid));
                 var b = new BLL.HisMainTable();
                 // Sets KDD_IsPrint to 1 for this one order.
                 b.UpdateTradePrintStatue(shop.shopid, "KDD_IsPrint", l_id, shop.TradeConnection, 1);
@@ -376,9 +377,10 @@ namespace BrareZo.Tool.Logic
                 foreach (var t_temp in all_Trade)
                 {
                     sp_trade = t_temp;
-                    // Lines from merged repeat trades are added to this trade's own detail list.
-                    // The trade object in all_Trade is changed, so a second call adds the same
-                    // lines again.
+                    // Lines from merged repeat trades are added to a copy of this trade's detail
+                    // list, which is put back after printing.
+                    var own = sp_trade.detail;
+                    sp_trade.detail = new List<Model.TradeDetail>(own);
                     foreach (var ps in sp_trade.repeat)
                     {
                         sp_trade.detail.AddRange(ps.detail);
@@ -387,6 +389,7 @@ namespace BrareZo.Tool.Logic
                     // The courier tab is selected again before every page.
                     tabControl1.SelectedIndex = index;
                     printDocument1.Print();
+                    sp_trade.detail = own;
                 }
                 return true;
             }
@@ -853,7 +856,7 @@ namespace BrareZo.Tool.Logic
             //清除界面
             pane.Controls.Clear();
             //恢复界面
-            InsertAll(pane, i);
+            InsertAll(pane, Array.IndexOf(PostCompany.AllCompany, tabControl1.SelectedTab.Text));
 
             // Server time is used as the ship date shown in the preview.
             var t2 = (new ShopInfo.WebService()).GetTime();

@@ -732,10 +732,13 @@ namespace BrareZo.Tool.Logic
                 var c = com.Stl;
                 c.ForeColor = Color.Black;
                 c.Font = new Font(com.Font_Name, com.Font_Size);
+                pb.RemoveControl(c);
+                c.Click -= new EventHandler(button_Click);
                 pp.Controls.Add(c);
             }
             #endregion
             SetSave = true;
+            button18.Enabled = false;
             // Every control in Panel_All is hidden once the template has been reset.
             foreach (Control item in Panel_All.Controls)
             {
@@ -872,6 +875,7 @@ namespace BrareZo.Tool.Logic
                                 // throws. That exception is caught per item, so the loop goes on.
                                 CheckBox cb = item as CheckBox;
                                 item.Hide();
+                                cb.CheckedChanged -= new EventHandler(checkBox1_CheckedChanged);
                                 cb.CheckedChanged += new EventHandler(checkBox1_CheckedChanged);
                             }
                             catch (Exception)
@@ -920,6 +924,7 @@ namespace BrareZo.Tool.Logic
                         // Setting SelectedIndex here decides which courier's offsets are loaded
                         // into the two fine-tune boxes next.
                         tabControl1.SelectedIndex = selIndex;
+                        StartChange = true;
                         //初始化模板
                         foreach (Offset item in offset)
                         {

@@ -1,7 +1,6 @@
 using BLL;
 using BrareZo.ShopInfo;
 using Model;
-using Paway.Helper;
 using Paway.Windows.Forms;
 using System;
 using System.Data;
@@ -189,12 +188,12 @@ namespace BrareZo.Tool.Logic
             try
             {
                 // The main order ships first, then each merged duplicate with the same tracking
-                // number and carrier code. isSuccess ends up holding only the last call's result.
+                // number and carrier code, while every earlier call succeeded.
                 // A non-numeric tid or any exception stops the loop and counts as failure.
                 isSuccess = new BLL.LogicTable().SendGoods(shop.appkey, shop.app_secret, shop.sessionkey, long.Parse(my_trade.tid), OutSid.Text, company);
                 foreach (Trade t in my_trade.repeat)
                 {
-                    isSuccess = new BLL.LogicTable().SendGoods(shop.appkey, shop.app_secret, shop.sessionkey, long.Parse(t.tid), OutSid.Text, company);
+                    isSuccess = isSuccess && new BLL.LogicTable().SendGoods(shop.appkey, shop.app_secret, shop.sessionkey, long.Parse(t.tid), OutSid.Text, company);
                 }
             }
             catch (Exception)
@@ -209,10 +208,9 @@ namespace BrareZo.Tool.Logic
                 long xxx = new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                    xxx = Math.Min(xxx, new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
-                // xxx holds only the result of the last update in the chain, so this check
-                // reflects that row alone.
+                // xxx holds the smallest result of the chain, so one missed row fails the check.
                 if (xxx == 0)
                 {
                     Msg.Show("发货成功，但是主订单数据更新失败！");
@@ -222,7 +220,7 @@ namespace BrareZo.Tool.Logic
                 xxx = new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                    xxx = Math.Min(xxx, new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
                 if (xxx == 0)
                 {
@@ -450,6 +448,9 @@ namespace BrareZo.Tool.Logic
             this.PerformLayout();
         }
     }
+}
+namespace BrareZo
+{
     /// <summary>
     /// 重写 TextBox，允许自定义边框颜色
     /// </summary>
@@ -629,6 +630,7 @@ namespace BrareZo.Tool.Logic
             // Default painting runs first, so the border drawn below lands on top of it instead of
             // being painted over.
             base.WndProc(ref m);
+            if (System.Environment.OSVersion.Platform != System.PlatformID.Win32NT) return; // user32 只在 Windows 上有
 
             //0x000f: wm_paint 绘制客户区域
             //0x0133: 处理ctlcolorEdit消息
