@@ -78,6 +78,7 @@ namespace SqlServerStandIn
             if ((m = Regex.Match(msg, "UNIQUE constraint failed: (.+)")).Success) return new KeyValuePair<int, string>(2627, "Violation of PRIMARY KEY constraint. Cannot insert duplicate key (" + m.Groups[1].Value + ").");
             if ((m = Regex.Match(msg, "NOT NULL constraint failed: (\\w+)\\.(\\w+)")).Success)
                 return new KeyValuePair<int, string>(515, "Cannot insert the value NULL into column '" + m.Groups[2].Value + "', table '" + m.Groups[1].Value + "'; column does not allow nulls.");
+            if ((m = Regex.Match(msg, "(?:table|index) \"?(\\w+)\"? already exists")).Success) return new KeyValuePair<int, string>(2714, "There is already an object named '" + m.Groups[1].Value + "' in the database.");
             if (msg.Contains("syntax error")) return new KeyValuePair<int, string>(102, "Incorrect syntax: " + msg);
             return new KeyValuePair<int, string>(50000, msg);
         }

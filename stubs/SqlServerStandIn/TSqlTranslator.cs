@@ -1,5 +1,10 @@
 // Stand-in for Microsoft SQL Server's T-SQL dialect: splits a T-SQL batch into statements (with IF/ELSE and
-// BEGIN/END) and translates the T-SQL forms that SQLite lacks into SQLite SQL. The one place of translation.
+// BEGIN/END) and translates the T-SQL forms that SQLite lacks into SQLite SQL. The one place of translation:
+//   top N / top (N) → limit;  [name], dbo./db.. prefixes, with (nolock);  N'..';  date literals → 'yyyy-MM-dd HH:mm:ss[.fff]';
+//   getdate(), isnull, len, substring, charindex, convert, cast, dateadd, datediff, datepart, year/month/day, newid,
+//   object_id, ident_current, @@identity / scope_identity(), @@rowcount, @@trancount;  'text' + x → ||;  collate → nocase;
+//   insert without into, delete without from, truncate table;  create table: identity(1,1), (max), default getdate(),
+//   clustered, on [primary]; text columns compare case-insensitively; 'True'/'False' stored into bit columns become 1/0.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -174,7 +179,8 @@ namespace SqlServerStandIn
                                            || (first == "INSERT" && !sawRows)))
                         || (u == "SET" && first == "UPDATE" && !sawSet)
                         || (u == "IF" && (prev == "TABLE" || prev == "INDEX" || prev == "VIEW"))
-                        || ((u == "ELSE" || u == "END") && cases > 0);
+                        || ((u == "ELSE" || u == "END") && cases > 0)
+                        || (first == "WITH" && !sawRows && (u == "SELECT" || u == "INSERT" || u == "UPDATE" || u == "DELETE"));
                     if (!goesOn) break;
                 }
                 if (k.Text == "(") depth++;
@@ -182,7 +188,7 @@ namespace SqlServerStandIn
                 else if (u == "CASE") cases++;
                 else if (u == "END" && cases > 0) cases--;
                 if (u == "SET") sawSet = true;
-                if (r.Count > 0 && (u == "VALUES" || u == "SELECT" || u == "EXEC" || u == "DEFAULT")) sawRows = true;
+                if (r.Count > 0 && depth == 0 && (u == "VALUES" || u == "SELECT" || u == "EXEC" || u == "DEFAULT" || u == "INSERT" || u == "UPDATE" || u == "DELETE")) sawRows = true;
                 r.Add(k);
                 p++;
             }
@@ -462,7 +468,7 @@ namespace SqlServerStandIn
         {
             var hints = new List<Hint>();
             int i = 0;
-            while (i < t.Count && t[i].Upper != "SELECT") i++;
+            while (i < t.Count && t[i].Upper != "SELECT") i = t[i].Text == "(" ? Close(t, i) + 1 : i + 1;
             i++;
             if (i < t.Count && (t[i].Upper == "DISTINCT" || t[i].Upper == "ALL")) i++;
             if (i < t.Count && t[i].Upper == "TOP") i = t[i + 1].Text == "(" ? Close(t, i + 1) + 1 : i + 2;

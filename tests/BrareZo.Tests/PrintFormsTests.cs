@@ -376,7 +376,7 @@ namespace BrareZo.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("forms did not close");
-            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
+            if (error != null) throw new Exception("MSGS: " + string.Join("|", messages), error);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Data.Tests
 {
     /// <summary>
     /// The BLL jobs against the stand-ins: each test gets its own copy of the sample platform data file
-    /// (TOP_DATA_FILE) and its own Trade catalog on the SQL stand-in; shop 1001 is shop_one of the sample data.
+    /// (TOP_DATA_FILE) and its own trade catalog on the SQL stand-in; shop 1001 is shop_one of the sample data.
     /// </summary>
     public class BllJobsTests : IDisposable
     {
@@ -19,7 +19,7 @@ namespace Data.Tests
         const long Shop = 1001;
         static readonly DateTime Jan1 = new DateTime(2024, 1, 1), Feb1 = new DateTime(2024, 2, 1);
         readonly string platformFile = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N") + ".xml");
-        readonly string con = "Data Source=127.0.0.1,1433;Initial Catalog=TradeJobs" + Guid.NewGuid().ToString("N").Substring(0, 8) + ";User ID=sa;Password=sa;";
+        readonly string con = Db.NewTrade();
 
         public BllJobsTests()
         {
@@ -35,15 +35,6 @@ namespace Data.Tests
         XElement PlatformTrade(string tid)
         {
             return XDocument.Load(platformFile).Root.Elements("trade").Single(t => (string)t.Attribute("tid") == tid);
-        }
-
-        int Count(string sql)
-        {
-            using (var connection = new SqlConnection(con))
-            {
-                connection.Open();
-                return Convert.ToInt32(new SqlCommand(sql, connection).ExecuteScalar());
-            }
         }
 
         List<Model.Trade> StoreTradesByCreatedTime()
@@ -118,7 +109,7 @@ namespace Data.Tests
             Assert.Equal(new[] { "5001", "5002" }, goods.Select(g => g.num_iid).OrderBy(n => n));
             Assert.Equal(new[] { "500101", "500102", "500201" }, skus.Select(s => s.sku_id).OrderBy(s => s));
             Assert.Equal(2, new BLL.GoodsStore().GetGoodTitile(con, "ShopId=1001").Count);
-            Assert.Equal(3, Count("select count(*) from GoodsProperty where ShopId=1001"));
+            Assert.Equal(3, Db.Select(con, "select * from GoodsProperty where ShopId=1001").Rows.Count);
         }
 
         [Fact]

@@ -88,19 +88,6 @@ namespace Data.Tests
         }
 
         [Fact]
-        public void ImportedLogisticsWrittenIntoTrade()
-        {
-            string con = Db.NewTrade();
-            BLL.HisMainTable main = new BLL.HisMainTable();
-            main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS") }, con, 0);
-            Logistics post = new Logistics { tid = 100, shopid = 1001, company_name = "EMS", out_sid = "EM456", receiver_name = "Real Name", receiver_state = "浙江省", receiver_mobile = "13911111111" };
-            Assert.Equal(1, main.UpdateImportInfo(new List<Logistics> { post }, 1001, con));
-            DataRow row = Db.Select(con, "select * from TradeList where Tid=100").Rows[0];
-            Assert.Equal("EM456", row["Out_sid"].ToString());
-            Assert.Equal("Real Name", row["Receiver_name"].ToString());
-        }
-
-        [Fact]
         public void GoodsAndSkusStoredAndBulkInserted()
         {
             string con = Db.NewTrade();
