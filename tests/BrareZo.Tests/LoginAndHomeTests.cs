@@ -108,12 +108,16 @@ namespace BrareZo.Tests
         {
             MainFram main = new MainFram();
             forms.Add(main);
+            Application.ThreadException += (o, e) => File.AppendAllText("/tmp/i7dbg.txt", "THREADEX " + e.Exception + "\n");
+            main.Disposed += delegate { File.AppendAllText("/tmp/i7dbg.txt", "DISPOSED " + Environment.StackTrace + "\n"); };
             WithDialogs(() => { main.Show(); Pump(() => false, 1); }, answer ?? (f => Answer(f, null)));
             return main;
         }
 
+        static void Dump(Control c, string ind) { File.AppendAllText("/tmp/i7dbg.txt", ind + c.GetType().Name + " " + c.Name + " vis=" + c.Visible + "\n"); foreach (Control k in c.Controls) Dump(k, ind + "  "); }
         static DataGridView Grid(MainFram main)
         {
+            Dump(main, "");
             return (DataGridView)main.home.Controls.Find("dataGridViewX1", true)[0];
         }
 
