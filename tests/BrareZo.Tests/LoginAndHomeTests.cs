@@ -24,6 +24,15 @@ namespace BrareZo.Tests
         readonly List<string> msgs = new List<string>();
         readonly List<Form> forms = new List<Form>();
 
+        // HomePage paints the state images from Image beside the running exe, here the test host: put them there.
+        public LoginAndHomeTests()
+        {
+            string images = Path.Combine(Application.StartupPath, "Image");
+            Directory.CreateDirectory(images);
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Image")))
+                File.Copy(file, Path.Combine(images, Path.GetFileName(file)), true);
+        }
+
         public void Dispose()
         {
             foreach (Form f in forms)
@@ -108,16 +117,12 @@ namespace BrareZo.Tests
         {
             MainFram main = new MainFram();
             forms.Add(main);
-            Application.ThreadException += (o, e) => File.AppendAllText("/tmp/i7dbg.txt", "THREADEX " + e.Exception + "\n");
-            main.Disposed += delegate { File.AppendAllText("/tmp/i7dbg.txt", "DISPOSED " + Environment.StackTrace + "\n"); };
             WithDialogs(() => { main.Show(); Pump(() => false, 1); }, answer ?? (f => Answer(f, null)));
             return main;
         }
 
-        static void Dump(Control c, string ind) { File.AppendAllText("/tmp/i7dbg.txt", ind + c.GetType().Name + " " + c.Name + " vis=" + c.Visible + "\n"); foreach (Control k in c.Controls) Dump(k, ind + "  "); }
         static DataGridView Grid(MainFram main)
         {
-            Dump(main, "");
             return (DataGridView)main.home.Controls.Find("dataGridViewX1", true)[0];
         }
 
@@ -166,10 +171,15 @@ namespace BrareZo.Tests
         [Fact]
         public void LogIn_fills_the_user_and_his_shops_and_a_child_gets_the_shops_authorised_to_it()
         {
-            Assert.Equal(DialogResult.OK, LogIn("demo", "demo123").DialogResult);
+            msgs.Add("first=" + new BLL.UserInfoDemo().CheckUser("demo:child", "child123") + "," + new BLL.UserInfoDemo().CheckUser("demo", "demo123"));
+            Login l = LogIn("demo", "demo123");
+            Assert.True(l.DialogResult == DialogResult.OK, string.Join(";", msgs) + " uid=" + ShopInfoList.userid + " shops=" + ShopInfoList.shop.Count);
             Assert.Equal(0, ShopInfoList.ParentId);
             Assert.Equal(new long[] { 1001, 1002 }, ShopInfoList.shop.Select(s => s.shopid).OrderBy(i => i));
-            Assert.Equal(DialogResult.OK, LogIn("demo:child", "child123").DialogResult);
+            int direct = new BLL.UserInfoDemo().CheckUser("demo:child", "child123");
+            l = LogIn("demo:child", "child123");
+            msgs.Add("direct=" + direct + " user=[" + ((TextBox)l.Controls["UserName"]).Text + "] pwd=[" + ((TextBox)l.Controls["Password"]).Text + "]");
+            Assert.True(l.DialogResult == DialogResult.OK, string.Join(";", msgs) + " uid=" + ShopInfoList.userid + " shops=" + ShopInfoList.shop.Count);
             Assert.NotEqual(0, ShopInfoList.ParentId);
             Assert.Equal(new long[] { 1001 }, ShopInfoList.shop.Select(s => s.shopid));
         }

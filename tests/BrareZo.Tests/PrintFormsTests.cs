@@ -263,6 +263,21 @@ namespace BrareZo.Tests
             finally { Environment.SetEnvironmentVariable("TOP_DATA_FILE", null); }
         }
 
+        [Fact]
+        public void DbgTmp()
+        {
+            Func<string> cs = () => System.Configuration.ConfigurationManager.ConnectionStrings["BrareZo"] == null ? "NULL" : "ok";
+            var fields = typeof(System.Configuration.ConfigurationManager).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            Func<string> dump = () => string.Join(";", fields.Select(f => f.Name + "=" + f.GetValue(null)));
+            string r = "start " + cs() + " [" + dump() + "]";
+            var saved = fields.Select(f => f.GetValue(null)).ToArray();
+            var t = new BrareZo.ShopInfo.WebService().GetTime(); r += " time " + cs() + " [" + dump() + "]";
+            for (int i = 0; i < fields.Length; i++) if (!fields[i].IsInitOnly) fields[i].SetValue(null, saved[i]);
+            r += " restored " + cs();
+            t = new BrareZo.ShopInfo.WebService().GetTime(); r += " again " + cs();
+            throw new Exception("DBG " + r);
+        }
+
         // ---- helpers ----
 
         static string Root()
