@@ -171,7 +171,13 @@ namespace BrareZo.Tests
         [Fact]
         public void LogIn_fills_the_user_and_his_shops_and_a_child_gets_the_shops_authorised_to_it()
         {
-            msgs.Add("first=" + new BLL.UserInfoDemo().CheckUser("demo:child", "child123") + "," + new BLL.UserInfoDemo().CheckUser("demo", "demo123"));
+            BLL.UserInfoDemo d = new BLL.UserInfoDemo();
+            msgs.Add("first=" + d.CheckUser("demo:child", "child123"));
+            d.GetUserInfo("demo"); msgs.Add("a=" + d.CheckUser("demo:child", "child123"));
+            new BLL.GetShoplist().GetShopList(1); msgs.Add("b=" + d.CheckUser("demo:child", "child123"));
+            d.UpdateLoginTime(1); msgs.Add("c=" + d.CheckUser("demo:child", "child123"));
+            d.InsertLogin(1, "x"); msgs.Add("d=" + d.CheckUser("demo:child", "child123"));
+
             Login l = LogIn("demo", "demo123");
             Assert.True(l.DialogResult == DialogResult.OK, string.Join(";", msgs) + " uid=" + ShopInfoList.userid + " shops=" + ShopInfoList.shop.Count);
             Assert.Equal(0, ShopInfoList.ParentId);

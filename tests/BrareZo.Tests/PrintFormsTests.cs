@@ -31,6 +31,11 @@ namespace BrareZo.Tests
             lock (Setup)
             {
                 if (ready) return;
+                // Mono: the first SOAP call (WebService.GetTime) lets System.Web replace the config system, which in
+                // xunit's AppDomain loses the test config (connection strings); put the client config system back.
+                new WebService().GetTime();
+                typeof(System.Configuration.ConfigurationManager).GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .SetValue(null, Activator.CreateInstance(typeof(System.Configuration.ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
                 ShopInfoList.userid = 1;
                 ShopInfoList.PrintAll = 0;
                 ShopInfoList.shop = new BLL.GetShoplist().GetShopList(1).OrderBy(s => s.shopid).ToList();
@@ -263,21 +268,6 @@ namespace BrareZo.Tests
             finally { Environment.SetEnvironmentVariable("TOP_DATA_FILE", null); }
         }
 
-        [Fact]
-        public void DbgTmp()
-        {
-            Func<string> cs = () => System.Configuration.ConfigurationManager.ConnectionStrings["BrareZo"] == null ? "NULL" : "ok";
-            var fields = typeof(System.Configuration.ConfigurationManager).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            Func<string> dump = () => string.Join(";", fields.Select(f => f.Name + "=" + f.GetValue(null)));
-            string r = "start " + cs() + " [" + dump() + "]";
-            var saved = fields.Select(f => f.GetValue(null)).ToArray();
-            var t = new BrareZo.ShopInfo.WebService().GetTime(); r += " time " + cs() + " [" + dump() + "]";
-            for (int i = 0; i < fields.Length; i++) if (!fields[i].IsInitOnly) fields[i].SetValue(null, saved[i]);
-            r += " restored " + cs();
-            t = new BrareZo.ShopInfo.WebService().GetTime(); r += " again " + cs();
-            throw new Exception("DBG " + r);
-        }
-
         // ---- helpers ----
 
         static string Root()
@@ -391,7 +381,7 @@ namespace BrareZo.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(3))) throw new TimeoutException("forms did not close");
-            if (error != null) throw new Exception("MSGS: " + string.Join("|", messages), error);
+            if (error != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
         }
     }
 }
