@@ -11,6 +11,12 @@ dotnet build All.slnx 2>&1 | tee "$log" | grep -E 'error|Warn|Build succeeded'
 [ "${PIPESTATUS[0]}" -eq 0 ] || { echo "build failed"; echo "0 passed, 1 failed"; exit 1; }
 export SQLSTANDIN_DATA=$(mktemp -d)   # the SQL stand-in starts each test run on empty catalogs
 stubs/start.sh
+# a PDF printer for the print forms: Debian's CUPS with cups-pdf (the PDFs go to ~/PDF)
+if command -v cupsd >/dev/null; then
+  pgrep -x cupsd >/dev/null || cupsd
+  lpstat -v PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
+  lpadmin -d PDF
+fi
 DISPLAY=:97 dotnet test All.slnx --no-build 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=0; failed=0

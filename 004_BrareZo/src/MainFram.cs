@@ -97,7 +97,7 @@ namespace BrareZo
             home.Visible = next == null;
         }
 
-        // 订单打印: the order-list window of the print tools (Tool/Logic) is opened here.
+        // 订单打印: the order-list window of the print tools (Tool/Logic).
         void OrderPrint_Click(object sender, EventArgs e)
         {
             new Tool.Logic.OrderList().ShowDialog(this);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
@@ -17,12 +18,28 @@ namespace BrareZo.Tests
     /// The log-in window and the screens MainFram joins, on the sample data of the stand-ins (test.sh starts them).
     /// Dialogs (Msg, AverageUserAuthorization, the wizard) are answered by a timer while the action runs.
     /// </summary>
-    [Collection("Forms")]
+    [Collection("BrareZo forms")]
     public class LoginAndHomeTests : IDisposable
     {
-        const string Trade1 = "Data Source=127.0.0.1,1433;Initial Catalog=Trade1;User ID=sa;Password=sa;";
+        // The shops' orders go to trade catalogs of these tests (TradeHome1, TradeHome2), apart from the print tests' ones.
+        const string Trade1 = "Data Source=127.0.0.1,1433;Initial Catalog=TradeHome1;User ID=sa;Password=sa;";
         readonly List<string> msgs = new List<string>();
         readonly List<Form> forms = new List<Form>();
+        // The log-in state, put back afterwards for the other tests of the collection.
+        readonly List<Model.ShopInfo> shops = ShopInfoList.shop;
+        readonly long userid = ShopInfoList.userid, parentId = ShopInfoList.ParentId;
+
+        // Under the test host (not in BrareZo.exe), Mono's System.Web.Services swaps ConfigurationManager's config system
+        // at the first web-service proxy for one that no longer reads this assembly's .config: put the first one back.
+        static LoginAndHomeTests()
+        {
+            FieldInfo field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            string loaded = ConfigurationManager.AppSettings["TopDataFile"];
+            object client = field.GetValue(null);
+            try { new MyService.Service(); }
+            catch (ArgumentNullException) { }
+            field.SetValue(null, client);
+        }
 
         // HomePage paints the state images from Image beside the running exe, here the test host: put them there.
         public LoginAndHomeTests()
@@ -37,6 +54,9 @@ namespace BrareZo.Tests
         {
             foreach (Form f in forms)
                 f.Dispose();
+            ShopInfoList.shop = shops;
+            ShopInfoList.userid = userid;
+            ShopInfoList.ParentId = parentId;
         }
 
         // Answers every Msg with OK (keeping its text) and the authorization dialog with the given session key.
@@ -107,6 +127,7 @@ namespace BrareZo.Tests
             {
                 s.LastServiceTime = new DateTime(2023, 12, 31);
                 s.ExpiredTime = DateTime.Now.AddDays(1);
+                s.TradeConnection = s.TradeConnection.Replace("Catalog=Trade", "Catalog=TradeHome");
                 if (change != null)
                     change(s);
             }
@@ -171,21 +192,10 @@ namespace BrareZo.Tests
         [Fact]
         public void LogIn_fills_the_user_and_his_shops_and_a_child_gets_the_shops_authorised_to_it()
         {
-            BLL.UserInfoDemo d = new BLL.UserInfoDemo();
-            msgs.Add("first=" + d.CheckUser("demo:child", "child123"));
-            d.GetUserInfo("demo"); msgs.Add("a=" + d.CheckUser("demo:child", "child123"));
-            new BLL.GetShoplist().GetShopList(1); msgs.Add("b=" + d.CheckUser("demo:child", "child123"));
-            d.UpdateLoginTime(1); msgs.Add("c=" + d.CheckUser("demo:child", "child123"));
-            d.InsertLogin(1, "x"); msgs.Add("d=" + d.CheckUser("demo:child", "child123"));
-
-            Login l = LogIn("demo", "demo123");
-            Assert.True(l.DialogResult == DialogResult.OK, string.Join(";", msgs) + " uid=" + ShopInfoList.userid + " shops=" + ShopInfoList.shop.Count);
+            Assert.Equal(DialogResult.OK, LogIn("demo", "demo123").DialogResult);
             Assert.Equal(0, ShopInfoList.ParentId);
             Assert.Equal(new long[] { 1001, 1002 }, ShopInfoList.shop.Select(s => s.shopid).OrderBy(i => i));
-            int direct = new BLL.UserInfoDemo().CheckUser("demo:child", "child123");
-            l = LogIn("demo:child", "child123");
-            msgs.Add("direct=" + direct + " user=[" + ((TextBox)l.Controls["UserName"]).Text + "] pwd=[" + ((TextBox)l.Controls["Password"]).Text + "]");
-            Assert.True(l.DialogResult == DialogResult.OK, string.Join(";", msgs) + " uid=" + ShopInfoList.userid + " shops=" + ShopInfoList.shop.Count);
+            Assert.Equal(DialogResult.OK, LogIn("demo:child", "child123").DialogResult);
             Assert.NotEqual(0, ShopInfoList.ParentId);
             Assert.Equal(new long[] { 1001 }, ShopInfoList.shop.Select(s => s.shopid));
         }
@@ -294,7 +304,7 @@ namespace BrareZo.Tests
             Pump(() => main.Visible && !Application.OpenForms.OfType<Init_AllFormVector>().Any(), 60);
             Assert.True(opened);
             Assert.True(new BLL.GetShoplist().GetSingleShopInfo(1002).LastServiceTime > DateTime.Now.AddMinutes(-5));
-            Assert.True(Convert.ToInt32(Scalar("Data Source=127.0.0.1,1433;Initial Catalog=Trade2;User ID=sa;Password=sa;", "select count(*) from TradeList where ShopId=1002")) > 0);
+            Assert.True(Convert.ToInt32(Scalar(Trade1.Replace("TradeHome1", "TradeHome2"), "select count(*) from TradeList where ShopId=1002")) > 0);
         }
 
         [Fact]
@@ -320,8 +330,9 @@ namespace BrareZo.Tests
             tabs.SelectedPanel.Controls.Find("Lab", false)[0].Text = csv;
             MethodInfo import = typeof(InitOrders).GetMethod("InitData", BindingFlags.NonPublic | BindingFlags.Instance);
             WithDialogs(() => import.Invoke(orders, new object[] { Shop(1001) }), f => Answer(f, null));
+            object outSid = Scalar(Trade1, "select Out_sid from TradeList where Tid=@p0; delete from TradeList where Tid=@p0", tid);
             Assert.Empty(msgs);
-            Assert.Equal("SF123", Scalar(Trade1, "select Out_sid from TradeList where Tid=@p0", tid));
+            Assert.Equal("SF123", outSid);
         }
     }
 }

@@ -100,9 +100,12 @@ namespace BrareZo.Tests
                     added.Text = "谢谢惠顾";
                     Click(op, "button5");                            // 确认调整
                     Click(op, "button3");
-                    Find(op, "ReciveName").Location = new System.Drawing.Point(10, 10);
+                    Control field = Find(op, "ReciveName");
+                    field.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(field, new object[] { EventArgs.Empty });
+                    Click(op, "button6");                            // 删除
+                    Assert.Empty(op.Controls.Find("ReciveName", true));
                     Click(op, "button9");                            // 取消调整
-                    Assert.Equal(new System.Drawing.Point(300, 90), Find(op, "ReciveName").Location);
+                    Assert.Single(op.Controls.Find("ReciveName", true));
                     op.Close();
                 });
                 Click(list, "打印发货单");
@@ -201,8 +204,15 @@ namespace BrareZo.Tests
                         box.SetItemChecked(i, (string)box.Items[i] == "韵达快递" || (string)box.Items[i] == "宅急送");
                     Click(pc, null, "确定");
                 });
-                When<ChangeReproduction>(cr => { cr.openFileDialog1.FileName = image; Click(cr, "button1"); });
-                When<OpenFileDialog>(null);
+                When<ChangeReproduction>(cr => { cr.openFileDialog1.FileName = image; Click(cr, "button1"); if (cr.Visible) cr.Close(); });
+                When<Form>(f =>   // Mono's open-file dialog: the file name box beside its "File name:" label
+                {
+                    Thread.Sleep(500);
+                    Application.DoEvents();
+                    int y = f.Controls.OfType<Label>().First(l => l.Text == "File name:").Top;
+                    f.Controls.OfType<ComboBox>().First(c => c.Top == y).Text = image;
+                    ((Button)f.AcceptButton).PerformClick();
+                });
                 When<PostPrint>(pp =>
                 {
                     Click(pp, "button7");                            // 快递公司管理
@@ -331,11 +341,10 @@ namespace BrareZo.Tests
             b.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(b, new object[] { EventArgs.Empty });
         }
 
-        /// <summary>The next shown form of type T gets act (null: accepted as is); runs from the polling timer.</summary>
+        /// <summary>The next shown form of type T (Form: the open-file dialog) gets act; runs from the polling timer.</summary>
         void When<T>(Action<T> act)
         {
-            handlers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => f is T || typeof(T) == typeof(OpenFileDialog) && f.Text == "Open",
-                f => { if (act != null) act((T)(object)f); else f.DialogResult = DialogResult.OK; }));
+            handlers.Add(new KeyValuePair<Func<Form, bool>, Action<Form>>(f => typeof(T) == typeof(Form) ? f.Text == "Open" : f is T, f => act((T)(object)f)));
         }
 
         /// <summary>
