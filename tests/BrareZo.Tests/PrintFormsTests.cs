@@ -195,7 +195,7 @@ namespace BrareZo.Tests
             Run(list =>
             {
                 Select(list, 1002, T5);
-                string image = Path.Combine(Path.GetTempPath(), "bg-" + Guid.NewGuid().ToString("N") + ".png");
+                string image = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName, "bg.png");
                 new System.Drawing.Bitmap(8, 8).Save(image, System.Drawing.Imaging.ImageFormat.Png);
                 When<PostCompany>(pc =>
                 {
@@ -204,14 +204,17 @@ namespace BrareZo.Tests
                         box.SetItemChecked(i, (string)box.Items[i] == "韵达快递" || (string)box.Items[i] == "宅急送");
                     Click(pc, null, "确定");
                 });
-                When<ChangeReproduction>(cr => { cr.openFileDialog1.FileName = image; Click(cr, "button1"); if (cr.Visible) cr.Close(); });
+                When<ChangeReproduction>(cr => { cr.openFileDialog1.InitialDirectory = Path.GetDirectoryName(image); cr.openFileDialog1.FileName = image; Click(cr, "button1"); if (cr.Visible) cr.Close(); });
                 When<Form>(f =>   // Mono's open-file dialog: the file name box beside its "File name:" label
                 {
-                    Thread.Sleep(500);
-                    Application.DoEvents();
                     int y = f.Controls.OfType<Label>().First(l => l.Text == "File name:").Top;
-                    f.Controls.OfType<ComboBox>().First(c => c.Top == y).Text = image;
-                    ((Button)f.AcceptButton).PerformClick();
+                    for (int i = 0; i < 50 && f.Visible; i++)   // it ignores Open while still reading the folder
+                    {
+                        Thread.Sleep(200);
+                        Application.DoEvents();
+                        f.Controls.OfType<ComboBox>().First(c => c.Top == y).Text = image;
+                        ((Button)f.AcceptButton).PerformClick();
+                    }
                 });
                 When<PostPrint>(pp =>
                 {
