@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.ServiceModel;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Server
@@ -27,7 +28,12 @@ namespace Server
                 return;
             }
             ChannelFactory<Server.User.UserSoap> factory = new ChannelFactory<Server.User.UserSoap>("UserSoap");
-            DataSet ds = factory.CreateChannel().Login(txtUserNo.Text.Trim(), txtPass.Text, "挂机端");
+            // Mono's WCF client may continue on the caller's SynchronizationContext, which this blocking call holds: none meanwhile
+            SynchronizationContext ui = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            DataSet ds;
+            try { ds = factory.CreateChannel().Login(txtUserNo.Text.Trim(), txtPass.Text, "挂机端"); }
+            finally { SynchronizationContext.SetSynchronizationContext(ui); }
             factory.Close();
             if (ds == null || ds.Tables.Count == 0 || ds.Tables[0].Rows.Count == 0)
             {

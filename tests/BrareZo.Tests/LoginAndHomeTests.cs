@@ -225,7 +225,7 @@ namespace BrareZo.Tests
             Assert.True(Convert.ToInt32(Scalar(Trade1, "select count(*) from TradeList where ShopId=1001")) > 0);
             Assert.True(Convert.ToInt32(Scalar(Trade1, "select count(*) from OrdersList where ShopId=1001")) > 0);
             Assert.True(Shop(1001).LastServiceTime > DateTime.Now.AddMinutes(-5));
-            Assert.NotEqual(0, ((ListBox)main.home.load.child.Controls["Lists"]).Items.Count);
+            Assert.NotEmpty(((ListBox)main.home.load.child.Controls["Lists"]).Items);
         }
 
         [Fact]
