@@ -7,6 +7,7 @@ using Xunit;
 namespace Server.Tests
 {
     /// <summary>The 挂机端 start, log-in and 软件注册 (sample rows: stubs/SampleData/Swish.sql; stand-ins started by test.sh).</summary>
+    [Collection("Swish services")] // one class at a time: Mono reads the WCF client settings unsafely from parallel threads
     public class LoginTests
     {
         internal static Control Find(Form f, string name)

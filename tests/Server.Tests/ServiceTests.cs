@@ -8,6 +8,7 @@ using Xunit;
 namespace Server.Tests
 {
     /// <summary>Each proxy's calls against the Swish services stand-in (sample rows: stubs/SampleData/Swish.sql).</summary>
+    [Collection("Swish services")]
     public class ServiceTests
     {
         static DataTable Table(byte[] xml)
