@@ -1,5 +1,5 @@
-// The web reference proxy of the vendor web service (GetTime, GetIp, HelloWorld); the rest of its delegates are
-// in TestService.cs. The service URL comes from the appSettings key BrareZo_MyService_Service.
+// The web reference proxy of the vendor web service (GetTime, GetIp) and the event args of the delegates in
+// TestService.cs. The service URL comes from the appSettings key BrareZo_MyService_Service.
 namespace BrareZo.MyService {
     using System.Diagnostics;
     using System.Web.Services;
@@ -32,13 +32,6 @@ namespace BrareZo.MyService {
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetIp", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string GetIp() {
             object[] results = this.Invoke("GetIp", new object[0]);
-            return ((string)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/HelloWorld", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string HelloWorld() {
-            object[] results = this.Invoke("HelloWorld", new object[0]);
             return ((string)(results[0]));
         }
     }
