@@ -1,6 +1,7 @@
 // Stand-in for Microsoft SQL Server: a TDS server on 127.0.0.1 (as System.Data.SqlClient speaks it) that runs
 // each statement in SQLite, one database file per catalog (Initial Catalog), created from the T-SQL scripts its settings name.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
@@ -18,6 +19,9 @@ namespace SqlServerStandIn
         static void Main()
         {
             int port = int.Parse(ConfigurationManager.AppSettings["Port"] ?? "1433");
+            // the catalogs of fixed name are made before the port opens, so that no log-in waits for their scripts
+            foreach (string key in ConfigurationManager.AppSettings.AllKeys)
+                if (key.StartsWith("Schema:", StringComparison.OrdinalIgnoreCase) && !key.Contains("*")) Catalogs.Open(key.Substring(7)).Dispose();
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Console.WriteLine("SqlServerStandIn on 127.0.0.1:" + port + ", data folder " + Catalogs.DataFolder);
@@ -35,7 +39,7 @@ namespace SqlServerStandIn
         public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../.."));
         public static readonly string DataFolder = Resolve(Environment.GetEnvironmentVariable("SQLSTANDIN_DATA")
             ?? ConfigurationManager.AppSettings["DataFolder"] ?? "stubs/run/data");
-        static readonly HashSet<string> ready = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        static readonly ConcurrentDictionary<string, object> gates = new ConcurrentDictionary<string, object>(StringComparer.OrdinalIgnoreCase);
         static readonly Dictionary<string, CatalogInfo> infos = new Dictionary<string, CatalogInfo>(StringComparer.OrdinalIgnoreCase);
 
         static string Resolve(string path)
@@ -48,22 +52,17 @@ namespace SqlServerStandIn
             if (!Regex.IsMatch(catalog, @"^[\w.\-]+$"))
                 throw new SqlError(4060, "Cannot open database \"" + catalog + "\" requested by the login. The login failed.");
             string file = Path.Combine(DataFolder, catalog.ToLowerInvariant() + ".sqlite");
-            lock (ready)
+            lock (gates.GetOrAdd(catalog, c => new object()))   // one catalog's scripts hold up no log-in to another
             {
-                if (!ready.Contains(catalog))
+                if (!File.Exists(file))
                 {
                     Directory.CreateDirectory(DataFolder);
-                    bool fresh = !File.Exists(file);
                     using (SqliteConnection con = Connect(file))
                     {
-                        if (fresh)
-                        {
-                            Exec(con, "PRAGMA journal_mode=WAL");
-                            foreach (string script in Scripts(catalog))
-                                RunScript(con, catalog, Resolve(script));
-                        }
+                        Exec(con, "PRAGMA journal_mode=WAL");
+                        foreach (string script in Scripts(catalog))
+                            RunScript(con, catalog, Resolve(script));
                     }
-                    ready.Add(catalog);
                 }
             }
             return Connect(file);
