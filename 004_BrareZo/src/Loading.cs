@@ -7,7 +7,8 @@ namespace BrareZo
     /// <summary>
     /// The busy overlay HomePage lays over the main window's content area while a shop's data is fetched; child
     /// is the message window that lists the progress lines. Both are driven from worker threads, so showing,
-    /// hiding and the list changes are passed to the thread that made them.
+    /// hiding and the list changes are passed to the thread that made them; showing and hiding wait there, as
+    /// Visible skips a change to the value it still holds.
     /// </summary>
     public class Loading : Form
     {
@@ -42,7 +43,7 @@ namespace BrareZo
         protected override void SetVisibleCore(bool value)
         {
             if (InvokeRequired)
-                BeginInvoke(new Action<bool>(SetVisibleCore), value);
+                Invoke(new Action<bool>(SetVisibleCore), value);
             else
                 base.SetVisibleCore(value);
         }
@@ -85,7 +86,7 @@ namespace BrareZo
         protected override void SetVisibleCore(bool value)
         {
             if (InvokeRequired)
-                BeginInvoke(new Action<bool>(SetVisibleCore), value);
+                Invoke(new Action<bool>(SetVisibleCore), value);
             else
                 base.SetVisibleCore(value);
         }

@@ -215,12 +215,28 @@ namespace BrareZo.Tests
             Assert.Equal(new[] { "未配置,1", "未授权,2", "抓取,3", "抓取,4" }, Grid(main).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Column5"].Value));
         }
 
+        // Clicks 下一步 of the first-run wizard while it is enabled, answering its other dialogs.
+        bool Wizard(Form f, string session)
+        {
+            if (!(f is Init_AllFormVector))
+                return Answer(f, session);
+            Button next = (Button)f.Controls["Next"];
+            if (next.Enabled)
+                next.PerformClick();
+            return true;
+        }
+
         [Fact]
         public void Grab_fetches_the_orders_into_the_trade_database_and_returns_to_grab()
         {
-            MainFram main = Start();
+            // shop_two was never initialised: the wizard runs first, then shop_one is grabbed while the window's
+            // thread is busy for a moment (the overlay's show is still pending when the quick fetch hides it)
+            MainFram main = Start(s => { if (s.shopid == 1002) s.LastServiceTime = DateTime.MinValue; }, f => Wizard(f, "session2"));
             ClickState(main, 1001);
+            Thread.Sleep(2000);
             WaitGrab(main);
+            Assert.False(main.home.load.Visible);
+            Assert.False(main.home.load.child.Visible);
             Assert.Equal("抓取,1001", State(main, 1001));
             Assert.True(Convert.ToInt32(Scalar(Trade1, "select count(*) from TradeList where ShopId=1001")) > 0);
             Assert.True(Convert.ToInt32(Scalar(Trade1, "select count(*) from OrdersList where ShopId=1001")) > 0);
@@ -293,13 +309,8 @@ namespace BrareZo.Tests
             bool opened = false;
             MainFram main = Start(s => { if (s.shopid == 1002) s.LastServiceTime = DateTime.MinValue; }, f =>
             {
-                if (!(f is Init_AllFormVector))
-                    return Answer(f, "session2");
-                opened = true;
-                Button next = (Button)f.Controls["Next"];
-                if (next.Enabled)
-                    next.PerformClick();
-                return true;
+                opened |= f is Init_AllFormVector;
+                return Wizard(f, "session2");
             });
             Pump(() => main.Visible && !Application.OpenForms.OfType<Init_AllFormVector>().Any(), 60);
             Assert.True(opened);
