@@ -61,7 +61,7 @@ namespace BrareZo.Tests
         }
 
         [Fact]
-        public void PackingList_PreviewThenPrint_MarksMainAndMergedOrders()
+        public void PackingList_PreviewThenPrint_SendsAJobAndMarksMainAndMergedOrders()
         {
             Run(list =>
             {
@@ -74,7 +74,9 @@ namespace BrareZo.Tests
                     Assert.Contains("鞋带", texts);                   // the merged order's item is on the slip
                     Assert.Contains("优惠:0元", texts);
                     Click(op, "button1");                            // 预览
+                    int jobs = PrintJobs();
                     Click(op, "button2");                            // 打印
+                    Assert.Equal(jobs + 1, PrintJobs());
                     op.Close();
                 });
                 Click(list, "打印发货单");
@@ -317,6 +319,15 @@ namespace BrareZo.Tests
         static string Flag(long shopid, string tid, string column)
         {
             return new BLL.HisMainTable().GetPrintInfo(Shop(shopid).TradeConnection, "Tid=" + tid).Tables[0].Rows[0][column].ToString();
+        }
+
+        // The jobs the CUPS printer has had, in any state (test.sh sets up the PDF printer).
+        static int PrintJobs()
+        {
+            var lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W all -o") { RedirectStandardOutput = true, UseShellExecute = false });
+            string jobs = lpstat.StandardOutput.ReadToEnd();
+            lpstat.WaitForExit();
+            return jobs.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
         }
 
         static void Select(OrderList list, long shopid, string tid)

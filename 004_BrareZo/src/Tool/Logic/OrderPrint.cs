@@ -2666,6 +2666,7 @@ namespace BrareZo.Tool.Logic
                 IsPrint = false;
                 this.Invalidate();
                 this.printPreviewDialog1.ShowDialog();
+                printDocument1.PrintController = new StandardPrintController(); // Mono's preview leaves its own controller on the document
                 height = 0;
             }
             catch (Exception myex)
