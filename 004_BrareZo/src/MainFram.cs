@@ -35,7 +35,7 @@ namespace BrareZo
             AddButton("首页", Properties.Resources.menu_home1, 10, 44, 100, 60, delegate { ShowPage(null); });
             AddButton("店铺设置", Properties.Resources.menu_set1, 125, 44, 100, 60, delegate { ShowPage(new ShopSetting(home, true)); });
             AddButton("授权管理", Properties.Resources.menu_zq2, 240, 44, 100, 60, delegate { ShowPage(new Authorization(home, true)); });
-            AddButton("物流去模糊化", Properties.Resources.menu_lv1, 355, 44, 100, 60, delegate { new InitOrders().ShowDialog(this); });
+            AddButton("物流去模糊化", Properties.Resources.menu_lv1, 355, 44, 100, 60, delegate { ShowPage(new InitOrders { StartPosition = FormStartPosition.Manual }); });
             AddButton("订单打印", Properties.Resources.menu_dd3, 470, 44, 100, 60, OrderPrint_Click);
             content.SetBounds(2, 110, 588, 460);
             content.BackColor = Color.White;
