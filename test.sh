@@ -17,7 +17,8 @@ if command -v cupsd >/dev/null; then
   lpstat -v PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd -E 2>/dev/null
   lpadmin -d PDF
 fi
-DISPLAY=:97 dotnet test All.slnx --no-build 2>&1 | tee "$log"
+# one test host at a time (-m:1): on a new 2-CPU machine, hosts starting together with the stand-ins slowed log-ins
+DISPLAY=:97 dotnet test All.slnx --no-build -m:1 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=0; failed=0
 while read -r line; do
