@@ -2,6 +2,13 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.Reflection;
+
+// Under the test host, Mono's System.Web.Services swaps ConfigurationManager's config system at the first web-service call
+// (DALFactory's time service, reached through GetSku) for one that no longer reads this assembly's .config: the central
+// connection string is gone and the DAL's reads come back empty. Db makes that call first and puts a client config
+// system back; the tests run one at a time so that none reads the settings meanwhile.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Data.Tests
 {
@@ -11,6 +18,13 @@ namespace Data.Tests
     static class Db
     {
         public static readonly string Central = ConfigurationManager.ConnectionStrings["BrareZo"].ConnectionString;
+
+        static Db()
+        {
+            new DALFactory.Times().GetTimes();
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+        }
 
         public static string NewTrade()
         {
