@@ -23,16 +23,16 @@ namespace DAL
                 {
                     sbsql.Append("insert into GoodsList(Num_iid,Outer_id,ShopId,GoodsType,Cid,Seller_cids,Props,Nick,Title,ShortTitle,Pic_url,List_time,Delist_time,Modified,Has_showcase,Price,CostPrice,Num,Stock,Weight,Approve_status,Is_virtual,Goods_status,CX_Price) values(");
                     sbsql.Append(com.num_iid + ",");
-                    sbsql.Append("'"+com.outer_id + "',");
+                    sbsql.Append("@Outer_id,");
                     sbsql.Append(com.ShopId + ",");
                     sbsql.Append(com.GoodsType + ",");
                     sbsql.Append(com.cid + ",");
-                    sbsql.Append("'" + com.seller_cids + "',");
-                    sbsql.Append("'" + com.props + "',");
-                    sbsql.Append("'" + com.nick + "',");
-                    sbsql.Append("'" + com.title + "',");
-                    sbsql.Append("'" + com.ShortTitle + "',");
-                    sbsql.Append("'" + com.pic_url + "',");
+                    sbsql.Append("@Seller_cids,");
+                    sbsql.Append("@Props,");
+                    sbsql.Append("@Nick,");
+                    sbsql.Append("@Title,");
+                    sbsql.Append("@ShortTitle,");
+                    sbsql.Append("@Pic_url,");
                     if (com.list_time.CompareTo(DateTime.Parse("1999-01-01 00:00:00")) > 0)
                     {
                         sbsql.Append("'" + com.list_time.ToString("yyyy-MM-dd HH:mm:ss") + "',");
@@ -70,9 +70,9 @@ namespace DAL
                         sbsql.Append(com.Stock + ",");
                     }
                     sbsql.Append(com.Weight + ",");
-                    sbsql.Append("'" + com.approve_status + "',");
+                    sbsql.Append("@Approve_status,");
                     sbsql.Append("'" + com.is_virtual + "',");
-                    sbsql.Append("'" + com.Goods_status + "',");//22
+                    sbsql.Append("@Goods_status,");//22
                     if (com.YHPrice==null||com.YHPrice.Equals(""))
                     {
                         sbsql.Append("0.00)");
@@ -81,7 +81,7 @@ namespace DAL
                     {
                         sbsql.Append(com.YHPrice + ")");
                     }
-                    num += SQLHelper.Sqlserver.ExecuteSql(sbsql.ToString(), SQLcon);
+                    num += ExecuteSql(sbsql.ToString(), SQLcon, com);
                 }
                 catch (Exception ex)
                 {
@@ -121,12 +121,12 @@ namespace DAL
                 try
                 {
                     sbsql.Append("update GoodsList set ");
-                    sbsql.Append("Seller_cids='" + com.seller_cids + "',");
-                    sbsql.Append("Props='" + com.props + "',");
+                    sbsql.Append("Seller_cids=@Seller_cids,");
+                    sbsql.Append("Props=@Props,");
                     sbsql.Append("Cid=" + com.cid + ",");
-                    sbsql.Append("Nick='" + com.nick + "',");
-                    sbsql.Append("Title='" + com.title + "',");
-                    sbsql.Append("Pic_url='" + com.pic_url + "',");
+                    sbsql.Append("Nick=@Nick,");
+                    sbsql.Append("Title=@Title,");
+                    sbsql.Append("Pic_url=@Pic_url,");
                     if (com.list_time.CompareTo(DateTime.Parse("1999-09-09 00:00:00")) > 0)
                     {
                         sbsql.Append("List_time='" + com.list_time.ToString("yyyy-MM-dd HH:mm:ss") + "',");
@@ -155,16 +155,16 @@ namespace DAL
                     sbsql.Append("Price=" + com.price + ",");
                     sbsql.Append("Num=" + com.num + ",");
                     
-                    sbsql.Append("Approve_status='" + com.approve_status + "',");
+                    sbsql.Append("Approve_status=@Approve_status,");
                     if (statue.Equals(""))
                     {
                         sbsql.Append("Is_virtual='" + com.is_virtual + "',");
-                        sbsql.Append("Goods_status='" + com.Goods_status + "',");
+                        sbsql.Append("Goods_status=@Goods_status,");
                     }
                     else
                     {
                         sbsql.Append("Is_virtual='" + com.is_virtual + "',");
-                        sbsql.Append("Goods_status='" + com.Goods_status + "',");
+                        sbsql.Append("Goods_status=@Goods_status,");
                     }
                     if (com.YHPrice == null || com.YHPrice.Equals(""))
                     {
@@ -175,7 +175,7 @@ namespace DAL
                         sbsql.Append("CX_Price=" + com.YHPrice + " ");
                     }
                     sbsql.Append("where Num_iid=" + com.num_iid + " and ShopId=" + shopid);
-                    long x = SQLHelper.Sqlserver.ExecuteSql(sbsql.ToString(), SQLcon);
+                    long x = ExecuteSql(sbsql.ToString(), SQLcon, com);
 
                     if (x == 0)
                     {
@@ -208,16 +208,16 @@ namespace DAL
             {
                 sbsql.Append("insert into GoodsList(Num_iid,Outer_id,ShopId,GoodsType,Cid,Seller_cids,Props,Nick,Title,ShortTitle,Pic_url,List_time,Delist_time,Modified,Has_showcase,Price,CostPrice,Num,Stock,Weight,Approve_status,Is_virtual,Goods_status,CX_Price) values(");
                 sbsql.Append(com.num_iid + ",");
-                sbsql.Append("'" + com.outer_id + "',");
+                sbsql.Append("@Outer_id,");
                 sbsql.Append(com.ShopId + ",");
                 sbsql.Append(com.GoodsType + ",");
                 sbsql.Append(com.cid + ",");
-                sbsql.Append("'" + com.seller_cids + "',");
-                sbsql.Append("'" + com.props + "',");
-                sbsql.Append("'" + com.nick + "',");
-                sbsql.Append("'" + com.title + "',");
-                sbsql.Append("'" + com.ShortTitle + "',");
-                sbsql.Append("'" + com.pic_url + "',");
+                sbsql.Append("@Seller_cids,");
+                sbsql.Append("@Props,");
+                sbsql.Append("@Nick,");
+                sbsql.Append("@Title,");
+                sbsql.Append("@ShortTitle,");
+                sbsql.Append("@Pic_url,");
                 if (com.list_time.CompareTo(DateTime.Parse("1991-01-01 00:00:00")) > 0)
                 {
                     sbsql.Append("'" + com.list_time.ToString("yyyy-MM-dd HH:mm:ss") + "',");
@@ -255,9 +255,9 @@ namespace DAL
                     sbsql.Append(com.Stock + ",");
                 }
                 sbsql.Append(com.Weight + ",");
-                sbsql.Append("'" + com.approve_status + "',");
+                sbsql.Append("@Approve_status,");
                 sbsql.Append("'" + com.is_virtual + "',");
-                sbsql.Append("'" + com.Goods_status + "',");//22
+                sbsql.Append("@Goods_status,");//22
                 if (com.YHPrice == null || com.YHPrice.Equals(""))
                 {
                     sbsql.Append("0.00)");
@@ -266,7 +266,7 @@ namespace DAL
                 {
                     sbsql.Append(com.YHPrice + ")");
                 }
-                return SQLHelper.Sqlserver.ExecuteSql(sbsql.ToString(), connection);
+                return ExecuteSql(sbsql.ToString(), connection, com);
             }
             catch (Exception ex)
             {
@@ -295,6 +295,7 @@ namespace DAL
             {
                 ErrorRecord Record = new ErrorRecord();
                 Record.InsertError(ex.Message, sql, 0);
+                SQLcon.Close();
                 return 0;
             }
         }		
@@ -354,9 +355,10 @@ namespace DAL
         //批量导入平台商品到GoodsList
         public bool SetAllData(DataTable dt, string con)
         {
+            SqlBulkCopy bCopy = null;
             try
             {
-                SqlBulkCopy bCopy = new SqlBulkCopy(con);
+                bCopy = new SqlBulkCopy(con);
                 bCopy.BulkCopyTimeout = 15000;
                 bCopy.DestinationTableName = "GoodsList";
                 bCopy.ColumnMappings.Add(0, "Num_iid");
@@ -391,8 +393,27 @@ namespace DAL
             {
                 ErrorRecord Record = new ErrorRecord();
                 Record.InsertError(ex.Message,"批量导入主订单时", 0);
+                if (bCopy != null) bCopy.Close();
                 return false;
             }
         }    
+
+        //文本字段按参数写入；标题和昵称在 DALFactory 已转义单引号，写入前还原
+        private static long ExecuteSql(string sql, SqlConnection connection, Commondity com)
+        {
+            using (SqlCommand command = new SqlCommand(sql, connection))
+            {
+                command.Parameters.AddWithValue("@Outer_id", Convert.ToString(com.outer_id));
+                command.Parameters.AddWithValue("@Seller_cids", Convert.ToString(com.seller_cids));
+                command.Parameters.AddWithValue("@Props", Convert.ToString(com.props));
+                command.Parameters.AddWithValue("@Nick", Convert.ToString(com.nick).Replace("''", "'"));
+                command.Parameters.AddWithValue("@Title", Convert.ToString(com.title).Replace("''", "'"));
+                command.Parameters.AddWithValue("@ShortTitle", Convert.ToString(com.ShortTitle));
+                command.Parameters.AddWithValue("@Pic_url", Convert.ToString(com.pic_url));
+                command.Parameters.AddWithValue("@Approve_status", Convert.ToString(com.approve_status));
+                command.Parameters.AddWithValue("@Goods_status", Convert.ToString(com.Goods_status));
+                return command.ExecuteNonQuery();
+            }
+        }
     }
 }

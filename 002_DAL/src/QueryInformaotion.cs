@@ -11,9 +11,13 @@ namespace DAL
         public DataSet QueryTradeDetail(string Tid, string Oid, Int64 shopid, SqlConnection connection)
         {
             string sql = "";
-            if (Tid == "" || Oid == "")
+            if (Tid == "")
             {
                 sql = string.Format("select * from OrdersList where ShopId={0}", shopid);
+            }
+            else if (Oid == "")
+            {
+                sql = string.Format("select * from OrdersList where Tid=@Tid and ShopId={0}", shopid);
             }
             else
             {
@@ -91,9 +95,13 @@ namespace DAL
         {
 
             string sql = "";
-            if (Tid == "" || Oid == "")
+            if (Tid == "")
             {
                 sql = string.Format("delete from OrdersList where ShopId={0}", shopid);
+            }
+            else if (Oid == "")
+            {
+                sql = string.Format("delete from OrdersList where Tid=@Tid and ShopId={0}", shopid);
             }
             else
             {

@@ -178,6 +178,8 @@ namespace DAL
             }
 
 
+            connection.Close();
+
             if (SQL.Length > 1)
             {
                 SQL = SQL.Remove(SQL.Length - 1);
@@ -323,9 +325,10 @@ namespace DAL
         /// <returns></returns>
         public bool SetAllData(DataTable dt, string con)
         {
+            SqlBulkCopy OrderSkuInformation = null;
             try
             {
-                SqlBulkCopy OrderSkuInformation = new SqlBulkCopy(con);
+                OrderSkuInformation = new SqlBulkCopy(con);
                 OrderSkuInformation.BulkCopyTimeout = 	15000;
                 OrderSkuInformation.DestinationTableName = "OrdersList";
                 OrderSkuInformation.ColumnMappings.Add(0, "Tid");
@@ -365,6 +368,7 @@ namespace DAL
             {
                 ErrorRecord errorRecord = new ErrorRecord();
                 errorRecord.InsertError(ex.Message, "批量导入子订单时", 0);
+                if (OrderSkuInformation != null) OrderSkuInformation.Close();
                 return false;
             }
         }

@@ -151,8 +151,14 @@ namespace DAL
 
                     strSql.Append("Sku_spec_id=" + Sku.Sku_spec_id + ",");
                     strSql.Append("Properties=@Properties,");
-                    strSql.Append("Created='" + Sku.Created.ToString("yyyy-MM-dd HH:mm:ss") + "',");
-                    strSql.Append("Modified='" + Sku.Modified.ToString("yyyy-MM-dd HH:mm:ss") + "',");
+                    if (Sku.Created.CompareTo(DateTime.Parse("1999-01-01 00:00:00")) > 0)
+                        strSql.Append("Created='" + Sku.Created.ToString("yyyy-MM-dd HH:mm:ss") + "',");
+                    else
+                        strSql.Append("Created=null,");
+                    if (Sku.Modified.CompareTo(DateTime.Parse("1999-01-01 00:00:00")) > 0)
+                        strSql.Append("Modified='" + Sku.Modified.ToString("yyyy-MM-dd HH:mm:ss") + "',");
+                    else
+                        strSql.Append("Modified=null,");
                     strSql.Append("Barcode=@Barcode ");
                     strSql.Append("where Sku_id=@Sku_id and ShopId=" + shopid + "");
 
@@ -294,6 +300,7 @@ namespace DAL
             {
                 ErrorRecord error = new ErrorRecord();
                 error.InsertError(ex.Message, sql, 0);
+                sqlconnection.Close();
                 return 0;
             }
         }
@@ -336,9 +343,10 @@ namespace DAL
         /// <returns></returns>
         public bool SetAllData(DataTable dt, string con)
         {
+            SqlBulkCopy SkuInformation = null;
             try
             {
-                SqlBulkCopy SkuInformation = new SqlBulkCopy(con);
+                SkuInformation = new SqlBulkCopy(con);
                 SkuInformation.BulkCopyTimeout = 	15000;
                 SkuInformation.DestinationTableName = "GoodsProperty";
                 SkuInformation.ColumnMappings.Add(0, "ShopId");
@@ -365,6 +373,7 @@ namespace DAL
 
                 ErrorRecord errorRecord = new ErrorRecord();
                 errorRecord.InsertError(ex.Message, "批量导入主订单时", 0);
+                if (SkuInformation != null) SkuInformation.Close();
                 return false;
             }
         }

@@ -111,11 +111,54 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void GoodsTextWithQuotesIsStoredAsItIs()
+        {
+            string con = Db.NewTrade();
+            // DALFactory hands on titles and nicks with their quotes doubled, the sub title as it is
+            Commondity good = new Commondity { num_iid = "5001", outer_id = "A'1", ShopId = 1001, nick = "O''Neil", title = "Men''s shirt", ShortTitle = "Kid's",
+                price = 19.9, num = 10, approve_status = "onsale", Goods_status = "Sale" };
+            BLL.GoodsStore goods = new BLL.GoodsStore();
+            Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
+            good.title = "Men''s shirt 2";
+            good.props = "20000:1'";
+            Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
+            good.num_iid = "5002";
+            Assert.Equal(1, goods.SetComIformation(new List<Commondity> { good }, con, 0));
+
+            DataTable rows = Db.Select(con, "select * from GoodsList where ShopId=1001 order by Num_iid");
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal("Men's shirt 2", rows.Rows[0]["Title"].ToString());
+            Assert.Equal("20000:1'", rows.Rows[0]["Props"].ToString());
+            Assert.Equal("O'Neil", rows.Rows[1]["Nick"].ToString());
+            Assert.Equal("Kid's", rows.Rows[1]["ShortTitle"].ToString());
+        }
+
+        [Fact]
+        public void SkuWithUnsetDatesIsUpdatedWithNoDates()
+        {
+            string con = Db.NewTrade();
+            Sku sku = new Sku { shopid = 1001, num_iid = "5001", sku_id = "9001", outer_id = "A1-S", price = 19.9, quantity = 4, properties_name = "1627207:28341:颜色:黑色",
+                Properties = "1627207:28341", Created = new DateTime(2024, 1, 1), Modified = new DateTime(2024, 1, 2) };
+            BLL.SkuStore skus = new BLL.SkuStore();
+            Assert.Equal(1, skus.UpdateSkuList(new List<Sku> { sku }, 1001, con, 0));
+            sku.quantity = 7;
+            sku.Created = sku.Modified = default(DateTime);
+            Assert.Equal(1, skus.UpdateSkuList(new List<Sku> { sku }, 1001, con, 0));
+
+            DataRow row = Db.Select(con, "select * from GoodsProperty where Sku_id=9001").Rows[0];
+            Assert.Equal(7, Convert.ToInt32(row["Quantity"]));
+            Assert.Equal(DBNull.Value, row["Created"]);
+            Assert.Equal(DBNull.Value, row["Modified"]);
+        }
+
+        [Fact]
         public void StoredTradeLookedUpAndDeleted()
         {
             string con = Db.NewTrade();
             new BLL.HisMainTable().UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS") }, con, 0);
-            new BLL.HisChildStore().UpdateChildList(new List<TradeDetail> { Detail(11, "WAIT_SELLER_SEND_GOODS") }, con);
+            TradeDetail other = Detail(21, "WAIT_SELLER_SEND_GOODS");
+            other.tid = 101;
+            new BLL.HisChildStore().UpdateChildList(new List<TradeDetail> { Detail(11, "WAIT_SELLER_SEND_GOODS"), Detail(12, "WAIT_SELLER_SEND_GOODS"), other }, con);
             new BLL.LogicStore().SetLogicInformation(new List<Logistics> { new Logistics { tid = 100, shopid = 1001, out_sid = "EM1" } }, con);
 
             BLL.CheckAll check = new BLL.CheckAll();
@@ -127,6 +170,10 @@ namespace Data.Tests
                 Assert.Equal("EM1", check.GetGgetLogsic("100", 1001, connection).Tables[0].Rows[0]["Out_sid"].ToString());
                 Assert.Equal(1, check.DeleteTrade("100", 1001, connection));
                 Assert.Equal(1, check.DeleteTradDetail("100", "11", 1001, connection));
+                // a trade id with no order id stands for all of that trade's line items, not the shop's
+                Assert.Equal(1, check.FindTradDetail("100", "", 1001, connection).Tables[0].Rows.Count);
+                Assert.Equal(1, check.DeleteTradDetail("100", "", 1001, connection));
+                Assert.Equal(21L, Convert.ToInt64(Db.Select(con, "select Oid from OrdersList").Rows[0][0]));
                 Assert.Equal(0, check.FindTrade("", 1001, connection).Tables[0].Rows.Count);
             }
         }
