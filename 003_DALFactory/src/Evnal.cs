@@ -53,9 +53,8 @@ namespace DALFactory
             // seller.
             req.RateType = "get";
             req.Role = "buyer";
-            // The order is looked up by passing oid as the trade id; tid is not used by this
-            // method.
-            req.Tid = oid;
+            // The rate is looked up by its trade id.
+            req.Tid = tid;
             TraderatesGetResponse rsp = topClient.Execute(req, session);
             if (rsp.IsError)
             {

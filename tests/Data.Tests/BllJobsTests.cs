@@ -211,5 +211,19 @@ namespace Data.Tests
             Assert.Equal("1.0.0", new BLL.UpdateVersion().GetLastVersion().Tables[0].Rows[0]["VersinNo"].ToString());
             Assert.Equal(2, new BLL.AllConnection().GetConnection().Tables[0].Rows.Count);
         }
+
+        [Fact]
+        public void TheBuyersRatingOfAnOrderIsReadByItsTrade()
+        {
+            XDocument doc = XDocument.Load(platformFile);
+            doc.Root.Add(new XElement("rate", new XAttribute("tid", "2024010200002"), new XAttribute("oid", "2024010200021"), new XAttribute("role", "buyer"),
+                new XAttribute("nick", "buyer_b"), new XAttribute("rated_nick", "shop_one"), new XAttribute("result", "good"), new XAttribute("content", "合身")));
+            doc.Save(platformFile);
+            var rating = new Model.Enval();
+
+            Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010200002, 2024010200021, rating));
+            Assert.Equal(2024010200021, rating.oid);
+            Assert.Equal("合身", rating.content);
+        }
     }
 }
