@@ -14,8 +14,8 @@ namespace DALFactory
     public class GetGood
     {
         /// <summary>
-        /// Set to false when any page loop uses up its retries. It is never set back to true, so
-        /// one failed page makes every later result from this instance false.
+        /// Set to false when any page loop uses up its retries or throws. It is never set back to
+        /// true, so one failed page makes every later result from this instance false.
         /// </summary>
         private bool Succeful = true;
 
@@ -38,8 +38,8 @@ namespace DALFactory
             list.AddRange(GetCommodityInformation(appKey, appsecret, session, "sold_out", shopid));
             //获取上架商品
             list.AddRange(GetSaleComList(appKey, appsecret, session, shopid));
-            // True only if no page loop ran out of retries. Items from the pages already fetched
-            // remain in the list either way.
+            // True only if no page loop ran out of retries or threw. Items from the pages already
+            // fetched remain in the list either way.
             return Succeful;
         }
         //解析商品对象
@@ -76,9 +76,9 @@ namespace DALFactory
                     }
                     else
                     {
-                        // Removes the commas between the shop category ids. "12,34," becomes
-                        // "1234", so the ids are no longer separated.
-                        com.seller_cids = item.SellerCids.Replace(",", "");
+                        // Trims the outer commas of the shop category ids. ",12,34," becomes
+                        // "12,34".
+                        com.seller_cids = item.SellerCids.Trim(',');
                     }
 
                     com.props = item.Props;
@@ -196,7 +196,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        com.seller_cids = item.SellerCids.Replace(",", "");
+                        com.seller_cids = item.SellerCids.Trim(',');
                     }
 
                     com.props = item.Props;
@@ -328,8 +328,9 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取上架商品",shopid);
-                    // An exception ends the loop. Items from earlier pages are kept, but Succeful
-                    // is not cleared.
+                    // An exception ends the loop. Items from earlier pages are kept, and Succeful
+                    // is cleared.
+                    Succeful = false;
                     break;
                 }
                 i++;
@@ -360,9 +361,10 @@ namespace DALFactory
                     if (response.IsError)
                     {
                         int k = 0;
-                        // Unlike the on-sale loop, these 5 retries run with no delay between them.
+                        // As in the on-sale loop, up to 5 retries, one second apart.
                         for (k = 0; k < 5; k++)
                         {
+                            System.Threading.Thread.Sleep(1000);
                             response = client.Execute(req, session);
                             if (!response.IsError)
                             {
@@ -393,6 +395,7 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取商品信息3",shopid);
+                    Succeful = false;
                     break;
                 }
                 i++;
@@ -461,7 +464,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        com.seller_cids = item.SellerCids.Replace(",", "");
+                        com.seller_cids = item.SellerCids.Trim(',');
                     }
 
                     com.props = item.Props;
