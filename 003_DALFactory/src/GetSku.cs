@@ -15,8 +15,8 @@ namespace DALFactory
     {
         /// <summary>
         /// Field shared across calls on one instance. Any SKU fetch that gives up after its retries
-        /// sets it false, and a later successful retry sets it back to true, so the last retrying
-        /// item decides the result.
+        /// or throws sets it false, and nothing sets it back to true, so one failed item makes the
+        /// result false.
         /// </summary>
         bool Succeful = true;
         /// <summary>
@@ -117,7 +117,7 @@ namespace DALFactory
                         // Takes a window of 30 ids starting at the saved position, wrapping to the
                         // front when the end is reached. Example: 50 ids with LastSum 40 takes
                         // 40..49 and then 0..19, and endid becomes 20.
-                        for (int i = LastSum; i <= num_iids.Count; i++)
+                        for (int i = LastSum; i <= num_iids.Count && getnum < 30; i++)
                         {
                             if (i >= num_iids.Count)
                             {
@@ -210,22 +210,19 @@ namespace DALFactory
                         Succeful = false;
 
                     }
-                    else
-                    {
-                        Succeful = true;
-                    }
                 }
             }
             catch (Exception e)
             {
-                // A network or client exception yields an empty list for this product and does not
-                // touch the success flag.
+                // A network or client exception yields an empty list for this product and clears
+                // the success flag.
+                Succeful = false;
                 return list;
             }
 
-            // Reached even when all retries failed, so it depends on res.Skus for an error
-            // response.
-            foreach (Top.Api.Domain.Sku s in res.Skus)
+            // Reached even when all retries failed; an error response, or a product without SKUs,
+            // may carry no SKU list.
+            foreach (Top.Api.Domain.Sku s in res.Skus ?? new List<Top.Api.Domain.Sku>())
             {
                 try
                 {
@@ -403,8 +400,8 @@ namespace DALFactory
             {
                 if (response.Item != null)
                 {
-                    // This assumes PropertyAlias is non-null. A null value would throw here.
-                    if (!response.Item.PropertyAlias.Equals(""))
+                    // An item without property aliases has none to add.
+                    if (!string.IsNullOrEmpty(response.Item.PropertyAlias))
                     {
                         string pros = response.Item.PropertyAlias;
                         if (!pros.Equals(""))
@@ -450,7 +447,7 @@ namespace DALFactory
                 {
                     foreach (Top.Api.Domain.Item item in response.Items)
                     {
-                        string pros = item.PropertyAlias;
+                        string pros = item.PropertyAlias ?? "";
                         string[] pros_list = pros.Split(';');
                         foreach (string p in pros_list)
                         {
@@ -472,8 +469,7 @@ namespace DALFactory
             }
         }
         /// <summary>
-        /// Fetches the SKUs for a single product. Unlike GetSkuInfomation, the name keeps only the
-        /// first property pair and no aliases are applied.
+        /// Fetches the SKUs for a single product. Unlike GetSkuInfomation, no aliases are applied.
         /// </summary>
         public bool GetSingleSku(List<Sku> list, Int64 shopid, Int64 num_iid, string appKey, string appsecret, string session)
         {
@@ -511,7 +507,7 @@ namespace DALFactory
                 flag = true;
             }
 
-            foreach (Top.Api.Domain.Sku s in res.Skus)
+            foreach (Top.Api.Domain.Sku s in res.Skus ?? new List<Top.Api.Domain.Sku>())
             {
                 try
                 {
@@ -532,10 +528,14 @@ namespace DALFactory
                     sku.quantity = s.Quantity;
                     sku.stock = 0;
                     sku.weight = 0;
-                    string[] name = s.PropertiesName.Split(':');
-                    // Only the first pair's name and value are taken. Any further properties of a
-                    // multi-property SKU are dropped.
-                    sku.properties_name = name[2] + ":" + name[3];
+                    string[] name = s.PropertiesName.Split(';');
+                    // Each pid:vid:propName:valueName pair gives propName:valueName, as in
+                    // GetSkuInfomation.
+                    sku.properties_name = "";
+                    foreach (string na in name)
+                    {
+                        sku.properties_name += (sku.properties_name.Equals("") ? "" : ";") + na.Split(':')[2] + ":" + na.Split(':')[3];
+                    }
                     sku.Sku_spec_id = s.SkuSpecId;
                     sku.Properties = s.Properties;
                     // Missing dates are left at the Sku default rather than set to a sentinel
