@@ -176,12 +176,10 @@ namespace DALFactory
 
                          DataSet ds = new DataSet();
 
-                         // The existing row is read before it is deleted so that its cost and
-                         // weight can be carried into the rebuilt record. Swapping these two calls
-                         // would lose those values.
+                         // The existing row is read first so that its cost and weight can be
+                         // carried into the rebuilt record. It is deleted only once that record is
+                         // built, so a sub-order that fails below keeps its stored row.
                          ds = query.QueryTradeDetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
-
-                         query.DeleteTradedetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
 
                          // The trade id goes through ToString and back to long, so a value that
                          // cannot parse throws and the sub-order is skipped via the catch.
@@ -276,6 +274,7 @@ namespace DALFactory
                          query_info.seller_rate = item2.SellerRate;//卖家是否已评价
                          query_info.buyer_rate = item2.BuyerRate;//买家是否已评价                      
 
+                         query.DeleteTradedetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
                          list.Add(query_info);
 
 
@@ -396,7 +395,6 @@ namespace DALFactory
                            connection = new SqlConnection(con);
                            connection.Open();
                        }
-                       query.DeleteTradedetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
                        
                        query_info.tid = long.Parse(item.Tid.ToString());
                        query_info.oid = item2.Oid;//子订单编号
@@ -478,6 +476,9 @@ namespace DALFactory
                        query_info.seller_rate = item2.SellerRate;//卖家是否已评价
                        query_info.buyer_rate = item2.BuyerRate;//买家是否已评价
 
+                       // The stored row goes only once the new record is built, so a sub-order that
+                       // fails above keeps it.
+                       query.DeleteTradedetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
                        list.Add(query_info);
                    }
                    catch (Exception ee)

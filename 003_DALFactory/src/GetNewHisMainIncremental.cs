@@ -145,11 +145,10 @@ namespace DALFactory
                 {
                     DAL.QueryInformaotion tr_data = new DAL.QueryInformaotion();
                     Trade tr = new Model.Trade();
-                    // The stored row is read before it is deleted, so its cost, profit, weight and
-                    // postage can be carried into the new record. Swapping these two calls would
-                    // lose those values.
+                    // The stored row is read first, so its cost, profit, weight and postage can be
+                    // carried into the new record. It is deleted only once that record is built, so
+                    // a trade that fails below keeps its stored row.
                     DataSet ds = tr_data.QueryTrade(trad.Tid.ToString(), shopid, connection);
-                    tr_data.DeleteTrade(trad.Tid.ToString(), shopid, connection);                    
                     tr.tid = trad.Tid.ToString();
                     tr.shopid = shopid;
                     tr.orderstype = 1;
@@ -323,6 +322,7 @@ namespace DALFactory
                         tr.Commission_fee = 0;
                     }
                     tr.Seller_can_rate = trad.SellerCanRate;
+                    tr_data.DeleteTrade(trad.Tid.ToString(), shopid, connection);
                     list.Add(tr);
                 }
                 catch (Exception ex)
