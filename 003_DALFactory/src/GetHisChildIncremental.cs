@@ -24,7 +24,7 @@ namespace DALFactory
     {
         /// <summary>
         /// Only ever set to false in the shown code, so once one window or page exhausts its
-        /// retries, every later call on the same instance also returns false.
+        /// retries or fails, every later call on the same instance also returns false.
         /// </summary>
         bool successful = true;
         /// <summary>
@@ -43,7 +43,8 @@ namespace DALFactory
         {         
                
             // Public entry point that forwards unchanged to the protected worker. The same list is
-            // filled in place and the return value reports whether any page ran out of retries.
+            // filled in place and the return value reports whether any page ran out of retries or
+            // failed.
             return this.GetIncrementalTradingInformation(appKey, appsecret, session, startTime, endTime, shopid,list,con);
 
            
@@ -136,10 +137,11 @@ namespace DALFactory
                 catch (Exception ee)
                 {
                    
-                    // Any exception ends the whole paging loop, not just this page. Records
-                    // already added to the list stay there.
+                    // Any exception ends the whole paging loop, not just this page, and the call
+                    // reports failure. Records already added to the list stay there.
                     ErrorRecord record = new ErrorRecord();
                     record.InsertError(ee.Message, "增量子订单抓取", shopid); 
+                    successful = false;
                     con1.Close();
                     break;
 
@@ -656,6 +658,7 @@ namespace DALFactory
                           
                            ErrorRecord record = new ErrorRecord();
                            record.InsertError(ee.Message, "批量获取增子订单", shopid);
+                           successful = false;
                            con1.Close();
                            break;
 

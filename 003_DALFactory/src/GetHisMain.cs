@@ -78,6 +78,7 @@ namespace DALFactory
                 {
                     ErrorRecord er = new ErrorRecord();
                     er.InsertError(ee.Message, "主订单抓取", shopid);
+                    successful = false;
                     connection.Close();
                     break;
                 }

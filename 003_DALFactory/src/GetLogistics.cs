@@ -13,7 +13,7 @@ namespace DALFactory
     public class GetLogistics
     {
         /// <summary>
-        /// Cleared when any page uses up its retries, and never set back to true for this instance.
+        /// Cleared when any page uses up its retries or fails, and never set back to true for this instance.
         /// </summary>
         bool successful = true;
 
@@ -92,6 +92,7 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取批量物流信息",shopid);
+                    successful = false;
                     break;
                 }
                 i++;

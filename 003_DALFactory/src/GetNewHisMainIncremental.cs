@@ -99,6 +99,7 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord rec = new DAL.ErrorRecord();
                     rec.InsertError(ex.Message, "批量获取增量主订单", shopid);
+                    successful = false;
                     con1.Close();
                     break;
                 }
@@ -682,6 +683,7 @@ namespace DALFactory
                         {
                             DAL.ErrorRecord rec = new DAL.ErrorRecord();
                             rec.InsertError(ex.Message, "批量获取增量主订单", shopid);
+                            successful = false;
                             con1.Close();
                             break;
                         }
