@@ -933,7 +933,7 @@ namespace DALFactory
             Treq.Fields += " receiver_zip, receiver_mobile, receiver_phone,seller_flag,alipay_id,alipay_no,is_lgtype,is_force_wlb,is_brand_sale,";
             Treq.Fields += "buyer_area,has_buyer_message, credit_card_fee, lg_aging_type, lg_aging, step_trade_status,step_paid_fee,mark_desc,";
             Treq.Fields += "has_yfx,yfx_fee,yfx_id,yfx_type,trade_source,send_time,is_daixiao,is_wt,is_part_consign,zero_purchase,trade_from,";
-            Treq.Fields += "alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee";
+            Treq.Fields += "alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee,commission_fee";
             Treq.Tid = System.Convert.ToInt64(tid.ToString());
             try
             {
@@ -1120,7 +1120,18 @@ namespace DALFactory
                 trad.Yfx_type = tr.YfxType;
                 trad.Adjust_fee = Double.Parse(tr.AdjustFee);
                 trad.Buyer_obtain_point_fee = tr.BuyerObtainPointFee;
-                trad.Commission_fee = Double.Parse(tr.CommissionFee);
+
+                //开始if
+                if (tr.CommissionFee != null)
+                {
+                    trad.Commission_fee = Double.Parse(tr.CommissionFee);
+                }
+                else
+                {
+                    trad.Commission_fee = 0;
+                }
+                //结束if
+
                 trad.Seller_can_rate = tr.SellerCanRate;
 
                 list.Add(trad);

@@ -182,9 +182,9 @@ namespace DALFactory
                                             appsecret);
 
             Top.Api.Request.LogisticsOrdersDetailGetRequest req = new LogisticsOrdersDetailGetRequest();
-            // The field list has no receiver names, phones, out_sid or freight_payer, so those
-            // values come back empty here even though the parser copies them.
-            req.Fields = "tid,order_code,seller_nick,buyer_nick,item_title,receiver_location,status,type,company_name,created,modified,is_quick_cod_order,sub_tids,is_split";
+            // The field list names every value the parser copies: receiver names and phones,
+            // out_sid and freight_payer as well.
+            req.Fields = "tid,order_code,seller_nick,buyer_nick,item_title,receiver_location,status,type,company_name,created,modified,is_quick_cod_order,sub_tids,is_split,receiver_name,receiver_phone,receiver_mobile,out_sid,freight_payer";
             req.Tid = tid;
             // Only records the seller has confirmed as shipped are returned. An order not yet
             // shipped gives an empty list and still returns true.
