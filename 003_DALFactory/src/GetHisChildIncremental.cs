@@ -67,8 +67,8 @@ namespace DALFactory
             // reports no next page.
             long PageNo = 1;//当前页码
            
-            // One connection is shared by every page's cost lookup and delete. It is closed only
-            // on the stop and exception paths below.
+            // One connection is shared by every page's cost lookup and delete. It is closed on
+            // the stop, give-up and exception paths below.
             SqlConnection con1 = new SqlConnection(con);
             con1.Open();
             while (true)
@@ -114,6 +114,7 @@ namespace DALFactory
                         if (count == 5)
                         {
                             successful = false;
+                            con1.Close();
                             break;
 
                         }
@@ -340,6 +341,7 @@ namespace DALFactory
                         break;
                     }                                       
                 }
+                con1.Close();
                 // As in the paging loop, count equals 5 only when no retry succeeded.
                 if(count==5)
                 {
@@ -349,7 +351,7 @@ namespace DALFactory
                            
            }
             list.AddRange(IncrementalTradingSingleInformationModel(response, con1, shopid, con));                               
-                   
+            con1.Close();
             return true;
        }
         /// <summary>

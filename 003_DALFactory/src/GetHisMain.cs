@@ -57,6 +57,7 @@ namespace DALFactory
                         if (i == 5)
                         {
                             successful = false;
+                            connection.Close();
                             break;
                         }
                     }
@@ -501,6 +502,10 @@ namespace DALFactory
                 ErrorRecord er = new ErrorRecord();
                 er.InsertError(ee.Message, "更新增量订单信息", shopid);
                 return false;
+            }
+            finally
+            {
+                connection.Close();
             }
         }
 
