@@ -289,7 +289,8 @@ namespace DALFactory
             {
                 try
                 {
-                    string[] loglistcol = l.Split(',');
+                    // Splits on the commas outside quotes, so a quoted address or message may hold commas.
+                    string[] loglistcol = System.Text.RegularExpressions.Regex.Split(l, ",(?=(?:[^\"]*\"[^\"]*\")*[^\"]*$)");
                     Model.Logistics log = new Model.Logistics();
                     log.tid = long.Parse(loglistcol[0].Replace("\"", ""));
                     // Column 21 supplies both order_code and out_sid, with quotes and any "No:"
