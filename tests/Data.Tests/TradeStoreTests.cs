@@ -43,6 +43,16 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void LineItemUpdatesGiveTheirConnectionBack()
+        {
+            // with a pool of one connection, a call waits for the connection an earlier call kept open, then fails
+            string one = new SqlConnectionStringBuilder(Db.NewTrade()) { MaxPoolSize = 1, ConnectTimeout = 2 }.ConnectionString;
+            BLL.HisChildStore store = new BLL.HisChildStore();
+            Assert.Equal(0, store.UpdateChildList(new List<TradeDetail> { Detail(11, "WAIT_SELLER_SEND_GOODS") }, one));
+            Assert.Equal(1, store.UpdateChildList(new List<TradeDetail> { Detail(11, "TRADE_FINISHED") }, one));
+        }
+
+        [Fact]
         public void TradesRestoredKeepCostAndPrintFlags()
         {
             string con = Db.NewTrade();
