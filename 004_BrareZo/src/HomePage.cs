@@ -39,7 +39,6 @@ namespace BrareZo
         private void HomePage_Load(object sender, EventArgs e)
         {
             listBox1.Hide();
-            Control.CheckForIllegalCrossThreadCalls = false;
             InitGridView();
             Press.Visible = false;
             dataGridViewX1.ClearSelection();
@@ -244,6 +243,7 @@ namespace BrareZo
                                     }
                                     AverageUserAuthorization win = new AverageUserAuthorization(shop.appkey);
                                     win.ShowDialog();
+                                    win.Dispose();
                                     if (win.DialogResult == System.Windows.Forms.DialogResult.OK)
                                     {
                                         BLL.GetShoplist getshop = new BLL.GetShoplist();
@@ -525,7 +525,7 @@ namespace BrareZo
                 List<Logistics> list = new List<Logistics>();
                 load.child.InsertData("正在为店铺" + info.shopname + "获取物流信息！");
                 result = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"yes");
-                result = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
+                result &= logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
                 if (result)
                 {
                     store.SetLogicInformation(list, info.TradeConnection);
@@ -549,21 +549,21 @@ namespace BrareZo
                         else
                         {
                             result = false;
-                            this.Focus();
+                            Invoke(new Action(delegate { this.Focus(); }));
                             ShopInfo.WriteLogs.WriteLog(info.shopname, "抓取子交易订单信息失败，请检查您的配置信息或者授权是否过期！", path);
                         }
                     }
                     else
                     {
                         result = false;
-                        this.Focus();
+                        Invoke(new Action(delegate { this.Focus(); }));
                         ShopInfo.WriteLogs.WriteLog(info.shopname, "抓取主交易订单信息失败，请检查您的配置信息或者授权是否过期！", path);
                     }
                 }
                 else
                 {
                     result = false;
-                    this.Focus();
+                    Invoke(new Action(delegate { this.Focus(); }));
                     ShopInfo.WriteLogs.WriteLog(info.shopname, "抓取物流信息失败，请检查您的配置信息或者授权是否过期！", path);
                 }
             }
@@ -626,17 +626,22 @@ namespace BrareZo
         private void GetData(Object obj)
         {
             
+            // This runs on a worker thread: the page's own controls are changed on the window's
+            // thread (Invoke); load and load.child pass their changes there themselves.
             load.Isruning = true;
-            AuTotal++;
-            listBox1.Show();
+            Interlocked.Increment(ref AuTotal);
+            Invoke(new Action(delegate { listBox1.Show(); }));
 
             load.Show();
             load.child.Show(); 
             String path = System.Windows.Forms.Application.StartupPath;
             bool result = true;
-            Press.IsRunning = true;
-            Press.Visible = true;
-            dataGridViewX1.Enabled = false;
+            Invoke(new Action(delegate
+            {
+                Press.IsRunning = true;
+                Press.Visible = true;
+                dataGridViewX1.Enabled = false;
+            }));
             Model.ShopInfo sp = obj as Model.ShopInfo;
             String key = sp.appkey;
             String secret = sp.app_secret;
@@ -685,7 +690,7 @@ namespace BrareZo
 
                             load.child.InsertData("正在为店铺" + sp.shopname + "获取物流信息！");
                             flag = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"yes");
-                            flag = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
+                            flag &= logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
                             if (flag)
                             {
                                 store.SetLogicInformation(list, sp.TradeConnection);
@@ -772,24 +777,29 @@ namespace BrareZo
                 ShopInfo.WriteLogs.WriteLog(sp.shopname, ex.Message.ToString(), path);
                 result = false;
             }
-            AuTotal--;
-            if (AuTotal==0)
+            if (Interlocked.Decrement(ref AuTotal) == 0)
             {
                 load.Isruning = false;
-                listBox1.Items.Clear();
-                listBox1.Hide();
+                Invoke(new Action(delegate
+                {
+                    listBox1.Items.Clear();
+                    listBox1.Hide();
+                }));
                 load.Hide();
                 load.child.Hide();
             }
-            Press.IsRunning = false;
-            Press.Hide();
-            dataGridViewX1.Enabled = true;
-            Press.ProgressTextVisible = false;
-            dataGridViewX1.ClearSelection();
-            if (!result)
+            Invoke(new Action(delegate
             {
-                SetDataGridViewImageError(siteid);
-            }
+                Press.IsRunning = false;
+                Press.Hide();
+                dataGridViewX1.Enabled = true;
+                Press.ProgressTextVisible = false;
+                dataGridViewX1.ClearSelection();
+                if (!result)
+                {
+                    SetDataGridViewImageError(siteid);
+                }
+            }));
             
         }
 
@@ -820,7 +830,7 @@ namespace BrareZo
                         List<Logistics> list = new List<Logistics>();
 
                         bool flag = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"yes");
-                        flag = logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
+                        flag &= logic.SetLogicInformation(key, secret, session, startTime, endTime, siteid, list,"no");
                         if (flag)
                         {
                             store.SetLogicInformation(list, sp.TradeConnection);
@@ -888,11 +898,14 @@ namespace BrareZo
                 result = true;
                 ErrorMessage.PutErrorMessage(ex.Message.ToString(), "自动监听抓取失败，请检查您的授权或者配置信息！" , sp.shopid);
             }
-            dataGridViewX1.ClearSelection();
-            if (result)
+            Invoke(new Action(delegate
             {
-                SetDataGridViewImageError(sp.shopid);
-            }
+                dataGridViewX1.ClearSelection();
+                if (result)
+                {
+                    SetDataGridViewImageError(sp.shopid);
+                }
+            }));
         }
 
         

@@ -142,10 +142,6 @@ namespace BrareZo
     #region 事务处理
         private void InitOrders_Load(object sender, EventArgs e)
         {
-            // InitData runs on a worker thread and reads and sets this form's controls directly.
-            // This static switch turns off the cross-thread check that would otherwise throw on
-            // those calls, and it applies to every form in the process.
-            Form.CheckForIllegalCrossThreadCalls = false;
             this.superTabControl1.TabStripColor.OuterBorder = System.Drawing.Color.FromArgb(204, 204, 204);
             foreach (Model.ShopInfo sinfo in ShopInfo.ShopInfoList.shop)
             {
@@ -392,16 +388,24 @@ namespace BrareZo
         /// <param name="obj"></param>
         private void InitData(object obj)
         {
-            DevComponents.DotNetBar.ButtonX CheckButton = (DevComponents.DotNetBar.ButtonX)superTabControl1.SelectedPanel.Controls.Find("CheckButton", false)[0];
-            System.Windows.Forms.Label Lab = (System.Windows.Forms.Label)superTabControl1.SelectedPanel.Controls.Find("Lab", false)[0];
-            Panel panel1 = (Panel)superTabControl1.SelectedPanel.Controls.Find("Panels", false)[0];
+            // InitData runs on a worker thread. Its controls are those of the shop's own tab (found
+            // by its hidden ShopId box), whichever tab is selected by now, and they are changed on
+            // the window's thread (Invoke), unless the window was closed meanwhile.
+            Control tab = Array.Find(superTabControl1.Controls.Find("ShopId", true), c => c.Text == ((Model.ShopInfo)obj).shopid.ToString()).Parent;
+            DevComponents.DotNetBar.ButtonX CheckButton = (DevComponents.DotNetBar.ButtonX)tab.Controls.Find("CheckButton", false)[0];
+            System.Windows.Forms.Label Lab = (System.Windows.Forms.Label)tab.Controls.Find("Lab", false)[0];
+            Panel panel1 = (Panel)tab.Controls.Find("Panels", false)[0];
             DevComponents.DotNetBar.Controls.CircularProgress Press = (DevComponents.DotNetBar.Controls.CircularProgress)panel1.Controls["Press"];
             System.Windows.Forms.Label Label1 = (System.Windows.Forms.Label)panel1.Controls["Labs"];
             System.Windows.Forms.ListBox Lists =(System.Windows.Forms.ListBox) panel1.Controls["Lists"];
 
             // Messages from an earlier import on this tab are cleared first.
-            Lists.Items.Clear();
-            Lists.Items.Add("正在导入物流信息中...");
+            if (!IsDisposed)
+                Invoke(new Action(delegate
+                {
+                    Lists.Items.Clear();
+                    Lists.Items.Add("正在导入物流信息中...");
+                }));
             Model.ShopInfo shopinfo = obj as Model.ShopInfo;
             string currentpath = Application.StartupPath;
             long shopid = shopinfo.shopid;
@@ -428,13 +432,17 @@ namespace BrareZo
                     
                 // If the file cannot be opened, the UI is reset and no data is sent to the
                 // business layer.
-                Msg.Show("打开文件失败，请确认文件是否存在或者文件是否正在打开中！");
-                this.Focus();
-                Press.IsRunning = false;
-                Press.Visible = false;
-                CheckButton.Enabled = true;
-                Lab.Visible = false;
-                panel1.Hide();
+                if (!IsDisposed)
+                    Invoke(new Action(delegate
+                    {
+                        Msg.Show("打开文件失败，请确认文件是否存在或者文件是否正在打开中！");
+                        this.Focus();
+                        Press.IsRunning = false;
+                        Press.Visible = false;
+                        CheckButton.Enabled = true;
+                        Lab.Visible = false;
+                        panel1.Hide();
+                    }));
                 return;
             }
             try
@@ -446,24 +454,32 @@ namespace BrareZo
                 System.Collections.Generic.List<Model.Logistics> Llist = BLLLogic.GetImportData(StrList, shopinfo.shopid, shopinfo.TradeConnection);
                 BLL.HisMainTable BLLHismain = new BLL.HisMainTable();
                 BLLHismain.UpdateImportInfo(Llist, shopinfo.shopid, shopinfo.TradeConnection);
-                this.Focus();
-                panel1.Hide();
-                Press.IsRunning = false;
-                Press.Visible = false;
-                CheckButton.Enabled = true;
-                Lab.Visible = false;
+                if (!IsDisposed)
+                    Invoke(new Action(delegate
+                    {
+                        this.Focus();
+                        panel1.Hide();
+                        Press.IsRunning = false;
+                        Press.Visible = false;
+                        CheckButton.Enabled = true;
+                        Lab.Visible = false;
+                    }));
             }
             catch (Exception ex)
             {
                 // A failure in conversion or update is logged under the shop name in the startup
                 // folder before it is shown. The UI reset that follows matches the success path.
                 BrareZo.ShopInfo.WriteLogs.WriteLog(shopinfo.shopname, ex.Message, currentpath);
-                Msg.Show(ex.Message);
-                panel1.Hide();
-                Press.IsRunning = false;
-                Press.Visible = false;
-                CheckButton.Enabled = true;
-                Lab.Visible = false;
+                if (!IsDisposed)
+                    Invoke(new Action(delegate
+                    {
+                        Msg.Show(ex.Message);
+                        panel1.Hide();
+                        Press.IsRunning = false;
+                        Press.Visible = false;
+                        CheckButton.Enabled = true;
+                        Lab.Visible = false;
+                    }));
             }
         }
   

@@ -345,5 +345,41 @@ namespace BrareZo.Tests
             Assert.Empty(msgs);
             Assert.Equal("SF123", outSid);
         }
+
+        [Fact]
+        public void Grab_changes_the_home_page_on_the_window_thread()
+        {
+            MainFram main = Start(s => { if (s.shopid == 1002) s.sessionkey = "bad"; });
+            List<int> threads = new List<int>();
+            Grid(main).EnabledChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Grid(main).CellValueChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            ClickState(main, 1002);
+            WaitGrab(main);
+            Assert.Equal("异常,1002", State(main, 1002));
+            Assert.NotEmpty(threads);
+            Assert.All(threads, t => Assert.Equal(Thread.CurrentThread.ManagedThreadId, t));
+        }
+
+        [Fact]
+        public void Logistics_import_worker_changes_the_page_on_the_window_thread()
+        {
+            Start();
+            string csv = Path.GetTempFileName();
+            File.WriteAllLines(csv, new[] { "header" });
+            InitOrders orders = new InitOrders();
+            forms.Add(orders);
+            orders.Show();
+            Control panel = ((SuperTabControl)orders.Controls.Find("superTabControl1", true)[0]).SelectedPanel;
+            Control button = panel.Controls.Find("CheckButton", false)[0];
+            panel.Controls.Find("Lab", false)[0].Text = csv;
+            button.Enabled = false;
+            List<int> threads = new List<int>();
+            button.EnabledChanged += delegate { threads.Add(Thread.CurrentThread.ManagedThreadId); };
+            Model.ShopInfo shop = Shop(long.Parse(panel.Controls.Find("ShopId", false)[0].Text));
+            MethodInfo import = typeof(InitOrders).GetMethod("InitData", BindingFlags.NonPublic | BindingFlags.Instance);
+            new Thread(() => import.Invoke(orders, new object[] { shop })).Start();
+            Pump(() => button.Enabled, 30);
+            Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
+        }
     }
 }
