@@ -251,6 +251,7 @@ namespace BrareZo
             DateTime sysTime = wServices.GetTime();
             AverageUserAuthorization oc = new AverageUserAuthorization(info.appkey);
             oc.ShowDialog();
+            oc.Dispose();
             if (oc.DialogResult == DialogResult.OK)
             {
                 GetShoplist shopDal = new GetShoplist();

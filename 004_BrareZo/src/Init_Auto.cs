@@ -180,6 +180,7 @@ namespace BrareZo
             DateTime sysTime = wServices.GetTime();
             AverageUserAuthorization oc = new AverageUserAuthorization(info.appkey);
             oc.ShowDialog();
+            oc.Dispose();
             if (oc.DialogResult == DialogResult.OK)
             {
                 

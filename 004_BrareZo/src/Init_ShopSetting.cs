@@ -378,9 +378,11 @@ namespace BrareZo
             // The cast requires QQTextBoxEx to derive from TextBox. Setting Text raises
             // TextChanged again, but the second pass finds no spaces and stops.
             System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)sender;
+            // Assigning Text moves the caret, so it is put back where it was, less the spaces
+            // removed before it, to let typing continue there.
+            int caret = tb.Text.Substring(0, tb.SelectionStart).Replace(" ", "").Length;
             tb.Text = tb.Text.Replace(" ", "");
-            // Assigning Text moves the caret, so it is put back at the end to let typing continue.
-            tb.Select(tb.Text.Length, 0);
+            tb.Select(caret, 0);
         }
         /// <summary>
         /// 获取sessionkey
@@ -407,6 +409,7 @@ namespace BrareZo
             DateTime CurTime = new WebService().GetTime();
             AverageUserAuthorization aa = new AverageUserAuthorization(AppkeyText.Text);
             aa.ShowDialog();
+            aa.Dispose();
             // Any result other than OK, including closing the dialog, counts as a failure.
             if (aa.DialogResult == DialogResult.OK)
             {
@@ -520,6 +523,7 @@ namespace BrareZo
                 }
             }
             string apppath = Application.StartupPath;
+            long count1 = 0;
             try
             {
 				int Authorize = checkbox.Checked ? 1 : 0;
@@ -527,10 +531,10 @@ namespace BrareZo
                 DataMemory dm = new DataMemory();
                 // The update runs first, and a new row is inserted only when it changed zero rows.
                 // The database gets the output of Encryption, not the typed password.
-                long count1 = gs.UpdateShopInfo(long.Parse(ShopId.Text), nickNameText.Text, dm.Encryption(TBpasswordText.Text), AppKeyText.Text, AppsecretText.Text, SessionKeyText.Text, Authorize,1);
+                count1 = gs.UpdateShopInfo(long.Parse(ShopId.Text), nickNameText.Text, dm.Encryption(TBpasswordText.Text), AppKeyText.Text, AppsecretText.Text, SessionKeyText.Text, Authorize,1);
                 if (count1 == 0)
                 {
-                   gs.InsertShopInfo(long.Parse(ShopId.Text), nickNameText.Text, dm.Encryption(TBpasswordText.Text), AppKeyText.Text, AppsecretText.Text, SessionKeyText.Text, Authorize);
+                   count1 = gs.InsertShopInfo(long.Parse(ShopId.Text), nickNameText.Text, dm.Encryption(TBpasswordText.Text), AppKeyText.Text, AppsecretText.Text, SessionKeyText.Text, Authorize);
                 }
             }
             catch (Exception ex)
@@ -538,6 +542,14 @@ namespace BrareZo
 
                 ErrorMessage.PutErrorMessage(ex.Message.ToString(), "为店铺保存店铺信息时失败！", ss.shopid);
                 WriteLogs.WriteLog("", ex.Message.ToString(), apppath);
+            }
+            // Nothing saved (the data layer reports a failed write as 0): the user is told, and the
+            // in-memory shop and the committed list stay as they were.
+            if (count1 == 0)
+            {
+                Msg.Show("店铺" + ss.shopname + "的设置保存失败！");
+                this.Focus();
+                return;
             }
             for (int i = 0; i < ShopInfoList.shop.Count; i++)
             {
@@ -582,8 +594,8 @@ namespace BrareZo
         /// <summary>
         /// Returns the texts of the tabs whose shop name is not yet in shops, each followed by a
         /// comma. Example: tabs "AAAAAAA" and "BBBBBBB", with shops holding "AAAAAAA", give
-        /// "BBBBBBB,". With no tabs, or all of them committed, it returns "". Names are removed as
-        /// substrings, so the padding spaces from Form1_Load stay in the result.
+        /// "BBBBBBB,". With no tabs, or all of them committed, it returns "". The padding spaces
+        /// from Form1_Load are trimmed, and whole names are compared.
         /// </summary>
         public string CheckCommit()
         {
@@ -592,15 +604,10 @@ namespace BrareZo
             string check = "";
             for (int i = 0; i < sum; i++)
 			{
-			  string name = superTabControl1.Tabs[i].Text;
-                check += name + ",";
+			  string name = superTabControl1.Tabs[i].Text.Trim();
+                if (!shops.Contains(name))
+                    check += name + ",";
 			}
-            
-            foreach(string s in shops)
-            {
-                check = check.Replace(s + ",", "");
-
-            }
             return check;
         }
 

@@ -816,10 +816,11 @@ namespace BrareZo
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
             TextBox tb = (TextBox)sender;
+            // Replacing Text moves the caret, so it is put back where it was, less the spaces
+            // removed before it: typing "x" in "ab|c" leaves "abx|c".
+            int caret = tb.Text.Substring(0, tb.SelectionStart).Replace(" ", "").Length;
             tb.Text = tb.Text.Replace(" ", "");
-            // Replacing Text moves the caret, so it is put back at the end. For "abc" that is
-            // position 3, which lets typing continue after the removed space.
-            tb.Select(tb.Text.Length, 0);
+            tb.Select(caret, 0);
         }
         private void GetSession_Click(object sender, EventArgs e)
         {
@@ -840,6 +841,7 @@ namespace BrareZo
             DateTime sTime = new ShopInfo.WebService().GetTime();
             AverageUserAuthorization WebBrs = new AverageUserAuthorization(txAppKey.Text);
             WebBrs.ShowDialog();
+            WebBrs.Dispose();
 
             if (WebBrs.DialogResult == DialogResult.OK)
             {
@@ -937,9 +939,10 @@ namespace BrareZo
                     }
                 }
                 string P = System.Windows.Forms.Application.StartupPath;
-                // Errors from the backend save are logged and not rethrown. The in-memory update,
-                // the success message and the grid refresh below run whether or not the save
-                // succeeded.
+                // Errors from the backend save are logged and not rethrown. A save that changed no
+                // row (the data layer reports a failed update as 0) is told to the user and stops
+                // here, before the in-memory update, the success message and the grid refresh.
+                long count = 0;
                 try
                 {
                     BLL.GetShoplist shoplist = new BLL.GetShoplist();
@@ -948,12 +951,18 @@ namespace BrareZo
                     int ischecked = Chbool != null && Chbool.Checked == true ? 1 : 0;
                     // Only the backend copy of the password is encrypted. The in-memory shop list
                     // below keeps the plain text that was typed.
-                    shoplist.UpdateShopInfo(long.Parse(txtShopId.Text), txtUserName.Text, dataMemory.Encryption(txtpassword.Text), txtAppKey.Text, txtAppsecret.Text, txtSessionKey.Text, ischeck, ischecked);
+                    count = shoplist.UpdateShopInfo(long.Parse(txtShopId.Text), txtUserName.Text, dataMemory.Encryption(txtpassword.Text), txtAppKey.Text, txtAppsecret.Text, txtSessionKey.Text, ischeck, ischecked);
                 }
                 catch (Exception ex)
                 {
                     BLL.ErrorMessage.PutErrorMessage(ex.Message.ToString(), "为店铺保存店铺信息时失败！", shopinfo.shopid);
                     ShopInfo.WriteLogs.WriteLog(string.Empty, ex.Message.ToString(), P);
+                }
+                if (count == 0)
+                {
+                    Msg.Show("设置失败，请重试！");
+                    this.Focus();
+                    return;
                 }
                 // The in-memory list is updated by shop id so other windows see the new values
                 // without reloading. GradGoods is saved to the backend only, not here.
@@ -1026,21 +1035,17 @@ namespace BrareZo
         /// </summary>
         public string CheckCommit()
         {
-            // The list is built from the tab captions, and each saved name is removed along with
-            // its trailing comma. For tabs "A" and "B" with only "A" saved, the result is "B,". It
-            // is empty when every tab has been saved.
+            // The list is built from the tab captions without their padding, each followed by a
+            // comma, leaving out the saved names. For tabs "A" and "B" with only "A" saved, the
+            // result is "B,". It is empty when every tab has been saved.
             int count = superTabControl1.Tabs.Count;
             string strshopname = "";
 
             for (int i = 0; i < count; i++)
             {
-                string shopname = superTabControl1.Tabs[i].Text;
-                strshopname = strshopname + shopname + ",";
-            }
-
-            foreach (string str in shops)
-            {
-                strshopname = strshopname.Replace(str + ",", "");
+                string shopname = superTabControl1.Tabs[i].Text.Trim();
+                if (!shops.Contains(shopname))
+                    strshopname = strshopname + shopname + ",";
             }
 
             return strshopname;

@@ -381,5 +381,102 @@ namespace BrareZo.Tests
             Pump(() => button.Enabled, 30);
             Assert.Equal(new[] { Thread.CurrentThread.ManagedThreadId }, threads);
         }
+
+        // Runs act while the central table ShopInfo is away, as when the database fails; puts it back afterwards.
+        static void WithoutShopTable(Action act)
+        {
+            string central = ConfigurationManager.ConnectionStrings["BrareZo"].ConnectionString;
+            Scalar(central, "alter table ShopInfo rename to ShopInfoAway");
+            try { act(); }
+            finally { Scalar(central, "alter table ShopInfoAway rename to ShopInfo"); }
+        }
+
+        ShopSetting SettingsPage(Action<Model.ShopInfo> change = null)
+        {
+            MainFram main = Start(change);
+            ((Button)main.Controls["店铺设置"]).PerformClick();
+            return main.Controls.Find("ShopSetting", true).OfType<ShopSetting>().Single();
+        }
+
+        [Fact]
+        public void Shop_settings_page_tells_a_failed_save_and_keeps_the_shop()
+        {
+            ShopSetting page = SettingsPage();
+            Control panel = ((SuperTabControl)page.Controls.Find("superTabControl1", true)[0]).SelectedPanel;
+            long shopid = long.Parse(panel.Controls.Find("ShopId", false)[0].Text);
+            panel.Controls.Find("UserName", false)[0].Text = "seller2";
+            WithoutShopTable(() => WithDialogs(() => page.CommitS(), f => Answer(f, null)));
+            Assert.Equal(new[] { "设置失败，请重试！" }, msgs);
+            Assert.NotEqual("seller2", Shop(shopid).TBAccount);
+        }
+
+        [Fact]
+        public void Shop_settings_page_lists_no_shop_once_all_short_named_shops_are_saved()
+        {
+            ShopSetting page = SettingsPage(s => s.shopname = s.shopid == 1001 ? "一号店" : "二号店");
+            SuperTabControl tabs = (SuperTabControl)page.Controls.Find("superTabControl1", true)[0];
+            for (int i = 0; i < tabs.Tabs.Count; i++)
+            {
+                tabs.SelectedTabIndex = i;
+                WithDialogs(() => page.CommitS(), f => Answer(f, null));
+            }
+            Assert.Equal("", page.CheckCommit());
+        }
+
+        // The wizard's shop settings step on its own, for the first shops, given these names and never initialised.
+        Init_ShopSetting WizardSettings(params string[] names)
+        {
+            LogIn("demo", "demo123");
+            for (int i = 0; i < ShopInfoList.shop.Count; i++)
+            {
+                ShopInfoList.shop[i].LastServiceTime = i < names.Length ? DateTime.MinValue : new DateTime(2023, 12, 31);
+                if (i < names.Length)
+                    ShopInfoList.shop[i].shopname = names[i];
+            }
+            Init_ShopSetting step = new Init_ShopSetting();
+            forms.Add(step);
+            step.Show();
+            return step;
+        }
+
+        static Control Field(Init_ShopSetting step, string name)
+        {
+            return ((SuperTabControl)step.Controls.Find("superTabControl1", true)[0]).SelectedPanel.Controls.Find(name, false)[0];
+        }
+
+        [Fact]
+        public void Wizard_settings_list_the_shops_not_yet_saved_by_whole_name()
+        {
+            Init_ShopSetting step = WizardSettings("小店", "大小店");
+            WithDialogs(() => step.CommitS(), f => Answer(f, null));
+            Assert.Equal("大小店,", step.CheckCommit());
+            WithDialogs(() => step.StoreAllMessage(), f => Answer(f, null));
+            Assert.Equal("", step.CheckCommit());
+        }
+
+        [Fact]
+        public void Wizard_settings_tell_a_failed_save_and_keep_the_shop_unsaved()
+        {
+            Init_ShopSetting step = WizardSettings("shop_one");
+            Field(step, "UserName").Text = "seller3";
+            WithoutShopTable(() => WithDialogs(() => step.StoreAllMessage(), f => Answer(f, null)));
+            Assert.Equal(new[] { "店铺shop_one的设置保存失败！" }, msgs);
+            Assert.Equal("shop_one,", step.CheckCommit());
+            Assert.NotEqual("seller3", ShopInfoList.shop[0].TBAccount);
+        }
+
+        [Fact]
+        public void Wizard_settings_keep_the_caret_where_a_character_is_typed()
+        {
+            TextBox name = (TextBox)Field(WizardSettings("shop_one"), "UserName");
+            name.Text = "shopone";
+            name.Select(4, 0);
+            name.SelectedText = "_";
+            Assert.Equal("shop_one", name.Text);
+            Assert.Equal(5, name.SelectionStart);
+            name.SelectedText = " ";
+            Assert.Equal("shop_one", name.Text);
+            Assert.Equal(5, name.SelectionStart);
+        }
     }
 }
