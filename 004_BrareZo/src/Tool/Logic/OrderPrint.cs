@@ -90,6 +90,7 @@ namespace BrareZo.Tool.Logic
                     // follow the on-screen layout.
                     Graphics g = this.CreateGraphics();
                     SizeF size = g.MeasureString(temp1, myFont);
+                    g.Dispose();
                     if (size.Width >= con.Width)
                     {
                         text = text + temp1 + "\r\n";
@@ -99,6 +100,7 @@ namespace BrareZo.Tool.Logic
                 text = text + temp1;
                 e.Graphics.DrawString(text, myFont, myBrush,
                     con.Location.X + LeftX, con.Location.Y + TopY);
+                myFont.Dispose();
             }
             // The header box is drawn first, then the item grid. PrintInitLine1 reads
             // LinePosition, which Print_Orders must have filled with one entry per item row of
@@ -1320,6 +1322,7 @@ namespace BrareZo.Tool.Logic
                     aa1 = aa1 + aaa;
                     Graphics g = this.CreateGraphics();
                     SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                    g.Dispose();
                     if (sizes.Width >= Detail3.Width)
                     {
                         aa = aa + aa1 + "\r\n";
@@ -1403,6 +1406,7 @@ namespace BrareZo.Tool.Logic
                         aa1 = aa1 + aaa;
                         Graphics g = this.CreateGraphics();
                         SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                        g.Dispose();
                         if (sizes.Width >= Detail3.Width)
                         {
                             aa = aa + aa1 + "\r\n";
@@ -2039,7 +2043,9 @@ namespace BrareZo.Tool.Logic
                 // drawing in panel1_Paint is switched off.
                 IsPrint = true;
                 System.Drawing.Point new1 = panel1.AutoScrollPosition;
+                Image old = panel1.BackgroundImage;
                 panel1.BackgroundImage = Crop(bit, new1);
+                old.Dispose();
             }
             panel1.Invalidate();
         }

@@ -518,6 +518,7 @@ namespace BrareZo.Tool.Logic
                         s = s + c;
                         System.Drawing.Graphics grap = this.CreateGraphics();
                         System.Drawing.SizeF strSize = grap.MeasureString(s, font);
+                        grap.Dispose();
                         if (strSize.Width >= y.Width)
                         {
                             s2 = s2 + s + "\r\n";
@@ -532,6 +533,7 @@ namespace BrareZo.Tool.Logic
                     int X = Convert.ToInt32(float.Parse(txtLeftRight.Text) * 2.5);
                 int Y = Convert.ToInt32(float.Parse(txtTopBottom.Text) * 2.5);
                 e.Graphics.DrawString(s2.ToString(), font, bru, y.Location.X + X, y.Location.Y + Y);
+                font.Dispose();
             }
         }  
    #endregion

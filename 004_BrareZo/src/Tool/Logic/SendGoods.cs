@@ -688,6 +688,7 @@ namespace BrareZo
 
                     //释放资源
                     pen.Dispose();
+                    g.Dispose();
                 }
 
                 m.Result = System.IntPtr.Zero;
