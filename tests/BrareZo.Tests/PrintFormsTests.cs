@@ -283,6 +283,40 @@ namespace BrareZo.Tests
             finally { Environment.SetEnvironmentVariable("TOP_DATA_FILE", null); }
         }
 
+        [Fact]
+        public void EditMode_ClickingFieldWithFractionalStoredFontSize_ShowsWholeSize()
+        {
+            new BLL.GetShoplist().UpdateLocation("申通快递", "ReciveName", 40, 40, 1001, 25, 150, "", "黑体", 10.5f);
+            new BLL.GetShoplist().UpdateFHD("ReciveNameTop_", 300, 90, 1002, 16, 135, "", "宋体", "10.5");
+            try { Run(list =>
+            {
+                Select(list, 1001, T1);
+                When<PostPrint>(pp =>
+                {
+                    var tabs = (TabControl)Find(pp, "tabControl1");
+                    tabs.SelectedTab = tabs.TabPages.Cast<TabPage>().First(t => t.Text == "申通快递");
+                    Click(pp, "button17");                           // 调整布局
+                    Control box = tabs.SelectedTab.Controls[0].Controls["ReciveName"];
+                    box.GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
+                    Assert.Equal("10", Find(pp, "com_Size").Text);
+                    Click(pp, "button4");                            // 取消调整
+                    pp.Close();
+                });
+                Click(list, "打印快递单");
+                Select(list, 1002, T5);
+                When<OrderPrint>(op =>
+                {
+                    Click(op, "button3");                            // 调整位置
+                    Click(op, "ReciveName");
+                    Assert.Equal("10", Find(op, "com_Size").Text);
+                    Click(op, "button9");                            // 取消调整
+                    op.Close();
+                });
+                Click(list, "打印发货单");
+            }); }
+            finally { new BLL.GetShoplist().DeleteLocation("申通快递", 1001); new BLL.GetShoplist().DeleteFHD(1002); }
+        }
+
         // ---- helpers ----
 
         static string Root()

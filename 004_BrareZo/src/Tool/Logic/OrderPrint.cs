@@ -2455,10 +2455,10 @@ namespace BrareZo.Tool.Logic
             {
                 checkBox16.Checked = true;
             }
-            // Parsing the size text as int assumes the field's font size is a whole number, as the
-            // com_Size items are.
+            // The size is cut to a whole number, as the com_Size items are; a stored size such as
+            // 10.5 shows as 10.
             com_Font.Text = con_temp.Font.Name;
-            com_Size.Text = int.Parse(con_temp.Font.Size.ToString()).ToString();
+            com_Size.Text = ((int)con_temp.Font.Size).ToString();
         }
 
         private void button9_Click(object sender, EventArgs e)

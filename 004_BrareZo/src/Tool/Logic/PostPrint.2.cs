@@ -1016,7 +1016,7 @@ namespace BrareZo.Tool.Logic
                 }
             }
             this.com_Font.Text = con_temp.Font.Name.ToString();
-            this.com_Size.Text = int.Parse(con_temp.Font.Size.ToString()).ToString();//强制转换为int32：
+            this.com_Size.Text = ((int)con_temp.Font.Size).ToString();//强制转换为int32：
             AllowPage = true;
         }
 
