@@ -478,7 +478,7 @@ namespace BrareZo.Tool.Logic
                             x.Length = int.Parse(dsSellerFindLocation2.Tables[0].Rows[k]["Length"].ToString());
                             x.DefaultString = dsSellerFindLocation2.Tables[0].Rows[k]["DeFaultText"].ToString();
                             x.Font_Name = dsSellerFindLocation2.Tables[0].Rows[k]["Font"] == null ? "微软雅黑" : dsSellerFindLocation2.Tables[0].Rows[k]["Font"].ToString();
-                            x.Font_Size = dsSellerFindLocation2.Tables[0].Rows[k]["FontSize"] == null ? 10F : float.Parse(dsSellerFindLocation2.Tables[0].Rows[k]["FontSize"].ToString());
+                            x.Font_Size = dsSellerFindLocation2.Tables[0].Rows[k]["FontSize"].ToString().Equals("") ? 10F : float.Parse(dsSellerFindLocation2.Tables[0].Rows[k]["FontSize"].ToString());
                             alllist.textbox.Add(x);
                         }
                     }
