@@ -321,7 +321,7 @@ namespace BrareZo.Tool.Logic
             for (var i = 0; i < tabControl1.TabCount; i++)
             {
                 // Selecting each tab in turn is how the tab text is read. If no tab matches, index
-                // stays 0.
+                // stays 0 and the first tab is selected again below.
                 tabControl1.SelectedIndex = i;
                 if (tabControl1.SelectedTab.Text.Equals(post_company))
                 {
@@ -329,6 +329,7 @@ namespace BrareZo.Tool.Logic
                     break;
                 }
             }
+            tabControl1.SelectedIndex = index;
             var bo = false;
             offset.Clear();
             GetOffSet();
