@@ -10,27 +10,11 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// The BLL jobs against the stand-ins: each test gets its own copy of the sample platform data file
-    /// (TOP_DATA_FILE) and its own trade catalog on the SQL stand-in; shop 1001 is shop_one of the sample data.
+    /// The BLL jobs against the stand-ins, each on its own platform data file and trade catalog (see PlatformJobs).
     /// </summary>
-    public class BllJobsTests : IDisposable
+    public class BllJobsTests : PlatformJobs
     {
-        const string Key = "12345678", Secret = "secret1", Session = "session1";
-        const long Shop = 1001;
         static readonly DateTime Jan1 = new DateTime(2024, 1, 1), Feb1 = new DateTime(2024, 2, 1);
-        readonly string platformFile = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N") + ".xml");
-        readonly string con = Db.NewTrade();
-
-        public BllJobsTests()
-        {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform.xml"), platformFile);
-            Environment.SetEnvironmentVariable("TOP_DATA_FILE", platformFile);
-        }
-
-        public void Dispose()
-        {
-            File.Delete(platformFile);
-        }
 
         XElement PlatformTrade(string tid)
         {

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
 using System.Reflection;
 
 // Under the test host, Mono's System.Web.Services swaps ConfigurationManager's config system at the first web-service call
@@ -49,6 +50,29 @@ namespace Data.Tests
                 connection.Open();
                 return command.ExecuteNonQuery();
             }
+        }
+    }
+
+    /// <summary>
+    /// The BLL jobs against the stand-ins: each test gets its own copy of the sample platform data file (TOP_DATA_FILE)
+    /// and its own trade catalog; shop 1001 is shop_one of the sample data.
+    /// </summary>
+    public abstract class PlatformJobs : IDisposable
+    {
+        protected const string Key = "12345678", Secret = "secret1", Session = "session1";
+        protected const long Shop = 1001;
+        protected readonly string platformFile = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N") + ".xml");
+        protected readonly string con = Db.NewTrade();
+
+        protected PlatformJobs()
+        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform.xml"), platformFile);
+            Environment.SetEnvironmentVariable("TOP_DATA_FILE", platformFile);
+        }
+
+        public void Dispose()
+        {
+            File.Delete(platformFile);
         }
     }
 }

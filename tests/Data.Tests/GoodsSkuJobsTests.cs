@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Xml.Linq;
 using Xunit;
 
@@ -13,25 +12,11 @@ namespace Data.Tests
     /// The goods and SKU jobs (DALFactory GetGood, GetSku) on a copy of the sample platform data file (TOP_DATA_FILE)
     /// that each test changes first; shop 1001 is shop_one (items 5001 on sale, 5002 in stock).
     /// </summary>
-    public class GoodsSkuJobsTests : IDisposable
+    public class GoodsSkuJobsTests : PlatformJobs
     {
-        const string Key = "12345678", Secret = "secret1", Session = "session1";
-        const long Shop = 1001;
         static readonly DateTime Jan1 = new DateTime(2024, 1, 1);
         // Read before any job calls the time service (see Db).
         static readonly string Central = Db.Central;
-        readonly string platformFile = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N") + ".xml");
-
-        public GoodsSkuJobsTests()
-        {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform.xml"), platformFile);
-            Environment.SetEnvironmentVariable("TOP_DATA_FILE", platformFile);
-        }
-
-        public void Dispose()
-        {
-            File.Delete(platformFile);
-        }
 
         /// <summary>Changes the platform data file: change gets the root and the item with the given num_iid.</summary>
         void Platform(string numIid, Action<XElement, XElement> change)
@@ -107,13 +92,14 @@ namespace Data.Tests
             var fetch = new SkuFetch();
             Assert.Empty(fetch.Skus("session-expired", "5001"));
             // The next product's first try fails; its session is valid by the third retry.
-            Task valid = Task.Run(() =>
+            Thread valid = new Thread(() =>
             {
                 Thread.Sleep(2500);
                 Platform(null, (root, none) => root.Add(new XElement("session", new XAttribute("key", "session-late"), new XAttribute("app", Key), new XAttribute("nick", "shop_one"))));
             });
+            valid.Start();
             Assert.Equal(2, fetch.Skus("session-late", "5001").Count);
-            valid.Wait();
+            valid.Join();
 
             Assert.False(fetch.SkuInformation(Key, Secret, Session, Shop, new List<Model.Sku>(), DateTime.Now, 0));
         }

@@ -13,24 +13,9 @@ namespace Data.Tests
     /// carried over, a single trade without a field, an exported line with a comma inside quotes. Each test gets its own
     /// copy of the sample platform data file (TOP_DATA_FILE) and its own trade catalog; shop 1001 is shop_one.
     /// </summary>
-    public class TradeJobsTests : IDisposable
+    public class TradeJobsTests : PlatformJobs
     {
-        const string Key = "12345678", Secret = "secret1", Session = "session1";
-        const long Shop = 1001;
         static readonly DateTime Jan1 = new DateTime(2024, 1, 1), Jan2 = new DateTime(2024, 1, 2), Jan3 = new DateTime(2024, 1, 3), Feb1 = new DateTime(2024, 2, 1);
-        readonly string platformFile = Path.Combine(Path.GetTempPath(), "platform-" + Guid.NewGuid().ToString("N") + ".xml");
-        readonly string con = Db.NewTrade();
-
-        public TradeJobsTests()
-        {
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "platform.xml"), platformFile);
-            Environment.SetEnvironmentVariable("TOP_DATA_FILE", platformFile);
-        }
-
-        public void Dispose()
-        {
-            File.Delete(platformFile);
-        }
 
         // Changes the platform's trade tid, e.g. drops a field the platform leaves out.
         void ChangeTrade(string tid, Action<XElement> change)
