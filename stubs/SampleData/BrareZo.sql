@@ -1,5 +1,5 @@
 -- Stand-in for the vendor's sign-up site: the sample accounts and shops that signing up there would create
--- in the central catalog BrareZo (run by the SQL stand-in after 002_DAL/Sql/Central.sql).
+-- in the central catalog BrareZo (run by the SQL stand-in after DAL/Sql/Central.sql).
 -- User "demo" / password "demo123" (plain: UserLogin.CheckUser compares the stored text),
 -- child account "demo:child" / "child123" authorised for shop 1001.
 -- Two shops of "demo"; their app key, secret, session key and seller nick match the Taobao platform

@@ -14,7 +14,7 @@ using System.Reflection;
 namespace Data.Tests
 {
     /// <summary>
-    /// Catalogs on the SQL stand-in: each test takes a fresh trade catalog (created from 002_DAL/Sql/Trade.sql).
+    /// Catalogs on the SQL stand-in: each test takes a fresh trade catalog (created from DAL/Sql/Trade.sql).
     /// </summary>
     static class Db
     {
