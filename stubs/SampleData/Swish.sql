@@ -1,5 +1,5 @@
 -- Stand-in for the Swish servers' own data (what the Swish sign-up site and back office would have put in
--- the catalog Swish): run by the SQL stand-in after 006_Server/Sql/Swish.sql.
+-- the catalog Swish): run by the SQL stand-in after Server/Sql/Swish.sql.
 -- Config Id=1 names the product "示例" (so the windows are titled 示例挂机端登陆 / 示例挂机端).
 -- User "demo" / password "demo123" (plain: the User service's Login compares the stored text), with three bonds (balance 300.00) and one gold purchase.
 

@@ -1,5 +1,5 @@
 // Stand-in for the Swish servers' web services (Base, Bond, GoldBuy, Report and User .asmx, SOAP 1.1).
-// Hosts 006_Server's own contract interfaces with WCF on 127.0.0.1:8091 and answers every call from the
+// Hosts Server's own contract interfaces with WCF on 127.0.0.1:8091 and answers every call from the
 // Swish database (through the SQL Server stand-in, System.Data.SqlClient).
 using System;
 using System.Configuration;

@@ -1,4 +1,4 @@
-// Stand-in for the Swish servers' web services: the five contracts of 006_Server (Server.Base, Server.Bond,
+// Stand-in for the Swish servers' web services: the five contracts of Server (Server.Base, Server.Bond,
 // Server.GoldBuy, Server.Report, Server.User) answered from the Swish database through Db.
 using System.Data;
 using System.Data.SqlClient;
