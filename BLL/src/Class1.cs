@@ -396,7 +396,7 @@ namespace BLL
         {
             return ev.TakeEvnal(appKey,appsecret,session,tid,oid, message,result);
         }
-        public bool GetEvnal(string appKey, string appsecret, string session, long tid, long oid,Model.Enval evs)
+        public bool GetEvnal(string appKey, string appsecret, string session, long tid, long oid,Model.Eval evs)
         {
             return ev.GetEvnal(appKey, appsecret, session, tid, oid, evs);
         }

@@ -44,7 +44,7 @@ namespace DALFactory
         /// <summary>
         /// 查询买家发给你的评价内容
         /// </summary>
-        public Boolean GetEvnal(String appKey, String appsecret, String session, Int64 tid, Int64 oid,Model.Enval ev) 
+        public Boolean GetEvnal(String appKey, String appsecret, String session, Int64 tid, Int64 oid,Model.Eval ev) 
         {
             ITopClient topClient = new DefaultTopClient("http://gw.api.taobao.com/router/rest", appKey, appsecret);
             TraderatesGetRequest req = new TraderatesGetRequest();

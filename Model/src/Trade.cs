@@ -13,7 +13,7 @@ namespace Model
 	public  class Trade
 	{
 	    /// <summary>
-	    /// Order number kept as a string here, while TradeDetail, Logistics and Enval keep tid as
+	    /// Order number kept as a string here, while TradeDetail, Logistics and Eval keep tid as
 	    /// long. Joining across them needs a conversion, and a non-numeric or empty value will fail
 	    /// long.Parse.
 	    /// </summary>

@@ -13,7 +13,7 @@ namespace Model
 	    public long tid { get; set; }
 
 	    /// <summary>
-	    /// Line-item id, also used by Enval.oid to tie a review to one item.
+	    /// Line-item id, also used by Eval.oid to tie a review to one item.
 	    /// </summary>
 	    public long oid { get; set; }
 		public long shopid { get; set; }

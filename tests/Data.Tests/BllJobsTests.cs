@@ -125,7 +125,7 @@ namespace Data.Tests
         public void RatingIsGivenAndTheBuyersRatingRead()
         {
             Assert.True(new BLL.Evnal().GiveEnval(Key, Secret, Session, 2024010300003, 2024010300003, "好买家", "good"));
-            var rating = new Model.Enval();
+            var rating = new Model.Eval();
             Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010300003, 2024010300003, rating));
 
             Assert.Equal("true", (string)PlatformTrade("2024010300003").Element("order").Attribute("seller_rate"));
@@ -203,7 +203,7 @@ namespace Data.Tests
             doc.Root.Add(new XElement("rate", new XAttribute("tid", "2024010200002"), new XAttribute("oid", "2024010200021"), new XAttribute("role", "buyer"),
                 new XAttribute("nick", "buyer_b"), new XAttribute("rated_nick", "shop_one"), new XAttribute("result", "good"), new XAttribute("content", "合身")));
             doc.Save(platformFile);
-            var rating = new Model.Enval();
+            var rating = new Model.Eval();
 
             Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010200002, 2024010200021, rating));
             Assert.Equal(2024010200021, rating.oid);

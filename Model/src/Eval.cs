@@ -3,7 +3,7 @@ namespace Model
     /// <summary>
     /// 评价部分
     /// </summary>
-	public class Enval
+	public class Eval
 	{
         /// <summary>
         /// 店铺Id
