@@ -20,7 +20,7 @@ namespace BLL
         }
     }
 
-    public class MianChildTable
+    public class MainChildTable
     {
         DALFactory.GetHisChild child = new DALFactory.GetHisChild();
         public bool GetHisChildTable(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.TradeDetail> list)

@@ -536,7 +536,7 @@ namespace BrareZo
                     result = mainlogic.GetHisMainList(key, secret, session, startTime, endTime,siteid, tradelist, info.TradeConnection, 0);
                     if (result)
                     {
-                        MianChildTable childlogic = new MianChildTable();
+                        MainChildTable childlogic = new MainChildTable();
                         HisChildStore childstore = new HisChildStore();
                         List<TradeDetail> tradedetaillist = new List<TradeDetail>();
                         load.child.InsertData("正在为店铺" + info.shopname + "获取子订单信息中！");

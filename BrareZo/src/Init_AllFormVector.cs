@@ -128,7 +128,7 @@ namespace BrareZo
                 List<Trade> trades = new List<Trade>();
                 List<TradeDetail> details = new List<TradeDetail>();
                 flag = flag && new MainTable().GetHisMainList(info.appkey, info.app_secret, info.sessionkey, start, end, info.shopid, trades, info.TradeConnection, 1)
-                    && new MianChildTable().GetHisChildTable(info.appkey, info.app_secret, info.sessionkey, start, end, info.shopid, details);
+                    && new MainChildTable().GetHisChildTable(info.appkey, info.app_secret, info.sessionkey, start, end, info.shopid, details);
                 if (!flag)
                     return false;
                 new LogicStore().SetLogicInformation(logistics, info.TradeConnection);

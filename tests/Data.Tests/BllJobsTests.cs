@@ -34,7 +34,7 @@ namespace Data.Tests
         {
             List<Model.Trade> trades = StoreTradesByCreatedTime();
             var details = new List<Model.TradeDetail>();
-            Assert.True(new BLL.MianChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
+            Assert.True(new BLL.MainChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
             new BLL.HisChildStore().UpdateChildList(details, con);
 
             Assert.Equal(4, trades.Count);

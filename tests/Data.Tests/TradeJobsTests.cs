@@ -31,7 +31,7 @@ namespace Data.Tests
             var trades = new List<Model.Trade>();
             var details = new List<Model.TradeDetail>();
             Assert.True(new BLL.MainTable().GetHisMainList(Key, Secret, Session, Jan1, Feb1, Shop, trades, con, 0));
-            Assert.True(new BLL.MianChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
+            Assert.True(new BLL.MainChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
             new BLL.HisMainTable().UpdateTradLists(trades, con, 0);
             new BLL.HisChildStore().UpdateChildList(details, con);
         }
