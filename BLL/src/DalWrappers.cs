@@ -138,13 +138,13 @@ namespace BLL
         }
 
 
-        public long UpdateStatue(string con, long shopid, long tid, string statue)
+        public long UpdateStatus(string con, long shopid, long tid, string status)
         {
-            return main.UpdateTradeStatue(con,shopid,tid,statue);
+            return main.UpdateTradeStatue(con,shopid,tid,status);
         }
 
 
-        public long UpdateTradePrintStatue(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
+        public long UpdateTradePrintStatus(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
         {
             return main.UpdateTradePrintStatue(shopid, filename, tid, con,IsSend);
         }
@@ -194,9 +194,9 @@ namespace BLL
             return child.GetPrintChiledInfo(con, sql);
         }
 
-        public long UpdateDeatilStatue(string con, long shopid, long tid, string statue)
+        public long UpdateDetailStatus(string con, long shopid, long tid, string status)
         {
-            return child.UpdateDetailStatue(con, shopid, tid, statue);
+            return child.UpdateDetailStatue(con, shopid, tid, status);
         }
 
         public bool SetAllData(DataTable dt, string con)
@@ -293,9 +293,9 @@ namespace BLL
             return info.GetList(list, con, Is_Syn);
         }
 
-        public long UpdateCommon(List<Model.Commondity> list, long shopid, string statue, string con,int Is_Syn)
+        public long UpdateCommon(List<Model.Commondity> list, long shopid, string status, string con,int Is_Syn)
         {
-            return info.UpdateCommonList(list, shopid, statue, con, Is_Syn);
+            return info.UpdateCommonList(list, shopid, status, con, Is_Syn);
         }
 
         public long DeleteGoods(long num_iid,string con)

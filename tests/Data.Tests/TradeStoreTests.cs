@@ -59,7 +59,7 @@ namespace Data.Tests
             BLL.HisMainTable main = new BLL.HisMainTable();
             main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS"), Order("101", "WAIT_SELLER_SEND_GOODS") }, con, 0);
             Db.Execute(con, "update TradeList set CostPrice=12.5 where Tid=100");
-            Assert.Equal(1, main.UpdateTradePrintStatue(1001, "KDD_IsPrint", new List<string> { "100" }, con, 1));
+            Assert.Equal(1, main.UpdateTradePrintStatus(1001, "KDD_IsPrint", new List<string> { "100" }, con, 1));
 
             Assert.Equal(2, main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_BUYER_CONFIRM_GOODS"), Order("101", "WAIT_SELLER_SEND_GOODS") }, con, 0));
             DataTable rows = Db.Select(con, "select * from TradeList where ShopId=1001 order by Tid");
@@ -76,8 +76,8 @@ namespace Data.Tests
             string con = Db.NewTrade();
             BLL.HisMainTable main = new BLL.HisMainTable();
             main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS") }, con, 0);
-            Assert.Equal(1, main.UpdateStatue(con, 1001, 100, "WAIT_BUYER_CONFIRM_GOODS"));
-            Assert.Equal(0, main.UpdateStatue(con, 1001, 999, "WAIT_BUYER_CONFIRM_GOODS"));
+            Assert.Equal(1, main.UpdateStatus(con, 1001, 100, "WAIT_BUYER_CONFIRM_GOODS"));
+            Assert.Equal(0, main.UpdateStatus(con, 1001, 999, "WAIT_BUYER_CONFIRM_GOODS"));
             Assert.Equal("WAIT_BUYER_CONFIRM_GOODS", Db.Select(con, "select Status from TradeList where Tid=100").Rows[0][0].ToString());
         }
 

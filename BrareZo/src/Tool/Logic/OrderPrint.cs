@@ -2661,7 +2661,7 @@ namespace BrareZo.Tool.Logic
                 list1.Add(my_trade.tid+"");
                 list1.AddRange(my_trade.repeat.ConvertAll(t => t.tid));
                 // The list holds this order's tid and those of the merged orders printed with it.
-                new BLL.HisMainTable().UpdateTradePrintStatue(shopid.shopid, "FHD_IsPrint", list1,shopid.TradeConnection,1);
+                new BLL.HisMainTable().UpdateTradePrintStatus(shopid.shopid, "FHD_IsPrint", list1,shopid.TradeConnection,1);
             }
         }
 

@@ -304,7 +304,7 @@ namespace BrareZo.Tool.Logic
                 l_id.AddRange(sp_trade.repeat.ConvertAll(t => t.tid));
                 var b = new BLL.HisMainTable();
                 // Sets KDD_IsPrint to 1 for this one order.
-                b.UpdateTradePrintStatue(shop.shopid, "KDD_IsPrint", l_id, shop.TradeConnection, 1);
+                b.UpdateTradePrintStatus(shop.shopid, "KDD_IsPrint", l_id, shop.TradeConnection, 1);
             }
 
         }

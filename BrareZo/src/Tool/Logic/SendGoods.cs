@@ -205,10 +205,10 @@ namespace BrareZo.Tool.Logic
             // If a later step fails, the shipment has already been sent.
             if (isSuccess)
             {
-                long xxx = new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                long xxx = new BLL.HisMainTable().UpdateStatus(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = Math.Min(xxx, new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
+                    xxx = Math.Min(xxx, new BLL.HisMainTable().UpdateStatus(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
                 // xxx holds the smallest result of the chain, so one missed row fails the check.
                 if (xxx == 0)
@@ -217,10 +217,10 @@ namespace BrareZo.Tool.Logic
                     this.Focus();
                     return;
                 }
-                xxx = new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                xxx = new BLL.HisChildStore().UpdateDetailStatus(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = Math.Min(xxx, new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
+                    xxx = Math.Min(xxx, new BLL.HisChildStore().UpdateDetailStatus(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
                 if (xxx == 0)
                 {
