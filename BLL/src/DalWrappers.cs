@@ -189,7 +189,7 @@ namespace BLL
             return child.DeleteChildTrade(list, con);
         }
 
-        public DataSet GetPrintChiledInfo(string con, string sql)
+        public DataSet GetPrintChildInfo(string con, string sql)
         {
             return child.GetPrintChiledInfo(con, sql);
         }

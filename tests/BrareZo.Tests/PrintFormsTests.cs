@@ -273,7 +273,7 @@ namespace BrareZo.Tests
                 Click(list, "发货");
                 Assert.Contains("发货成功！", messages);
                 Assert.Equal("WAIT_BUYER_CONFIRM_GOODS", Flag(1001, T1, "Status"));
-                Assert.Equal("WAIT_BUYER_CONFIRM_GOODS", new BLL.HisChildStore().GetPrintChiledInfo(shop.TradeConnection, "Tid=" + T1).Tables[0].Rows[0]["Status"]);
+                Assert.Equal("WAIT_BUYER_CONFIRM_GOODS", new BLL.HisChildStore().GetPrintChildInfo(shop.TradeConnection, "Tid=" + T1).Tables[0].Rows[0]["Status"]);
                 Assert.Contains("880012", File.ReadAllText(platform));
                 string next = null;
                 When<SendGoods>(sg => { next = Find(sg, "OutSid").Text; sg.Close(); });

@@ -39,7 +39,7 @@ namespace Data.Tests
 
             Assert.Equal(4, trades.Count);
             Assert.Equal(4, new BLL.HisMainTable().GetPrintInfo(con, "ShopId=1001").Tables[0].Rows.Count);
-            DataTable orders = new BLL.HisChildStore().GetPrintChiledInfo(con, "ShopId=1001").Tables[0];
+            DataTable orders = new BLL.HisChildStore().GetPrintChildInfo(con, "ShopId=1001").Tables[0];
             Assert.Equal(5, orders.Rows.Count);
             Assert.Equal("陶瓷马克杯", orders.Select("Oid=2024010200022")[0]["Title"]);
             using (var connection = new SqlConnection(con))

@@ -193,7 +193,7 @@ namespace Data.Tests
         {
             string con = Db.NewTrade();
             string where = "NoSuchColumn" + Guid.NewGuid().ToString("N").Substring(0, 8) + "=1";
-            Assert.Null(new BLL.HisChildStore().GetPrintChiledInfo(con, where));
+            Assert.Null(new BLL.HisChildStore().GetPrintChildInfo(con, where));
             DataTable log = Db.Select(Db.Central, "select * from ErrorLog where Sql='select * from OrdersList where " + where + "'");
             Assert.Equal(1, log.Rows.Count);
         }

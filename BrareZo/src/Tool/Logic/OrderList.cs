@@ -112,7 +112,7 @@ namespace BrareZo.Tool.Logic
             }
             ds = new BLL.HisMainTable().GetPrintInfo(shop.TradeConnection, "ShopId=" + shop.shopid);
             prints = ds != null && ds.Tables.Count > 0 ? ds.Tables[0] : new DataTable();
-            DataSet dc = new BLL.HisChildStore().GetPrintChiledInfo(shop.TradeConnection, "ShopId=" + shop.shopid);
+            DataSet dc = new BLL.HisChildStore().GetPrintChildInfo(shop.TradeConnection, "ShopId=" + shop.shopid);
             Dictionary<string, Trade> byTid = new Dictionary<string, Trade>();
             List<Trade> all = new List<Trade>();
             foreach (DataRow r in prints.Rows)
