@@ -159,7 +159,7 @@ namespace BLL
             return main.SetAllData(dt, con);
         }
 
-        public DataSet GetMyEnavleOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
+        public DataSet GetMyEvalOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
         {
             return main.GetMyEnavleOrder(startTime,endTime,shopid,con,sqls);
         }
@@ -204,7 +204,7 @@ namespace BLL
             return child.SetAllData(dt, con);
         }
 
-        public long UpdateEnval(Int64 shopid, List<string> oid, string con)
+        public long UpdateEval(Int64 shopid, List<string> oid, string con)
         {
             return child.UpdateEnval(shopid,oid,con);
         }
@@ -389,14 +389,14 @@ namespace BLL
 
     }
 
-    public class Evnal
+    public class Eval
     {
         DALFactory.Evnal ev = new DALFactory.Evnal();
-        public bool GiveEnval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
+        public bool GiveEval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
         {
             return ev.TakeEvnal(appKey,appsecret,session,tid,oid, message,result);
         }
-        public bool GetEvnal(string appKey, string appsecret, string session, long tid, long oid,Model.Enval evs)
+        public bool GetEval(string appKey, string appsecret, string session, long tid, long oid,Model.Enval evs)
         {
             return ev.GetEvnal(appKey, appsecret, session, tid, oid, evs);
         }

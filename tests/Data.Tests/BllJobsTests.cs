@@ -124,9 +124,9 @@ namespace Data.Tests
         [Fact]
         public void RatingIsGivenAndTheBuyersRatingRead()
         {
-            Assert.True(new BLL.Evnal().GiveEnval(Key, Secret, Session, 2024010300003, 2024010300003, "好买家", "good"));
+            Assert.True(new BLL.Eval().GiveEval(Key, Secret, Session, 2024010300003, 2024010300003, "好买家", "good"));
             var rating = new Model.Enval();
-            Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010300003, 2024010300003, rating));
+            Assert.True(new BLL.Eval().GetEval(Key, Secret, Session, 2024010300003, 2024010300003, rating));
 
             Assert.Equal("true", (string)PlatformTrade("2024010300003").Element("order").Attribute("seller_rate"));
             Assert.Equal("质量很好", rating.content);
@@ -205,7 +205,7 @@ namespace Data.Tests
             doc.Save(platformFile);
             var rating = new Model.Enval();
 
-            Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010200002, 2024010200021, rating));
+            Assert.True(new BLL.Eval().GetEval(Key, Secret, Session, 2024010200002, 2024010200021, rating));
             Assert.Equal(2024010200021, rating.oid);
             Assert.Equal("合身", rating.content);
         }
