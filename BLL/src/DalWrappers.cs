@@ -92,7 +92,7 @@ namespace BLL
 
         }
 
-        public DataSet GetGgetLogsic(string Tid, long shopid, SqlConnection connection)
+        public DataSet GetLogistics(string Tid, long shopid, SqlConnection connection)
         {
             return query.GgetLogsic(Tid, shopid, connection);
         }
@@ -257,7 +257,7 @@ namespace BLL
        {
            return logic.UpdateLogicImportInfo(list,shopid,con);
        }
-       public long DeleteSingleGic(Int64 shopid, List<string> tid, string con)
+       public long DeleteSingleLogic(Int64 shopid, List<string> tid, string con)
        {
            return logic.DeleteInportLogic(shopid,tid,con);
        }

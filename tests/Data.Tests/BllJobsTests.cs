@@ -75,7 +75,7 @@ namespace Data.Tests
             using (var connection = new SqlConnection(con))
             {
                 connection.Open();
-                DataTable post = new BLL.CheckAll().GetGgetLogsic("2024010200002", Shop, connection).Tables[0];
+                DataTable post = new BLL.CheckAll().GetLogistics("2024010200002", Shop, connection).Tables[0];
                 Assert.Equal("SF1000000002", post.Rows[0]["Out_sid"]);
             }
         }

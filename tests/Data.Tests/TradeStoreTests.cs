@@ -177,7 +177,7 @@ namespace Data.Tests
                 connection.Open();
                 Assert.Equal(1, check.FindTrade("100", 1001, connection).Tables[0].Rows.Count);
                 Assert.Equal(1, check.FindTradDetail("100", "11", 1001, connection).Tables[0].Rows.Count);
-                Assert.Equal("EM1", check.GetGgetLogsic("100", 1001, connection).Tables[0].Rows[0]["Out_sid"].ToString());
+                Assert.Equal("EM1", check.GetLogistics("100", 1001, connection).Tables[0].Rows[0]["Out_sid"].ToString());
                 Assert.Equal(1, check.DeleteTrade("100", 1001, connection));
                 Assert.Equal(1, check.DeleteTradDetail("100", "11", 1001, connection));
                 // a trade id with no order id stands for all of that trade's line items, not the shop's
