@@ -288,7 +288,7 @@ namespace BLL
     public class GoodsStore
     {   DAL.GetComIformation info = new DAL.GetComIformation();
 
-        public long SetComIformation(List<Model.Commondity> list, string con,int Is_Syn)
+        public long SetComInformation(List<Model.Commondity> list, string con,int Is_Syn)
         {
             return info.GetList(list, con, Is_Syn);
         }
@@ -303,7 +303,7 @@ namespace BLL
             return info.DeleteGoods(num_iid.ToString(), con);
         }
 
-        public List<Model.Commondity> GetGoodTitile(string con,string append)
+        public List<Model.Commondity> GetGoodTitle(string con,string append)
         {
             return info.GetGoodTitile(con,append);
         }

@@ -86,13 +86,13 @@ namespace Data.Tests
             var goods = new List<Model.Commondity>();
             var skus = new List<Model.Sku>();
             Assert.True(new BLL.GoodsTable().GetGoodList(Key, Secret, Session, Shop, goods));
-            new BLL.GoodsStore().SetComIformation(goods, con, 0);
+            new BLL.GoodsStore().SetComInformation(goods, con, 0);
             Assert.True(new BLL.SkuTable().GetSkuList(Key, Secret, Session, Shop, skus, DateTime.Now, 0));
             new BLL.SkuStore().SetSkuInformation(skus, con, 0);
 
             Assert.Equal(new[] { "5001", "5002" }, goods.Select(g => g.num_iid).OrderBy(n => n));
             Assert.Equal(new[] { "500101", "500102", "500201" }, skus.Select(s => s.sku_id).OrderBy(s => s));
-            Assert.Equal(2, new BLL.GoodsStore().GetGoodTitile(con, "ShopId=1001").Count);
+            Assert.Equal(2, new BLL.GoodsStore().GetGoodTitle(con, "ShopId=1001").Count);
             Assert.Equal(3, Db.Select(con, "select * from GoodsProperty where ShopId=1001").Rows.Count);
         }
 

@@ -107,7 +107,7 @@ namespace Data.Tests
             BLL.GoodsStore goods = new BLL.GoodsStore();
             Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
             Assert.True(goods.SetAllData(new DAL.ListToTable().ListToDataTable(new List<Commondity> { bulk }), con));
-            Assert.Equal(2, goods.GetGoodTitile(con, " ShopId=1001").Count);
+            Assert.Equal(2, goods.GetGoodTitle(con, " ShopId=1001").Count);
 
             Sku sku = new Sku { shopid = 1001, num_iid = "5001", sku_id = "9001", outer_id = "A1-S", price = 19.9, quantity = 4, properties_name = "1627207:28341:颜色:黑色",
                 Properties = "1627207:28341", Created = new DateTime(2024, 1, 1), Modified = new DateTime(2024, 1, 2), Barcode = 123 };
@@ -133,7 +133,7 @@ namespace Data.Tests
             good.props = "20000:1'";
             Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
             good.num_iid = "5002";
-            Assert.Equal(1, goods.SetComIformation(new List<Commondity> { good }, con, 0));
+            Assert.Equal(1, goods.SetComInformation(new List<Commondity> { good }, con, 0));
 
             DataTable rows = Db.Select(con, "select * from GoodsList where ShopId=1001 order by Num_iid");
             Assert.Equal(2, rows.Rows.Count);
