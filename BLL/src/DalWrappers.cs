@@ -10,7 +10,7 @@ namespace BLL
     {
 
         DAL.NewInfor news = new DAL.NewInfor();
-        public DataSet GetNewsPaple()
+        public DataSet GetNewsList()
         {
             return news.GetNewList();
         }
@@ -327,7 +327,7 @@ namespace BLL
 
     public class ShareInfo
     { DAL.SharePrint share = new DAL.SharePrint();
-        public long UpdatenOut_sid(long userid, string out_sid, string company)
+        public long UpdateOut_sid(long userid, string out_sid, string company)
         {
             return share.UpdatenOut_sid(userid,out_sid,company);
         }
@@ -587,9 +587,9 @@ namespace BLL
             return shop.GetPrintList_FHQD(shopid);
         }
 
-        public long UpdateFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSzie)
+        public long UpdateFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSize)
         {
-            return shop.UpdateLocationFHD(textbox, x, y, shopid, height, length, defaultString, Font_Name, FontSzie);
+            return shop.UpdateLocationFHD(textbox, x, y, shopid, height, length, defaultString, Font_Name, FontSize);
         }
 
         public long DeleteFHD(Int64 shopid)

@@ -189,7 +189,7 @@ namespace Data.Tests
         [Fact]
         public void NewsVersionsAndTradeServersAreReadFromTheCentralDatabase()
         {
-            Assert.NotEmpty(new BLL.NewsStore().GetNewsPaple().Tables[0].Rows.Cast<DataRow>());
+            Assert.NotEmpty(new BLL.NewsStore().GetNewsList().Tables[0].Rows.Cast<DataRow>());
             Assert.NotEmpty(new BLL.NewsStore().GetHelpNew().Tables[0].Rows.Cast<DataRow>());
             Assert.Equal("1.0.0", new BLL.ClientUpdate().GetUpdate().Tables[0].Rows[0]["VersinNo"].ToString());
             Assert.Equal("1.0.0", new BLL.UpdateVersion().GetLastVersion().Tables[0].Rows[0]["VersinNo"].ToString());

@@ -68,8 +68,8 @@ namespace Data.Tests
             Assert.Equal(1, shop.DeleteLocation("EMS", id));
 
             BLL.ShareInfo share = new BLL.ShareInfo();
-            share.UpdatenOut_sid(id, "1000", "EMS");
-            share.UpdatenOut_sid(id, "1001", "EMS");
+            share.UpdateOut_sid(id, "1000", "EMS");
+            share.UpdateOut_sid(id, "1001", "EMS");
             share.SetMyConfigPostCompany(id, new List<string> { "EMS", "顺丰" });
             Assert.Equal("1001", share.GetAllData("UserId=" + id + " and PostCompany='EMS' and Flag=3").Tables[0].Rows[0]["LastOut_Sid"].ToString());
             DataTable companies = share.GetMyConfigPostCompany(id).Tables[0];

@@ -238,7 +238,7 @@ namespace BrareZo.Tool.Logic
                     }
                     else
                     {
-                        xxx = new ShareInfo().UpdatenOut_sid(ShopInfoList.userid, OutSid.Text, Company.Text);
+                        xxx = new ShareInfo().UpdateOut_sid(ShopInfoList.userid, OutSid.Text, Company.Text);
 
                     }
                 }
