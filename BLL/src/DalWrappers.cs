@@ -489,11 +489,11 @@ namespace BLL
             return mainIn.IncrementalTradingDetailInformation(appKey, appsecret, session, startTime, endTime, shopid, list,con);
         }
 
-        public bool GetHisChilSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
+        public bool GetHisMainSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
         {
             return mainIn.UpodateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
         }
-        public bool GetNewHisChilSingleIncremental(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
+        public bool GetNewHisMainIncrementalList(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
         {
             return mainIn.GetNewIncrementalTradingDetailInformation(appKey,appsecret,session,startTime,endTime,shopid,trad_list,con);
         }

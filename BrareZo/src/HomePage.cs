@@ -699,7 +699,7 @@ namespace BrareZo
                                 List<Trade> tradelist = new List<Trade>();
                                 
                                 load.child.InsertData("正在为店铺" + sp.shopname + "获取增量主订单信息！");
-                                flag = hismain.GetNewHisChilSingleIncremental(key, secret, session, startTime, endTime, siteid, tradelist, sp.TradeConnection);
+                                flag = hismain.GetNewHisMainIncrementalList(key, secret, session, startTime, endTime, siteid, tradelist, sp.TradeConnection);
                                 if (flag)
                                 {
                                     BLL.HisChildStore childstore = new HisChildStore();
@@ -837,7 +837,7 @@ namespace BrareZo
                             HisMainTable hismainlogic = new HisMainTable();
                             BLL.HisMainIncrementalTable hismain = new HisMainIncrementalTable();
                             List<Trade> tradelist = new List<Trade>();
-                            flag = hismain.GetNewHisChilSingleIncremental(key, secret, session, startTime, endTime, siteid, tradelist, sp.TradeConnection);
+                            flag = hismain.GetNewHisMainIncrementalList(key, secret, session, startTime, endTime, siteid, tradelist, sp.TradeConnection);
                             if (flag)
                             {
                                 BLL.HisChildStore childstore = new HisChildStore();
@@ -931,7 +931,7 @@ namespace BrareZo
             HisMainIncrementalTable hismalmenttable = new HisMainIncrementalTable();
             List<Trade> tradelist = new List<Trade>();
             long tids = long.Parse(tid);
-            if (hismalmenttable.GetHisChilSingleIncremental(tradelist, info.appkey, info.app_secret, info.sessionkey, info.shopid, tids, info.TradeConnection))
+            if (hismalmenttable.GetHisMainSingleIncremental(tradelist, info.appkey, info.app_secret, info.sessionkey, info.shopid, tids, info.TradeConnection))
             {
                 List<TradeDetail> listdetail = new List<TradeDetail>();
                 HisChildIncrementalTable hischlidtable = new HisChildIncrementalTable();

@@ -56,7 +56,7 @@ namespace Data.Tests
             DateTime from = new DateTime(2024, 1, 2), to = new DateTime(2024, 1, 3);
             var trades = new List<Model.Trade>();
             var details = new List<Model.TradeDetail>();
-            Assert.True(new BLL.HisMainIncrementalTable().GetNewHisChilSingleIncremental(Key, Secret, Session, from, to, Shop, trades, con));
+            Assert.True(new BLL.HisMainIncrementalTable().GetNewHisMainIncrementalList(Key, Secret, Session, from, to, Shop, trades, con));
             Assert.True(new BLL.HisChildIncrementalTable().GetNewHisChildIncrementalList(Key, Secret, Session, from, to, Shop, details, con));
 
             Assert.Equal(new[] { "2024010200002" }, trades.Select(t => t.tid));

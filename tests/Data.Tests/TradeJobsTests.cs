@@ -62,7 +62,7 @@ namespace Data.Tests
             Assert.Equal(new bool[6], new[] {
                 new BLL.MainTable().GetHisMainList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con, 0),
                 new BLL.HisMainIncrementalTable().GetHisMainIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
-                new BLL.HisMainIncrementalTable().GetNewHisChilSingleIncremental(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
+                new BLL.HisMainIncrementalTable().GetNewHisMainIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
                 new BLL.HisChildIncrementalTable().GetHisChildIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.TradeDetail>(), con),
                 new BLL.HisChildIncrementalTable().GetNewHisChildIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.TradeDetail>(), con),
                 new BLL.LogicTable().SetLogicInformation(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Logistics>(), "yes") });
