@@ -34,12 +34,12 @@ namespace Data.Tests
         {
             List<Model.Trade> trades = StoreTradesByCreatedTime();
             var details = new List<Model.TradeDetail>();
-            Assert.True(new BLL.MianChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
+            Assert.True(new BLL.MainChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
             new BLL.HisChildStore().UpdateChildList(details, con);
 
             Assert.Equal(4, trades.Count);
             Assert.Equal(4, new BLL.HisMainTable().GetPrintInfo(con, "ShopId=1001").Tables[0].Rows.Count);
-            DataTable orders = new BLL.HisChildStore().GetPrintChiledInfo(con, "ShopId=1001").Tables[0];
+            DataTable orders = new BLL.HisChildStore().GetPrintChildInfo(con, "ShopId=1001").Tables[0];
             Assert.Equal(5, orders.Rows.Count);
             Assert.Equal("陶瓷马克杯", orders.Select("Oid=2024010200022")[0]["Title"]);
             using (var connection = new SqlConnection(con))
@@ -56,7 +56,7 @@ namespace Data.Tests
             DateTime from = new DateTime(2024, 1, 2), to = new DateTime(2024, 1, 3);
             var trades = new List<Model.Trade>();
             var details = new List<Model.TradeDetail>();
-            Assert.True(new BLL.HisMainIncrementalTable().GetNewHisChilSingleIncremental(Key, Secret, Session, from, to, Shop, trades, con));
+            Assert.True(new BLL.HisMainIncrementalTable().GetNewHisMainIncrementalList(Key, Secret, Session, from, to, Shop, trades, con));
             Assert.True(new BLL.HisChildIncrementalTable().GetNewHisChildIncrementalList(Key, Secret, Session, from, to, Shop, details, con));
 
             Assert.Equal(new[] { "2024010200002" }, trades.Select(t => t.tid));
@@ -75,7 +75,7 @@ namespace Data.Tests
             using (var connection = new SqlConnection(con))
             {
                 connection.Open();
-                DataTable post = new BLL.CheckAll().GetGgetLogsic("2024010200002", Shop, connection).Tables[0];
+                DataTable post = new BLL.CheckAll().GetLogistics("2024010200002", Shop, connection).Tables[0];
                 Assert.Equal("SF1000000002", post.Rows[0]["Out_sid"]);
             }
         }
@@ -86,13 +86,13 @@ namespace Data.Tests
             var goods = new List<Model.Commondity>();
             var skus = new List<Model.Sku>();
             Assert.True(new BLL.GoodsTable().GetGoodList(Key, Secret, Session, Shop, goods));
-            new BLL.GoodsStore().SetComIformation(goods, con, 0);
+            new BLL.GoodsStore().SetComInformation(goods, con, 0);
             Assert.True(new BLL.SkuTable().GetSkuList(Key, Secret, Session, Shop, skus, DateTime.Now, 0));
             new BLL.SkuStore().SetSkuInformation(skus, con, 0);
 
             Assert.Equal(new[] { "5001", "5002" }, goods.Select(g => g.num_iid).OrderBy(n => n));
             Assert.Equal(new[] { "500101", "500102", "500201" }, skus.Select(s => s.sku_id).OrderBy(s => s));
-            Assert.Equal(2, new BLL.GoodsStore().GetGoodTitile(con, "ShopId=1001").Count);
+            Assert.Equal(2, new BLL.GoodsStore().GetGoodTitle(con, "ShopId=1001").Count);
             Assert.Equal(3, Db.Select(con, "select * from GoodsProperty where ShopId=1001").Rows.Count);
         }
 
@@ -124,9 +124,9 @@ namespace Data.Tests
         [Fact]
         public void RatingIsGivenAndTheBuyersRatingRead()
         {
-            Assert.True(new BLL.Evnal().GiveEnval(Key, Secret, Session, 2024010300003, 2024010300003, "好买家", "good"));
+            Assert.True(new BLL.Eval().GiveEval(Key, Secret, Session, 2024010300003, 2024010300003, "好买家", "good"));
             var rating = new Model.Eval();
-            Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010300003, 2024010300003, rating));
+            Assert.True(new BLL.Eval().GetEval(Key, Secret, Session, 2024010300003, 2024010300003, rating));
 
             Assert.Equal("true", (string)PlatformTrade("2024010300003").Element("order").Attribute("seller_rate"));
             Assert.Equal("质量很好", rating.content);
@@ -189,7 +189,7 @@ namespace Data.Tests
         [Fact]
         public void NewsVersionsAndTradeServersAreReadFromTheCentralDatabase()
         {
-            Assert.NotEmpty(new BLL.NewsStore().GetNewsPaple().Tables[0].Rows.Cast<DataRow>());
+            Assert.NotEmpty(new BLL.NewsStore().GetNewsList().Tables[0].Rows.Cast<DataRow>());
             Assert.NotEmpty(new BLL.NewsStore().GetHelpNew().Tables[0].Rows.Cast<DataRow>());
             Assert.Equal("1.0.0", new BLL.ClientUpdate().GetUpdate().Tables[0].Rows[0]["VersinNo"].ToString());
             Assert.Equal("1.0.0", new BLL.UpdateVersion().GetLastVersion().Tables[0].Rows[0]["VersinNo"].ToString());
@@ -205,7 +205,7 @@ namespace Data.Tests
             doc.Save(platformFile);
             var rating = new Model.Eval();
 
-            Assert.True(new BLL.Evnal().GetEvnal(Key, Secret, Session, 2024010200002, 2024010200021, rating));
+            Assert.True(new BLL.Eval().GetEval(Key, Secret, Session, 2024010200002, 2024010200021, rating));
             Assert.Equal(2024010200021, rating.oid);
             Assert.Equal("合身", rating.content);
         }

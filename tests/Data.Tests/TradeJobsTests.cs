@@ -31,7 +31,7 @@ namespace Data.Tests
             var trades = new List<Model.Trade>();
             var details = new List<Model.TradeDetail>();
             Assert.True(new BLL.MainTable().GetHisMainList(Key, Secret, Session, Jan1, Feb1, Shop, trades, con, 0));
-            Assert.True(new BLL.MianChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
+            Assert.True(new BLL.MainChildTable().GetHisChildTable(Key, Secret, Session, Jan1, Feb1, Shop, details));
             new BLL.HisMainTable().UpdateTradLists(trades, con, 0);
             new BLL.HisChildStore().UpdateChildList(details, con);
         }
@@ -62,7 +62,7 @@ namespace Data.Tests
             Assert.Equal(new bool[6], new[] {
                 new BLL.MainTable().GetHisMainList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con, 0),
                 new BLL.HisMainIncrementalTable().GetHisMainIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
-                new BLL.HisMainIncrementalTable().GetNewHisChilSingleIncremental(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
+                new BLL.HisMainIncrementalTable().GetNewHisMainIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Trade>(), con),
                 new BLL.HisChildIncrementalTable().GetHisChildIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.TradeDetail>(), con),
                 new BLL.HisChildIncrementalTable().GetNewHisChildIncrementalList(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.TradeDetail>(), con),
                 new BLL.LogicTable().SetLogicInformation(key, secret, session, Feb1, Feb1.AddDays(1), shop, new List<Model.Logistics>(), "yes") });

@@ -59,7 +59,7 @@ namespace Data.Tests
             BLL.HisMainTable main = new BLL.HisMainTable();
             main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS"), Order("101", "WAIT_SELLER_SEND_GOODS") }, con, 0);
             Db.Execute(con, "update TradeList set CostPrice=12.5 where Tid=100");
-            Assert.Equal(1, main.UpdateTradePrintStatue(1001, "KDD_IsPrint", new List<string> { "100" }, con, 1));
+            Assert.Equal(1, main.UpdateTradePrintStatus(1001, "KDD_IsPrint", new List<string> { "100" }, con, 1));
 
             Assert.Equal(2, main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_BUYER_CONFIRM_GOODS"), Order("101", "WAIT_SELLER_SEND_GOODS") }, con, 0));
             DataTable rows = Db.Select(con, "select * from TradeList where ShopId=1001 order by Tid");
@@ -76,8 +76,8 @@ namespace Data.Tests
             string con = Db.NewTrade();
             BLL.HisMainTable main = new BLL.HisMainTable();
             main.UpdateTradLists(new List<Trade> { Order("100", "WAIT_SELLER_SEND_GOODS") }, con, 0);
-            Assert.Equal(1, main.UpdateStatue(con, 1001, 100, "WAIT_BUYER_CONFIRM_GOODS"));
-            Assert.Equal(0, main.UpdateStatue(con, 1001, 999, "WAIT_BUYER_CONFIRM_GOODS"));
+            Assert.Equal(1, main.UpdateStatus(con, 1001, 100, "WAIT_BUYER_CONFIRM_GOODS"));
+            Assert.Equal(0, main.UpdateStatus(con, 1001, 999, "WAIT_BUYER_CONFIRM_GOODS"));
             Assert.Equal("WAIT_BUYER_CONFIRM_GOODS", Db.Select(con, "select Status from TradeList where Tid=100").Rows[0][0].ToString());
         }
 
@@ -107,7 +107,7 @@ namespace Data.Tests
             BLL.GoodsStore goods = new BLL.GoodsStore();
             Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
             Assert.True(goods.SetAllData(new DAL.ListToTable().ListToDataTable(new List<Commondity> { bulk }), con));
-            Assert.Equal(2, goods.GetGoodTitile(con, " ShopId=1001").Count);
+            Assert.Equal(2, goods.GetGoodTitle(con, " ShopId=1001").Count);
 
             Sku sku = new Sku { shopid = 1001, num_iid = "5001", sku_id = "9001", outer_id = "A1-S", price = 19.9, quantity = 4, properties_name = "1627207:28341:颜色:黑色",
                 Properties = "1627207:28341", Created = new DateTime(2024, 1, 1), Modified = new DateTime(2024, 1, 2), Barcode = 123 };
@@ -133,7 +133,7 @@ namespace Data.Tests
             good.props = "20000:1'";
             Assert.Equal(1, goods.UpdateCommon(new List<Commondity> { good }, 1001, "", con, 0));
             good.num_iid = "5002";
-            Assert.Equal(1, goods.SetComIformation(new List<Commondity> { good }, con, 0));
+            Assert.Equal(1, goods.SetComInformation(new List<Commondity> { good }, con, 0));
 
             DataTable rows = Db.Select(con, "select * from GoodsList where ShopId=1001 order by Num_iid");
             Assert.Equal(2, rows.Rows.Count);
@@ -177,7 +177,7 @@ namespace Data.Tests
                 connection.Open();
                 Assert.Equal(1, check.FindTrade("100", 1001, connection).Tables[0].Rows.Count);
                 Assert.Equal(1, check.FindTradDetail("100", "11", 1001, connection).Tables[0].Rows.Count);
-                Assert.Equal("EM1", check.GetGgetLogsic("100", 1001, connection).Tables[0].Rows[0]["Out_sid"].ToString());
+                Assert.Equal("EM1", check.GetLogistics("100", 1001, connection).Tables[0].Rows[0]["Out_sid"].ToString());
                 Assert.Equal(1, check.DeleteTrade("100", 1001, connection));
                 Assert.Equal(1, check.DeleteTradDetail("100", "11", 1001, connection));
                 // a trade id with no order id stands for all of that trade's line items, not the shop's
@@ -193,7 +193,7 @@ namespace Data.Tests
         {
             string con = Db.NewTrade();
             string where = "NoSuchColumn" + Guid.NewGuid().ToString("N").Substring(0, 8) + "=1";
-            Assert.Null(new BLL.HisChildStore().GetPrintChiledInfo(con, where));
+            Assert.Null(new BLL.HisChildStore().GetPrintChildInfo(con, where));
             DataTable log = Db.Select(Db.Central, "select * from ErrorLog where Sql='select * from OrdersList where " + where + "'");
             Assert.Equal(1, log.Rows.Count);
         }

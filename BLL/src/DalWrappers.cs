@@ -10,7 +10,7 @@ namespace BLL
     {
 
         DAL.NewInfor news = new DAL.NewInfor();
-        public DataSet GetNewsPaple()
+        public DataSet GetNewsList()
         {
             return news.GetNewList();
         }
@@ -20,7 +20,7 @@ namespace BLL
         }
     }
 
-    public class MianChildTable
+    public class MainChildTable
     {
         DALFactory.GetHisChild child = new DALFactory.GetHisChild();
         public bool GetHisChildTable(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.TradeDetail> list)
@@ -92,7 +92,7 @@ namespace BLL
 
         }
 
-        public DataSet GetGgetLogsic(string Tid, long shopid, SqlConnection connection)
+        public DataSet GetLogistics(string Tid, long shopid, SqlConnection connection)
         {
             return query.GgetLogsic(Tid, shopid, connection);
         }
@@ -138,13 +138,13 @@ namespace BLL
         }
 
 
-        public long UpdateStatue(string con, long shopid, long tid, string statue)
+        public long UpdateStatus(string con, long shopid, long tid, string status)
         {
-            return main.UpdateTradeStatue(con,shopid,tid,statue);
+            return main.UpdateTradeStatue(con,shopid,tid,status);
         }
 
 
-        public long UpdateTradePrintStatue(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
+        public long UpdateTradePrintStatus(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
         {
             return main.UpdateTradePrintStatue(shopid, filename, tid, con,IsSend);
         }
@@ -159,7 +159,7 @@ namespace BLL
             return main.SetAllData(dt, con);
         }
 
-        public DataSet GetMyEnavleOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
+        public DataSet GetMyEvalOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
         {
             return main.GetMyEnavleOrder(startTime,endTime,shopid,con,sqls);
         }
@@ -189,14 +189,14 @@ namespace BLL
             return child.DeleteChildTrade(list, con);
         }
 
-        public DataSet GetPrintChiledInfo(string con, string sql)
+        public DataSet GetPrintChildInfo(string con, string sql)
         {
             return child.GetPrintChiledInfo(con, sql);
         }
 
-        public long UpdateDeatilStatue(string con, long shopid, long tid, string statue)
+        public long UpdateDetailStatus(string con, long shopid, long tid, string status)
         {
-            return child.UpdateDetailStatue(con, shopid, tid, statue);
+            return child.UpdateDetailStatue(con, shopid, tid, status);
         }
 
         public bool SetAllData(DataTable dt, string con)
@@ -204,7 +204,7 @@ namespace BLL
             return child.SetAllData(dt, con);
         }
 
-        public long UpdateEnval(Int64 shopid, List<string> oid, string con)
+        public long UpdateEval(Int64 shopid, List<string> oid, string con)
         {
             return child.UpdateEnval(shopid,oid,con);
         }
@@ -257,7 +257,7 @@ namespace BLL
        {
            return logic.UpdateLogicImportInfo(list,shopid,con);
        }
-       public long DeleteSingleGic(Int64 shopid, List<string> tid, string con)
+       public long DeleteSingleLogic(Int64 shopid, List<string> tid, string con)
        {
            return logic.DeleteInportLogic(shopid,tid,con);
        }
@@ -288,14 +288,14 @@ namespace BLL
     public class GoodsStore
     {   DAL.GetComIformation info = new DAL.GetComIformation();
 
-        public long SetComIformation(List<Model.Commondity> list, string con,int Is_Syn)
+        public long SetComInformation(List<Model.Commondity> list, string con,int Is_Syn)
         {
             return info.GetList(list, con, Is_Syn);
         }
 
-        public long UpdateCommon(List<Model.Commondity> list, long shopid, string statue, string con,int Is_Syn)
+        public long UpdateCommon(List<Model.Commondity> list, long shopid, string status, string con,int Is_Syn)
         {
-            return info.UpdateCommonList(list, shopid, statue, con, Is_Syn);
+            return info.UpdateCommonList(list, shopid, status, con, Is_Syn);
         }
 
         public long DeleteGoods(long num_iid,string con)
@@ -303,7 +303,7 @@ namespace BLL
             return info.DeleteGoods(num_iid.ToString(), con);
         }
 
-        public List<Model.Commondity> GetGoodTitile(string con,string append)
+        public List<Model.Commondity> GetGoodTitle(string con,string append)
         {
             return info.GetGoodTitile(con,append);
         }
@@ -327,7 +327,7 @@ namespace BLL
 
     public class ShareInfo
     { DAL.SharePrint share = new DAL.SharePrint();
-        public long UpdatenOut_sid(long userid, string out_sid, string company)
+        public long UpdateOut_sid(long userid, string out_sid, string company)
         {
             return share.UpdatenOut_sid(userid,out_sid,company);
         }
@@ -389,14 +389,14 @@ namespace BLL
 
     }
 
-    public class Evnal
+    public class Eval
     {
         DALFactory.Evnal ev = new DALFactory.Evnal();
-        public bool GiveEnval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
+        public bool GiveEval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
         {
             return ev.TakeEvnal(appKey,appsecret,session,tid,oid, message,result);
         }
-        public bool GetEvnal(string appKey, string appsecret, string session, long tid, long oid,Model.Eval evs)
+        public bool GetEval(string appKey, string appsecret, string session, long tid, long oid,Model.Eval evs)
         {
             return ev.GetEvnal(appKey, appsecret, session, tid, oid, evs);
         }
@@ -489,11 +489,11 @@ namespace BLL
             return mainIn.IncrementalTradingDetailInformation(appKey, appsecret, session, startTime, endTime, shopid, list,con);
         }
 
-        public bool GetHisChilSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
+        public bool GetHisMainSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
         {
             return mainIn.UpodateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
         }
-        public bool GetNewHisChilSingleIncremental(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
+        public bool GetNewHisMainIncrementalList(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
         {
             return mainIn.GetNewIncrementalTradingDetailInformation(appKey,appsecret,session,startTime,endTime,shopid,trad_list,con);
         }
@@ -587,9 +587,9 @@ namespace BLL
             return shop.GetPrintList_FHQD(shopid);
         }
 
-        public long UpdateFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSzie)
+        public long UpdateFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSize)
         {
-            return shop.UpdateLocationFHD(textbox, x, y, shopid, height, length, defaultString, Font_Name, FontSzie);
+            return shop.UpdateLocationFHD(textbox, x, y, shopid, height, length, defaultString, Font_Name, FontSize);
         }
 
         public long DeleteFHD(Int64 shopid)
