@@ -9,26 +9,15 @@ namespace Swish.Model
     public class APIConfig
     {
         #region Model
-        /// <summary>
-        /// No constructor is declared, so the compiler supplies a public parameterless one and
-        /// every field starts at its default of null, false or 0.
-        /// </summary>
         private int _id;
         private string _name;
         private int? _type;
         private string _url;
         private string _appkey;
-        /// <summary>
-        /// appsecret and sessionKey are plain strings, and the Serializable attribute includes them
-        /// in any serialized copy of this object.
-        /// </summary>
         private string _appsecret;
         private string _sessionkey;
         private string _spm;
         private string _remark;
-        /// <summary>
-        /// isUse is a plain bool, so a record built without it reads false, never null.
-        /// </summary>
         private bool _isuse;
         private int? _creator;
         private int? _creatortype;

@@ -17,21 +17,11 @@ namespace Swish.Model
 		private string _mapaddress;
 		private string _remark;
 		private int? _adminid;
-		/// <summary>
-		/// Lock is a plain bool and reads false unless set.
-		/// </summary>
 		private bool _lock;
 		private string _url;
 		private string _keyword;
-		/// <summary>
-		/// Creator and creatorTypeId start at 0 rather than null, so a new Ad reads 0 until set.
-		/// </summary>
 		private int? _creator=0;
 		private int? _creatortypeid=0;
-		/// <summary>
-		/// updateTime is a non-nullable DateTime while addTime is nullable; both take local
-		/// DateTime.Now when the object is constructed, not when it is saved.
-		/// </summary>
 		private DateTime _updatetime=DateTime.Now;
 		private DateTime? _addtime=DateTime.Now;
 		public int id

@@ -11,23 +11,12 @@ namespace Swish.Model
         public Bond()
         { }
         #region Model
-        /// <summary>
-        /// The fields match Gold field for field, and User keeps Bond and Gold as separate decimal?
-        /// totals.
-        /// </summary>
         private int _id;
         private int? _userid;
         private string _name;
         private int? _typeid;
-        /// <summary>
-        /// Money is decimal?, so null means unset rather than zero; 5m + null is null, while Sum()
-        /// over decimal? values skips the nulls.
-        /// </summary>
         private decimal? _money;
         private string _remark;
-        /// <summary>
-        /// PassCode and Order_no are free strings; nothing here checks their format or uniqueness.
-        /// </summary>
         private string _passcode;
         private string _order_no;
         private int? _creator;

@@ -20,10 +20,6 @@ namespace Swish.Model
 		private string _tell;
 		private string _domainname;
 		private decimal? _hangupmoney;
-		/// <summary>
-		/// MoneyToGold is int? while HangUpMoney and the User balances are decimal?. Multiplying
-		/// lifts to decimal?, e.g. 2.5m * 4 = 10.0m, and gives null if either side is null.
-		/// </summary>
 		private int? _moneytogold;
 		public int Id
 		{

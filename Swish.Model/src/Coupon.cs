@@ -8,10 +8,6 @@ namespace Swish.Model
 	[System.SerializableAttribute()]
 	public class Coupon
 	{
-		/// <summary>
-		/// Serializable stores the private fields by name, so renaming a backing field here stops
-		/// older serialized Coupon data from reading back into it.
-		/// </summary>
 		public Coupon()
 		{
 		}
@@ -19,10 +15,6 @@ namespace Swish.Model
 		private int _id;
 		private string _name;
 		private decimal? _condition;
-		/// <summary>
-		/// CouponId is decimal?, the same type as SwishList.CouponId, so the two compare without a
-		/// cast.
-		/// </summary>
 		private decimal? _couponid;
 		private string _createchannel;
 		private DateTime? _creattime;
@@ -42,10 +34,6 @@ namespace Swish.Model
 			set { _name = value; }
 			get { return _name; }
 		}
-		/// <summary>
-		/// Condition and Denominations are decimal?, so arithmetic on an unset one yields null,
-		/// e.g. null - 5m is null.
-		/// </summary>
 		public decimal? Condition
 		{
 			set { _condition = value; }

@@ -15,10 +15,6 @@ namespace Swish.Model
 		private string _name;
 		private string _taobaono;
 		private string _qqno;
-		/// <summary>
-		/// The backing field _Swishid differs in case from the others; as a serialized field name
-		/// it has to stay exactly as spelled.
-		/// </summary>
 		private int? _Swishid;
 		private string _ipaddress;
 		public int id

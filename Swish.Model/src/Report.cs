@@ -14,17 +14,9 @@ namespace Swish.Model
         private int _id;
         private string _name;
         private int? _userid;
-        /// <summary>
-        /// SmallNo is held as a string; string equality in C# is ordinal and case-sensitive, so "a"
-        /// and "A" differ.
-        /// </summary>
         private string _smallno;
         private int? _typeid;
         private string _remark;
-        /// <summary>
-        /// State and TypeId are int?, so an unset value is null rather than 0, and a test like
-        /// State == 0 is false for null.
-        /// </summary>
         private int? _state;
         private int? _creator;
         private int? _creatortype;

@@ -13,14 +13,8 @@ namespace Swish.Model
 		#region Model
 		private int _id;
 		private string _no;
-		/// <summary>
-		/// Pass is a plain string field and goes into any serialized Small along with the rest.
-		/// </summary>
 		private string _pass;
 		private int? _userid;
-		/// <summary>
-		/// State is int?, so an unset state is null and equals no numeric code.
-		/// </summary>
 		private int? _state;
 		private int? _creator;
 		private int? _creatortype;

@@ -21,21 +21,10 @@ namespace Swish.Model
 		private string _userhostaddress;
 		private string _userhostname;
 		private string _ipaddress;
-		/// <summary>
-		/// CouponId is decimal?, the same type as Coupon.CouponId, so the two compare without a
-		/// cast.
-		/// </summary>
 		private decimal? _couponid;
-		/// <summary>
-		/// count is int?. Adding to a null count leaves it null, e.g. null + 1 is null.
-		/// </summary>
 		private int? _count;
 		private int? _creator;
 		private int? _creatortype;
-		/// <summary>
-		/// addtime and updatetime are all lower case, unlike AddTime elsewhere, so name-based
-		/// mapping treats them as different names.
-		/// </summary>
 		private DateTime? _addtime;
 		private DateTime? _updatetime;
 		public int id

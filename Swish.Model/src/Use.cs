@@ -18,23 +18,12 @@ namespace Swish.Model
 		private string _area;
 		private int? _usenum;
 		private int? _reportnum;
-		/// <summary>
-		/// UpperLimitAmount and Speed are decimal?. Comparing a value with a null limit is always
-		/// false, e.g. 50m &gt; null is false, so a null limit never trips a &gt; check.
-		/// </summary>
 		private decimal? _upperlimitamount;
 		private decimal? _speed;
 		private int? _onlinestate;
 		private int? _connectstate;
-		/// <summary>
-		/// StartTime and EndTime are independent; nothing here keeps EndTime after StartTime.
-		/// </summary>
 		private DateTime? _starttime;
 		private DateTime? _endtime;
-		/// <summary>
-		/// Creater and CreaterType keep this spelling, unlike Creator elsewhere, so copying between
-		/// classes by property name will not match them.
-		/// </summary>
 		private int? _creater;
 		private int? _creatertype;
 		private DateTime? _addtime;

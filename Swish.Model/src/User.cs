@@ -11,17 +11,9 @@ namespace Swish.Model
 		public User()
 		{}
 		#region Model
-		/// <summary>
-		/// Fields without an initializer start as null or false. AddTime has none and stays null
-		/// until set, while UpdateTime and LastLoginTime take local DateTime.Now at construction.
-		/// </summary>
 		private int _id;
 		private string _no;
 		private string _name;
-		/// <summary>
-		/// Pass, PassAnswer and every other private field go into a serialized User, because the
-		/// Serializable attribute covers all fields.
-		/// </summary>
 		private string _pass;
 		private int? _userid;
 		private string _photo;
@@ -34,10 +26,6 @@ namespace Swish.Model
 		private string _passanswer;
 		private string _fax;
 		private string _post;
-		/// <summary>
-		/// Forbid, Audit and SwishOpen are plain bools and read false when never set; TypeId,
-		/// SwishType, Creator and CreatorType start at 0 instead of null.
-		/// </summary>
 		private bool _forbid=false;
 		private string _email;
 		private string _msn;
@@ -47,17 +35,9 @@ namespace Swish.Model
 		private int? _swishtype=0;
         private bool _swishopen = false;
         private DateTime? _swishopentime;
-        /// <summary>
-        /// ServiceStartTime, ServiceTime and ServiceEndTime are all DateTime?, but
-        /// UserService.serviceTime is int?, so copying between the two needs a conversion.
-        /// </summary>
         private DateTime? _servicestarttime;
 		private DateTime? _servicetime;
         private DateTime? _serviceendtime;
-		/// <summary>
-		/// Money, Gold and Bond are decimal?. A null balance stays null after +=, e.g. null + 10m
-		/// is null, unless it is first replaced, for instance with ?? 0m.
-		/// </summary>
 		private decimal? _money;
 		private decimal? _gold;
 		private decimal? _bond;

@@ -14,17 +14,10 @@ namespace Swish.Model
 		private int _id;
 		private int? _userid;
 		private int? _usertype;
-		/// <summary>
-		/// typeId is a plain int and reads 0 when unset, unlike the nullable fields around it.
-		/// </summary>
 		private int _typeid;
 		private string _typename;
 		private int? _servicetype;
 		private DateTime? _servicestarttime;
-		/// <summary>
-		/// serviceTime is int? while User.ServiceTime is DateTime?; neither can be assigned to the
-		/// other without conversion.
-		/// </summary>
 		private int? _servicetime;
 		private DateTime? _serviceendtime;
 		private DateTime? _createdate;
@@ -74,10 +67,6 @@ namespace Swish.Model
 			set{ _serviceendtime=value;}
 			get{return _serviceendtime;}
 		}
-		/// <summary>
-		/// CreateDate is capitalised unlike its neighbours, so reflection or binding by name sees
-		/// that exact case.
-		/// </summary>
 		public DateTime? CreateDate
 		{
 			set{ _createdate=value;}

@@ -14,9 +14,6 @@ namespace Swish.Model
 		private int _id;
 		private string _wwid;
 		private int? _userid;
-		/// <summary>
-		/// IsUse is a plain bool, so a row built without it reads false; UserId is null when unset.
-		/// </summary>
 		private bool _isuse;
 		public int Id
 		{
