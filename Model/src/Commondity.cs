@@ -3,9 +3,7 @@ using System;
 namespace Model
 {
 	/// <summary>
-	/// Product record. num_iid is a string here but a long in TradeDetail and SkuProperties, so
-	/// lookups need a conversion. YHPrice is a string while price and Costprice are double, so it
-	/// must be parsed before any comparison.
+	/// Product record.
 	/// </summary>
 	public  class Commondity
 	{
@@ -26,9 +24,6 @@ namespace Model
 		public bool has_showcase { get; set; }
 		public double price { get; set; }
 		public double Costprice { get; set; }
-		/// <summary>
-		/// num and Stock are separate long counts; one is not derived from the other here.
-		/// </summary>
 		public long num { get; set; }
 		public long Stock { get; set; }
 		public double Weight { get; set; }

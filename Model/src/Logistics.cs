@@ -3,16 +3,13 @@ using System;
 namespace Model
 {
 	/// <summary>
-	/// Shipment record for one order, keyed by tid as long.
+	/// Shipment record for one order, keyed by tid.
 	/// </summary>
 	public  class Logistics
 	{
 	    public long tid { get; set; }
         public string order_code { get; set; }
         public long shopid { get; set; }
-        /// <summary>
-        /// Plain int code with no enum behind it, so any value fits.
-        /// </summary>
         public int PostType { get; set; }
 		public string seller_nick { get; set; }
 		public string buyer_nick { get; set; }
@@ -27,9 +24,6 @@ namespace Model
 		public string freight_payer { get; set; }
 		public string company_name { get; set; }
 		public string out_sid { get; set; }
-		/// <summary>
-		/// Non-nullable; reads as DateTime.MinValue until a post time is set.
-		/// </summary>
 		public DateTime posttime { get; set; }
 		public DateTime modified { get; set; }
 		public double weight { get; set; }

@@ -3,10 +3,7 @@ using System;
 namespace Model
 {
 	/// <summary>
-	/// Per-shop account and service settings. allowauth, Is_Syn, SellerFlag and the SMS and mail
-	/// switches are ints, not bools, so values other than 0 and 1 can be stored. Code reading them
-	/// should not assume a two-state field. The time fields are non-nullable and default to
-	/// DateTime.MinValue when unset.
+	/// Per-shop account and service settings.
 	/// </summary>
 	public class ShopInfo
 	{

@@ -1,8 +1,5 @@
 namespace Model
 {
-    /// <summary>
-    /// Holds num_iid as long, while Sku and Commondity hold it as a string.
-    /// </summary>
     public class SkuProperties
     {
         public long num_iid { get; set; }

@@ -5,28 +5,15 @@ namespace Model
 {
 	/// <summary>
 	/// Order header; its line items are TradeDetail records and its shipment is a Logistics record.
-	/// The DateTime fields are non-nullable, so a time that was never set reads as
-	/// DateTime.MinValue, not null. Check for that before comparing or showing pay_time,
-	/// consign_time or end_time. Money is mostly double, but discount_fee is a string and must be
-	/// parsed before use in arithmetic.
 	/// </summary>
 	public  class Trade
 	{
-	    /// <summary>
-	    /// Order number kept as a string here, while TradeDetail, Logistics and Eval keep tid as
-	    /// long. Joining across them needs a conversion, and a non-numeric or empty value will fail
-	    /// long.Parse.
-	    /// </summary>
 	    public string tid { get; set; }//订单号
 		/// <summary>
 		/// Shop key matching ShopInfo.shopid. Together with tid it ties an order to the account
 		/// whose settings apply.
 		/// </summary>
 		public long shopid { get; set; }
-		/// <summary>
-		/// Held as int, while TradeDetail.orderType is long for what reads as the same value.
-		/// Copying from a line item to the header needs an explicit narrowing cast.
-		/// </summary>
 		public int orderstype { get; set; }
 		/// <summary>
 		/// 卖家登录名

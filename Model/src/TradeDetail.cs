@@ -7,9 +7,6 @@ namespace Model
 	/// </summary>
 	public class TradeDetail
 	{
-	    /// <summary>
-	    /// long here but a string in Trade.tid, so matching a header needs a conversion.
-	    /// </summary>
 	    public long tid { get; set; }
 
 	    /// <summary>
@@ -17,9 +14,6 @@ namespace Model
 	    /// </summary>
 	    public long oid { get; set; }
 		public long shopid { get; set; }
-        /// <summary>
-        /// long here, int in Trade.orderstype.
-        /// </summary>
         public long orderType { get; set; }
 		public string seller_nick { get; set; }
 		public DateTime created { get; set; }
@@ -32,9 +26,6 @@ namespace Model
 		public double price { get; set; }
 		public double CostPrice { get; set; }
 		public double Profits { get; set; }
-		/// <summary>
-		/// Quantity as long, so a price × num product is computed in double.
-		/// </summary>
 		public long num { get; set; }
 		public double weight { get; set; }
 		public double total_fee { get; set; }
