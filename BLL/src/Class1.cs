@@ -391,14 +391,14 @@ namespace BLL
 
     public class Evnal
     {
-        DALFactory.Evnal ev = new DALFactory.Evnal();
+        DALFactory.Eval ev = new DALFactory.Eval();
         public bool GiveEnval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
         {
-            return ev.TakeEvnal(appKey,appsecret,session,tid,oid, message,result);
+            return ev.TakeEval(appKey,appsecret,session,tid,oid, message,result);
         }
         public bool GetEvnal(string appKey, string appsecret, string session, long tid, long oid,Model.Enval evs)
         {
-            return ev.GetEvnal(appKey, appsecret, session, tid, oid, evs);
+            return ev.GetEval(appKey, appsecret, session, tid, oid, evs);
         }
     }
 

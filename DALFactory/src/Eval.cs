@@ -7,7 +7,7 @@ using Top.Api.Response;
 
 namespace DALFactory
 {
-	public class Evnal
+	public class Eval
 	{
         /// <summary>
         /// Shared by both calls and overwritten on every call, so one instance should not serve
@@ -17,7 +17,7 @@ namespace DALFactory
         /// <summary>
         /// 打分接口
         /// </summary>
-        public Boolean TakeEvnal(String appKey, String appsecret, String session, Int64 tid, Int64 oid, String message, String result)
+        public Boolean TakeEval(String appKey, String appsecret, String session, Int64 tid, Int64 oid, String message, String result)
         {
             ITopClient topClient = new DefaultTopClient("http://gw.api.taobao.com/router/rest", appKey, appsecret);
             TraderateAddRequest req = new TraderateAddRequest();
@@ -44,7 +44,7 @@ namespace DALFactory
         /// <summary>
         /// 查询买家发给你的评价内容
         /// </summary>
-        public Boolean GetEvnal(String appKey, String appsecret, String session, Int64 tid, Int64 oid,Model.Enval ev) 
+        public Boolean GetEval(String appKey, String appsecret, String session, Int64 tid, Int64 oid,Model.Enval ev) 
         {
             ITopClient topClient = new DefaultTopClient("http://gw.api.taobao.com/router/rest", appKey, appsecret);
             TraderatesGetRequest req = new TraderatesGetRequest();
