@@ -491,7 +491,7 @@ namespace BLL
 
         public bool GetHisChilSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
         {
-            return mainIn.UpodateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
+            return mainIn.UpdateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
         }
         public bool GetNewHisChilSingleIncremental(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
         {

@@ -351,7 +351,7 @@ namespace DALFactory
                         List<Trade> root = new List<Trade>();
 
                         //开始if
-                        if (UpodateSingleTrade(root, appKey, appsecret, session, shopid, tr.Tid, con))
+                        if (UpdateSingleTrade(root, appKey, appsecret, session, shopid, tr.Tid, con))
                         {
                             //开始if
                             if (root != null && root.Count > 0)
@@ -459,7 +459,7 @@ namespace DALFactory
 
         //更新单个的淘宝申请订单的信息
 
-        public bool UpodateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid, long tid, string con)
+        public bool UpdateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid, long tid, string con)
         {
             SqlConnection connection = new SqlConnection(con);
             connection.Open();

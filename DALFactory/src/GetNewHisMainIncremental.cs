@@ -275,7 +275,7 @@ namespace DALFactory
                         List<Trade> t = new List<Trade>();
                         // If that call fails or returns nothing, buyer_message and seller_memo
                         // stay unset on this record.
-                        if (UpodateSingleTrade(t, appkey, appsecret, sessionkey, shopid, trad.Tid, con))
+                        if (UpdateSingleTrade(t, appkey, appsecret, sessionkey, shopid, trad.Tid, con))
                         {
                             if (t != null && t.Count > 0)
                             {
@@ -465,7 +465,7 @@ namespace DALFactory
         /// 获取单笔较为详细说明内容 留言 备注等
         /// </summary>
         /// <returns></returns>
-        public bool UpodateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid,long tid,string con)
+        public bool UpdateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid,long tid,string con)
         {
             // Opens its own connection per call. The finally block closes it on every path,
             // including the early returns.
@@ -548,7 +548,7 @@ namespace DALFactory
                 DAL.ErrorRecord rec = new DAL.ErrorRecord();
                 rec.InsertError(ex.Message, "主订单增量记录2", shopid);
                 // Returns null after logging, so the caller's AddRange throws and
-                // UpodateSingleTrade returns false.
+                // UpdateSingleTrade returns false.
                 return null;
             }        
         }
@@ -911,7 +911,7 @@ namespace DALFactory
                     if (status_ex.Contains(trad.Status))
                     {
                         List<Trade> t = new List<Trade>();
-                        if (UpodateSingleTrade(t, appkey, appsert, session, shopid, trad.Tid, con))
+                        if (UpdateSingleTrade(t, appkey, appsert, session, shopid, trad.Tid, con))
                         {
                             if (t != null && t.Count > 0)
                             {

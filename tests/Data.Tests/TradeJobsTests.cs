@@ -120,7 +120,7 @@ namespace Data.Tests
             string one = new SqlConnectionStringBuilder(con) { MaxPoolSize = 1, ConnectTimeout = 2 }.ConnectionString;
             for (int i = 0; i < 2; i++)
             {
-                Assert.True(new DALFactory.GetHisMain().UpodateSingleTrade(new List<Model.Trade>(), Key, Secret, Session, Shop, 2024010100001, one));
+                Assert.True(new DALFactory.GetHisMain().UpdateSingleTrade(new List<Model.Trade>(), Key, Secret, Session, Shop, 2024010100001, one));
                 Assert.True(new BLL.HisChildIncrementalTable().GetHisChildSingleIncrementalList(new List<Model.TradeDetail>(), Key, Secret, Session, Shop, 2024010100001, one));
             }
         }
