@@ -17,7 +17,7 @@ namespace DALFactory
         /// Set to false when any page loop uses up its retries or throws. It is never set back to
         /// true, so one failed page makes every later result from this instance false.
         /// </summary>
-        private bool Succeful = true;
+        private bool Successful = true;
 
         /// <summary>
         /// 获取商品信息
@@ -40,7 +40,7 @@ namespace DALFactory
             list.AddRange(GetSaleComList(appKey, appsecret, session, shopid));
             // True only if no page loop ran out of retries or threw. Items from the pages already
             // fetched remain in the list either way.
-            return Succeful;
+            return Successful;
         }
         //解析商品对象
         protected List<Model.Commondity> GetCommInformation(Top.Api.Response.ItemsInventoryGetResponse res, string banner, long shopid, string appKey, string appsecret, string session)
@@ -304,7 +304,7 @@ namespace DALFactory
                         }
                         if (k == 5)
                         {
-                            Succeful = false;
+                            Successful = false;
                             break;
                         }
                     }
@@ -328,9 +328,9 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取上架商品",shopid);
-                    // An exception ends the loop. Items from earlier pages are kept, and Succeful
+                    // An exception ends the loop. Items from earlier pages are kept, and Successful
                     // is cleared.
-                    Succeful = false;
+                    Successful = false;
                     break;
                 }
                 i++;
@@ -373,7 +373,7 @@ namespace DALFactory
                         }
                         if (k == 5)
                         {
-                            Succeful = false;
+                            Successful = false;
                             break;
                         }
                     }
@@ -395,7 +395,7 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取商品信息3",shopid);
-                    Succeful = false;
+                    Successful = false;
                     break;
                 }
                 i++;

@@ -18,7 +18,7 @@ namespace DALFactory
         /// or throws sets it false, and nothing sets it back to true, so one failed item makes the
         /// result false.
         /// </summary>
-        bool Succeful = true;
+        bool Successful = true;
         /// <summary>
         /// SKU同步任务：获取商品sku信息，并对超过当天的商品记录ItemsListGet商品属性别名值
         /// </summary>
@@ -31,7 +31,7 @@ namespace DALFactory
 
             if (!status)
             {
-                Succeful = false;
+                Successful = false;
                 return status;
             }
             List<SkuProperties> sku_pro = new List<SkuProperties>();
@@ -169,7 +169,7 @@ namespace DALFactory
                 sku_list.AddRange(temp);
             }
             // This can be false even when the product list succeeded, because of the shared field.
-            return Succeful;
+            return Successful;
         }
         /// <summary>
         /// SKU信息获取
@@ -207,7 +207,7 @@ namespace DALFactory
                     }
                     if (m == 5)
                     {
-                        Succeful = false;
+                        Successful = false;
 
                     }
                 }
@@ -216,7 +216,7 @@ namespace DALFactory
             {
                 // A network or client exception yields an empty list for this product and clears
                 // the success flag.
-                Succeful = false;
+                Successful = false;
                 return list;
             }
 
