@@ -184,9 +184,7 @@ namespace DALFactory
                          // built, so a sub-order that fails below keeps its stored row.
                          ds = query.QueryTradeDetail(item.Tid.ToString(), item2.Oid.ToString(), shopid, connection);
 
-                         // The trade id goes through ToString and back to long, so a value that
-                         // cannot parse throws and the sub-order is skipped via the catch.
-                         query_info.tid = long.Parse(item.Tid.ToString());
+                         query_info.tid = item.Tid;
                          query_info.oid = item2.Oid;//子订单编号
                          query_info.shopid = shopid;
 
@@ -400,7 +398,7 @@ namespace DALFactory
                            connection.Open();
                        }
                        
-                       query_info.tid = long.Parse(item.Tid.ToString());
+                       query_info.tid = item.Tid;
                        query_info.oid = item2.Oid;//子订单编号
                        query_info.shopid = shopid;
 
@@ -730,7 +728,7 @@ namespace DALFactory
 
                        TradeDetail query_info = new TradeDetail();
 
-                       query_info.tid = long.Parse(item.Tid.ToString());
+                       query_info.tid = item.Tid;
                        query_info.oid = item2.Oid;//子订单编号
                        query_info.shopid = shopid;
 

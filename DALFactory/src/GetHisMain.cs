@@ -473,7 +473,7 @@ namespace DALFactory
             Treq.Fields += "buyer_area,has_buyer_message, credit_card_fee, lg_aging_type, lg_aging, step_trade_status,step_paid_fee,mark_desc,";
             Treq.Fields += "has_yfx,yfx_fee,yfx_id,yfx_type,trade_source,send_time,is_daixiao,is_wt,is_part_consign,zero_purchase,trade_from,";
             Treq.Fields += "alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee";
-            Treq.Tid = System.Convert.ToInt64(tid.ToString());
+            Treq.Tid = tid;
             try
             {
                 TradeFullinfoGetResponse response = client.Execute(Treq, session);
@@ -939,7 +939,7 @@ namespace DALFactory
             Treq.Fields += "buyer_area,has_buyer_message, credit_card_fee, lg_aging_type, lg_aging, step_trade_status,step_paid_fee,mark_desc,";
             Treq.Fields += "has_yfx,yfx_fee,yfx_id,yfx_type,trade_source,send_time,is_daixiao,is_wt,is_part_consign,zero_purchase,trade_from,";
             Treq.Fields += "alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee,commission_fee";
-            Treq.Tid = System.Convert.ToInt64(tid.ToString());
+            Treq.Tid = tid;
             try
             {
                 TradeFullinfoGetResponse response = client.Execute(Treq, session);

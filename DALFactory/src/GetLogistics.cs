@@ -110,9 +110,7 @@ namespace DALFactory
                 try
                 {
                     Model.Logistics log = new Model.Logistics();
-                    // Converts Tid to a string and parses it back, so a null or non-numeric Tid
-                    // throws and the row is skipped.
-                    log.tid = long.Parse(shipping.Tid.ToString());
+                    log.tid = shipping.Tid;
                     log.order_code = shipping.OrderCode;
                     log.shopid = shopid;
                     // Every API-sourced record gets PostType 1, which tells it apart from imported
@@ -240,7 +238,7 @@ namespace DALFactory
                 try
                 {
                     Model.Logistics log = new Model.Logistics();
-                    log.tid = long.Parse(shipping.Tid.ToString());
+                    log.tid = shipping.Tid;
                     log.order_code = shipping.OrderCode;
                     log.shopid = shopid;
                     log.PostType = 1;

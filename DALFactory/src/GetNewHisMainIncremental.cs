@@ -474,8 +474,7 @@ namespace DALFactory
             ITopClient client = new DefaultTopClient("http://gw.api.taobao.com/router/rest", appKey, appsecret);
             TradeFullinfoGetRequest req = new TradeFullinfoGetRequest();
             req.Fields = "seller_memo,buyer_message,seller_nick, buyer_nick, title, type, created, tid, seller_rate,seller_can_rate, buyer_rate,can_rate, status, payment, discount_fee, adjust_fee, post_fee, total_fee, pay_time, end_time, modified, consign_time, buyer_obtain_point_fee, point_fee, real_point_fee, received_payment, pic_path, num_iid, num, price, cod_fee, cod_status, shipping_type, receiver_name, receiver_state, receiver_city, receiver_district, receiver_address, receiver_zip, receiver_mobile, receiver_phone,seller_flag,alipay_id,alipay_no,is_lgtype,is_force_wlb,is_brand_sale,buyer_area,has_buyer_message, credit_card_fee, lg_aging_type, lg_aging, step_trade_status,step_paid_fee,mark_desc,has_yfx,yfx_fee,yfx_id,yfx_type,trade_source,send_time,is_daixiao,is_wt,is_part_consign,zero_purchase,trade_from,alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee";
-            // Round-trips the long through a string. The value stays the same.
-            req.Tid = Convert.ToInt64(tid.ToString());
+            req.Tid = tid;
             
             try
             {
