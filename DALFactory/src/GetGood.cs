@@ -553,9 +553,9 @@ namespace DALFactory
                 // Only the first promotion is used when an item has several.
                 if (response.Promotions.PromotionInItem.Count > 0)
                 {
-                    if (response.Promotions.PromotionInItem[0].ItemPromoPrice != null && !response.Promotions.PromotionInItem[0].ItemPromoPrice.ToString().Equals(""))
+                    if (response.Promotions.PromotionInItem[0].ItemPromoPrice != null && !response.Promotions.PromotionInItem[0].ItemPromoPrice.Equals(""))
                     {
-                        return response.Promotions.PromotionInItem[0].ItemPromoPrice.ToString();
+                        return response.Promotions.PromotionInItem[0].ItemPromoPrice;
                     }
                     else
                     {

@@ -168,7 +168,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        tr.buyer_alipay_no = trad.BuyerAlipayNo.ToString();
+                        tr.buyer_alipay_no = trad.BuyerAlipayNo;
                     }
                     // Missing time strings leave the field as Model.Trade sets it. The other
                     // builder writes 1990-01-01 instead.
@@ -768,7 +768,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        tr.buyer_alipay_no = trad.BuyerAlipayNo.ToString();
+                        tr.buyer_alipay_no = trad.BuyerAlipayNo;
                     }
                     if (trad.Created == null || trad.Created.Equals(""))
                     {
