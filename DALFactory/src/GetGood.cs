@@ -309,8 +309,7 @@ namespace DALFactory
                         }
                     }
 
-                    List<Model.Commondity> pi = GetSaleCommInformation(response, shopid, appKey, appsecret, session);
-                    list.AddRange(pi);
+                    list.AddRange(GetSaleCommInformation(response, shopid, appKey, appsecret, session));
                     // Stops only when a page comes back empty, so one extra request is made after
                     // the last full page.
                     if (response.Items.Count <= 0)
@@ -378,8 +377,7 @@ namespace DALFactory
                         }
                     }
 
-                    List<Model.Commondity> pi = GetCommInformation(response, banner, shopid, appKey, appsecret, session);
-                    list.AddRange(pi);
+                    list.AddRange(GetCommInformation(response, banner, shopid, appKey, appsecret, session));
                     // Stops when a page holds fewer than 100 items, even though the page size is
                     // 200. A page of 150 items therefore also ends the loop.
                     if (response.Items.Count < 100)

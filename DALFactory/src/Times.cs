@@ -11,10 +11,9 @@ namespace DALFactory
             try
             {
                 Service service = new Service();
-                System.String timestr = service.GetTime();
                 // A timestamp the parser can't read lands in the catch below, so the caller gets
                 // local time instead of an exception.
-                time = DateTime.Parse(timestr);
+                time = DateTime.Parse(service.GetTime());
             }
             catch (Exception ex)
             {
