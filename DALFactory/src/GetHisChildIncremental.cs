@@ -23,7 +23,7 @@ namespace DALFactory
     public class GetHisChildIncremental
     {
         /// <summary>
-        /// Only ever set to false in the shown code, so once one window or page exhausts its
+        /// Only ever set to false, so once one window or page exhausts its
         /// retries or fails, every later call on the same instance also returns false.
         /// </summary>
         bool successful = true;
