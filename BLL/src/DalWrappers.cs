@@ -391,14 +391,14 @@ namespace BLL
 
     public class Eval
     {
-        DALFactory.Evnal ev = new DALFactory.Evnal();
+        DALFactory.Eval ev = new DALFactory.Eval();
         public bool GiveEval(string appKey,string appsecret,string session, long tid,long oid,string message,string result)
         {
-            return ev.TakeEvnal(appKey,appsecret,session,tid,oid, message,result);
+            return ev.TakeEval(appKey,appsecret,session,tid,oid, message,result);
         }
         public bool GetEval(string appKey, string appsecret, string session, long tid, long oid,Model.Eval evs)
         {
-            return ev.GetEvnal(appKey, appsecret, session, tid, oid, evs);
+            return ev.GetEval(appKey, appsecret, session, tid, oid, evs);
         }
     }
 
@@ -491,7 +491,7 @@ namespace BLL
 
         public bool GetHisMainSingleIncremental(List<Model.Trade> list, string appKey, string appsecret, string session, long shopid, long tid,string con)
         {
-            return mainIn.UpodateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
+            return mainIn.UpdateSingleTrade(list, appKey, appsecret, session, shopid, tid, con);
         }
         public bool GetNewHisMainIncrementalList(string appKey, string appsecret, string session, DateTime startTime, DateTime endTime, long shopid, List<Model.Trade> trad_list, string con)
         {

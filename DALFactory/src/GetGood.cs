@@ -17,7 +17,7 @@ namespace DALFactory
         /// Set to false when any page loop uses up its retries or throws. It is never set back to
         /// true, so one failed page makes every later result from this instance false.
         /// </summary>
-        private bool Succeful = true;
+        private bool Successful = true;
 
         /// <summary>
         /// 获取商品信息
@@ -40,7 +40,7 @@ namespace DALFactory
             list.AddRange(GetSaleComList(appKey, appsecret, session, shopid));
             // True only if no page loop ran out of retries or threw. Items from the pages already
             // fetched remain in the list either way.
-            return Succeful;
+            return Successful;
         }
         //解析商品对象
         protected List<Model.Commondity> GetCommInformation(Top.Api.Response.ItemsInventoryGetResponse res, string banner, long shopid, string appKey, string appsecret, string session)
@@ -304,13 +304,12 @@ namespace DALFactory
                         }
                         if (k == 5)
                         {
-                            Succeful = false;
+                            Successful = false;
                             break;
                         }
                     }
 
-                    List<Model.Commondity> pi = GetSaleCommInformation(response, shopid, appKey, appsecret, session);
-                    list.AddRange(pi);
+                    list.AddRange(GetSaleCommInformation(response, shopid, appKey, appsecret, session));
                     // Stops only when a page comes back empty, so one extra request is made after
                     // the last full page.
                     if (response.Items.Count <= 0)
@@ -328,9 +327,9 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取上架商品",shopid);
-                    // An exception ends the loop. Items from earlier pages are kept, and Succeful
+                    // An exception ends the loop. Items from earlier pages are kept, and Successful
                     // is cleared.
-                    Succeful = false;
+                    Successful = false;
                     break;
                 }
                 i++;
@@ -373,13 +372,12 @@ namespace DALFactory
                         }
                         if (k == 5)
                         {
-                            Succeful = false;
+                            Successful = false;
                             break;
                         }
                     }
 
-                    List<Model.Commondity> pi = GetCommInformation(response, banner, shopid, appKey, appsecret, session);
-                    list.AddRange(pi);
+                    list.AddRange(GetCommInformation(response, banner, shopid, appKey, appsecret, session));
                     // Stops when a page holds fewer than 100 items, even though the page size is
                     // 200. A page of 150 items therefore also ends the loop.
                     if (response.Items.Count < 100)
@@ -395,7 +393,7 @@ namespace DALFactory
                 {
                     DAL.ErrorRecord error = new DAL.ErrorRecord();
                     error.InsertError(ex.Message, "抓取商品信息3",shopid);
-                    Succeful = false;
+                    Successful = false;
                     break;
                 }
                 i++;
@@ -553,9 +551,9 @@ namespace DALFactory
                 // Only the first promotion is used when an item has several.
                 if (response.Promotions.PromotionInItem.Count > 0)
                 {
-                    if (response.Promotions.PromotionInItem[0].ItemPromoPrice != null && !response.Promotions.PromotionInItem[0].ItemPromoPrice.ToString().Equals(""))
+                    if (response.Promotions.PromotionInItem[0].ItemPromoPrice != null && !response.Promotions.PromotionInItem[0].ItemPromoPrice.Equals(""))
                     {
-                        return response.Promotions.PromotionInItem[0].ItemPromoPrice.ToString();
+                        return response.Promotions.PromotionInItem[0].ItemPromoPrice;
                     }
                     else
                     {

@@ -168,7 +168,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        tr.buyer_alipay_no = trad.BuyerAlipayNo.ToString();
+                        tr.buyer_alipay_no = trad.BuyerAlipayNo;
                     }
                     // Missing time strings leave the field as Model.Trade sets it. The other
                     // builder writes 1990-01-01 instead.
@@ -275,7 +275,7 @@ namespace DALFactory
                         List<Trade> t = new List<Trade>();
                         // If that call fails or returns nothing, buyer_message and seller_memo
                         // stay unset on this record.
-                        if (UpodateSingleTrade(t, appkey, appsecret, sessionkey, shopid, trad.Tid, con))
+                        if (UpdateSingleTrade(t, appkey, appsecret, sessionkey, shopid, trad.Tid, con))
                         {
                             if (t != null && t.Count > 0)
                             {
@@ -465,7 +465,7 @@ namespace DALFactory
         /// 获取单笔较为详细说明内容 留言 备注等
         /// </summary>
         /// <returns></returns>
-        public bool UpodateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid,long tid,string con)
+        public bool UpdateSingleTrade(List<Trade> list, string appKey, string appsecret, string session, long shopid,long tid,string con)
         {
             // Opens its own connection per call. The finally block closes it on every path,
             // including the early returns.
@@ -474,8 +474,7 @@ namespace DALFactory
             ITopClient client = new DefaultTopClient("http://gw.api.taobao.com/router/rest", appKey, appsecret);
             TradeFullinfoGetRequest req = new TradeFullinfoGetRequest();
             req.Fields = "seller_memo,buyer_message,seller_nick, buyer_nick, title, type, created, tid, seller_rate,seller_can_rate, buyer_rate,can_rate, status, payment, discount_fee, adjust_fee, post_fee, total_fee, pay_time, end_time, modified, consign_time, buyer_obtain_point_fee, point_fee, real_point_fee, received_payment, pic_path, num_iid, num, price, cod_fee, cod_status, shipping_type, receiver_name, receiver_state, receiver_city, receiver_district, receiver_address, receiver_zip, receiver_mobile, receiver_phone,seller_flag,alipay_id,alipay_no,is_lgtype,is_force_wlb,is_brand_sale,buyer_area,has_buyer_message, credit_card_fee, lg_aging_type, lg_aging, step_trade_status,step_paid_fee,mark_desc,has_yfx,yfx_fee,yfx_id,yfx_type,trade_source,send_time,is_daixiao,is_wt,is_part_consign,zero_purchase,trade_from,alipay_id,alipay_no,post_fee,has_yfx,yfx_fee,credit_card_fee";
-            // Round-trips the long through a string. The value stays the same.
-            req.Tid = Convert.ToInt64(tid.ToString());
+            req.Tid = tid;
             
             try
             {
@@ -548,7 +547,7 @@ namespace DALFactory
                 DAL.ErrorRecord rec = new DAL.ErrorRecord();
                 rec.InsertError(ex.Message, "主订单增量记录2", shopid);
                 // Returns null after logging, so the caller's AddRange throws and
-                // UpodateSingleTrade returns false.
+                // UpdateSingleTrade returns false.
                 return null;
             }        
         }
@@ -769,7 +768,7 @@ namespace DALFactory
                     }
                     else
                     {
-                        tr.buyer_alipay_no = trad.BuyerAlipayNo.ToString();
+                        tr.buyer_alipay_no = trad.BuyerAlipayNo;
                     }
                     if (trad.Created == null || trad.Created.Equals(""))
                     {
@@ -911,7 +910,7 @@ namespace DALFactory
                     if (status_ex.Contains(trad.Status))
                     {
                         List<Trade> t = new List<Trade>();
-                        if (UpodateSingleTrade(t, appkey, appsert, session, shopid, trad.Tid, con))
+                        if (UpdateSingleTrade(t, appkey, appsert, session, shopid, trad.Tid, con))
                         {
                             if (t != null && t.Count > 0)
                             {
