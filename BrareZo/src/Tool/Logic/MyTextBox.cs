@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace BrareZo.Common
+namespace BrareZo.Tool.Logic
 {
     /// <summary>
     /// 发货单上的打印框

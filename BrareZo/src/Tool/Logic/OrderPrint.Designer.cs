@@ -1,4 +1,3 @@
-using BrareZo.Common;
 using BrareZo.Custom;
 using Model;
 

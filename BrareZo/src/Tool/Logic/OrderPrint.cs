@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Threading;
-using BrareZo.Common;
 using Model;
 using BLL;
 using BrareZo.ShopInfo;
@@ -49,7 +48,7 @@ namespace BrareZo.Tool.Logic
         public double PrintHeight = 0;
         //---------商品名称截取-------------------------
         private List<int> LinePosition = new List<int>();
-        private PickBoxTest.PickBox pb = new PickBoxTest.PickBox();
+        private PickBox pb = new PickBox();
         //---------商品名称截取-------------------------
         public OrderPrint(Trade my_trade, SendInfos sends, List<Trade> all_trades, Model.ShopInfo shopids)
         {

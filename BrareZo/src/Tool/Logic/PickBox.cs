@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace PickBoxTest
+namespace BrareZo.Tool.Logic
 {
     /// <summary>
     /// 布局调整时移动、缩放打印框：WireControl 之后按住控件拖动即移动，按住它的右边或下边（EDGE 像素内）拖动即改变大小。

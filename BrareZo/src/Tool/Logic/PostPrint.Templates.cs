@@ -12,7 +12,7 @@ namespace BrareZo.Tool.Logic
         /// Drag helper for edit mode. Controls are wired to it in button17_Click and removed in
         /// button18_Click.
         /// </summary>
-        private PickBoxTest.PickBox pb = new PickBoxTest.PickBox();
+        private PickBox pb = new PickBox();
         /// <summary>
         /// False while a layout is being edited. The tab control will not leave SaveIndex until
         /// this is true again.
