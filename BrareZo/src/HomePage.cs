@@ -22,7 +22,7 @@ namespace BrareZo
          private MainFram main;
          private int AuTotal;
          public Loading load = new Loading();
-         public HomePage(MainFram mian)
+         public HomePage(MainFram main)
         {
             InitializeComponent();
             X1PostalCode_Initialize();
@@ -30,10 +30,10 @@ namespace BrareZo
             ButtonPostalCode_Initialize();
             load.Owner = this;
             load.StartPosition = FormStartPosition.Manual;
-            load.Location = new Point(mian.Location.X+2, mian.Location.Y + 110);
+            load.Location = new Point(main.Location.X+2, main.Location.Y + 110);
             load.Hide();
             load.child.Hide();
-            main = mian;
+            this.main = main;
         }
 
         private void HomePage_Load(object sender, EventArgs e)
@@ -928,15 +928,15 @@ namespace BrareZo
         private void UpdateTradInfo(String tid,Model.ShopInfo info,DateTime time)
         {
             HisMainTable hismain = new HisMainTable();
-            HisMainIncrementalTable hismalmenttable = new HisMainIncrementalTable();
+            HisMainIncrementalTable hisincrementtable = new HisMainIncrementalTable();
             List<Trade> tradelist = new List<Trade>();
             long tids = long.Parse(tid);
-            if (hismalmenttable.GetHisChilSingleIncremental(tradelist, info.appkey, info.app_secret, info.sessionkey, info.shopid, tids, info.TradeConnection))
+            if (hisincrementtable.GetHisChilSingleIncremental(tradelist, info.appkey, info.app_secret, info.sessionkey, info.shopid, tids, info.TradeConnection))
             {
                 List<TradeDetail> listdetail = new List<TradeDetail>();
-                HisChildIncrementalTable hischlidtable = new HisChildIncrementalTable();
+                HisChildIncrementalTable hischildtable = new HisChildIncrementalTable();
                 HisChildStore hischildstore = new HisChildStore();
-                if (hischlidtable.GetHisChildSingleIncrementalList(listdetail, info.appkey,  info.app_secret,  info.sessionkey, info.shopid, tids, info.TradeConnection))
+                if (hischildtable.GetHisChildSingleIncrementalList(listdetail, info.appkey,  info.app_secret,  info.sessionkey, info.shopid, tids, info.TradeConnection))
                 {
                     hismain.SetHisMainInformation(tradelist, info.TradeConnection,info.SellerFlag);
                     hischildstore.SetHisChildInformation(listdetail, info.TradeConnection);

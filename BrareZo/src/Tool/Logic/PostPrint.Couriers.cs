@@ -932,14 +932,14 @@ namespace BrareZo.Tool.Logic
                             // UpdatePosition and UpdateMemoryPosition write. Only the first entry
                             // whose courier matches the selected tab title is used. If none
                             // matches, both boxes keep their earlier values.
-                            string[] poision = item.Position.Split(',');
+                            string[] position = item.Position.Split(',');
                             if (item.postcompany.Equals(tabControl1.SelectedTab.Text))
                             {
-                                txtTopBottom.Text = poision[0];
-                                // A matching Position with no comma makes poision[1] throw. The
+                                txtTopBottom.Text = position[0];
+                                // A matching Position with no comma makes position[1] throw. The
                                 // outer catch then skips the rest of the block, including the form
                                 // size and font combo reset.
-                                txtLeftRight.Text = poision[1];
+                                txtLeftRight.Text = position[1];
                                 break;
                             }
                         }

@@ -365,8 +365,8 @@ namespace BrareZo.Tool.Logic
             {
                 printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custum", 905, 500);
             }
-            // InitTetx selects every tab in turn, so the chosen tab is restored right after.
-            InitTetx();
+            // InitText selects every tab in turn, so the chosen tab is restored right after.
+            InitText();
             tabControl1.SelectedIndex = index;
             // Uses the classic print dialog instead of the XP-style one.
             printDialog1.UseEXDialog = false;
@@ -403,7 +403,7 @@ namespace BrareZo.Tool.Logic
         /// for tab i must be named "panel" + (i + 1). Otherwise the cast gives null and the next
         /// line throws.
         /// </summary>
-        public void InitTetx()
+        public void InitText()
         {
             //初始化打印页面数据清空
             for (var i = 0; i < tabControl1.TabCount; i++)
