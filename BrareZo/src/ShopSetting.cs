@@ -850,8 +850,8 @@ namespace BrareZo
                 // success message is shown.
                 txtSessionKey.Text = WebBrs.sessionkey;
                 BLL.GetShoplist shoplist = new BLL.GetShoplist();
-                long flag = shoplist.UpdateAuthorizeTime(sTime, long.Parse(txtShopId.Text));
-                if (flag > 0)
+                long count = shoplist.UpdateAuthorizeTime(sTime, long.Parse(txtShopId.Text));
+                if (count > 0)
                 {
                     foreach (Model.ShopInfo one in ShopInfo.ShopInfoList.shop)
                     {

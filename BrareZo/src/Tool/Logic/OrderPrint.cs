@@ -32,7 +32,7 @@ namespace BrareZo.Tool.Logic
         private Bitmap bit;
         private List<Trade> list = new List<Trade>();
         private List<Trade> all_trade;
-        private Model.ShopInfo shopid;
+        private Model.ShopInfo shop;
         private bool IsSetOk = true;
         private List<ListControls> oldco = new List<ListControls>();
         private Control con_temp;
@@ -50,7 +50,7 @@ namespace BrareZo.Tool.Logic
         private List<int> LinePosition = new List<int>();
         private PickBox pb = new PickBox();
         //---------商品名称截取-------------------------
-        public OrderPrint(Trade my_trade, SendInfos sends, List<Trade> all_trades, Model.ShopInfo shopids)
+        public OrderPrint(Trade my_trade, SendInfos sends, List<Trade> all_trades, Model.ShopInfo shop)
         {
             InitializeComponent();
             // Lets the page setup dialog show margins in millimetres.
@@ -60,7 +60,7 @@ namespace BrareZo.Tool.Logic
             this.my_trade = my_trade;
             this.send = sends;
             this.all_trade = all_trades;
-            this.shopid = shopids;
+            this.shop = shop;
         }
         // 为PrintDocument的PrintPage事件添加打印处理程序
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
@@ -312,7 +312,7 @@ namespace BrareZo.Tool.Logic
             int x = 50;
             int y = 150;
             int n = 0;
-            long num = 0;
+            long sum = 0;
 
             foreach (TradeDetail personal in my_trade.detail)
             {
@@ -361,7 +361,7 @@ namespace BrareZo.Tool.Logic
 
                 y = y + 40;
                 n = n + 1;
-                num = num + personal.num;
+                sum = sum + personal.num;
 
             }
             Label LS_TOTAL = new Label();
@@ -377,7 +377,7 @@ namespace BrareZo.Tool.Logic
             Total1.Width = 120;
             Total1.Height = 20;
             Total1.Location = new Point(x + 100, y + 7);
-            Total1.Text = "数量:" + num;
+            Total1.Text = "数量:" + sum;
             panel1.Controls.Add(Total1);
 
             MyTextBox Total2 = new MyTextBox();
@@ -643,7 +643,7 @@ namespace BrareZo.Tool.Logic
         {
             // Cleared first so repeated calls (every batch, first paint) do not duplicate fields.
             StoreText.Clear();
-            DataSet set = new BLL.GetShoplist().GetFHDPrint(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetFHDPrint(shop.shopid);
             if (set != null && set.Tables.Count > 0)
             {
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
@@ -790,7 +790,7 @@ namespace BrareZo.Tool.Logic
         }
         private void InitPosition()
         {
-            DataSet set = new BLL.GetShoplist().GetFHDPosition(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetFHDPosition(shop.shopid);
             // With no stored row, offset.Position is left unchanged. Callers use 0,0 when it is
             // null or empty.
             if (set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
@@ -802,7 +802,7 @@ namespace BrareZo.Tool.Logic
         {
             // The stored text is "width,height" in hundredths of an inch, the unit PaperSize
             // takes. int.Parse throws on anything else.
-            DataSet set = new BLL.GetShoplist().GetPageSize(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetPageSize(shop.shopid);
             if (set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
             {
                 string str = set.Tables[0].Rows[0]["DeFaultText"].ToString();
@@ -1295,7 +1295,7 @@ namespace BrareZo.Tool.Logic
             int x = 50;
             int y = 150;
             int n = 0;
-            long num = 0;
+            long sum = 0;
             // Cleared on every build so that index 0 in the grid loops is this trade's first row.
             LinePosition.Clear();
             foreach (TradeDetail personal in my_trade.detail)
@@ -1383,7 +1383,7 @@ namespace BrareZo.Tool.Logic
                     y = y + Detail3.Height + 14 + 14;
                 }
                 n = n + 1;
-                num = num + personal.num;
+                sum = sum + personal.num;
             }
             // Item rows of merged repeat trades follow the main trade's rows, and numbering
             // continues from n. The grid loops walk rows in the same order, so both must stay in
@@ -1461,7 +1461,7 @@ namespace BrareZo.Tool.Logic
                         y = y + Detail3.Height + 14 + 14;
                     }
                     n = n + 1;
-                    num = num + personal.num;
+                    sum = sum + personal.num;
                 }
 
             }
@@ -1480,7 +1480,7 @@ namespace BrareZo.Tool.Logic
             Total1.Width = 120;
             Total1.Height = 20;
             Total1.Location = new Point(x + 100, y + 7);
-            Total1.Text = "数量:" + num;
+            Total1.Text = "数量:" + sum;
             panel1.Controls.Add(Total1);
 
             MyTextBox LS_POSTFEE = new MyTextBox();
@@ -1552,20 +1552,20 @@ namespace BrareZo.Tool.Logic
             SellerMemo.Width = 400;
             SellerMemo.Height = 20;
             SellerMemo.Location = new Point(x1 + 80, y + 40);
-            string text13 = my_trade.seller_memo;
+            string memos = my_trade.seller_memo;
             foreach (Trade trd in my_trade.repeat)
             {
-                text13 = text13 + "," + trd.seller_memo;
+                memos = memos + "," + trd.seller_memo;
             }
 
             // The buyer messages follow the joined seller memos, separated from them by four
             // spaces.
-            string text66 = my_trade.buyer_message;
+            string messages = my_trade.buyer_message;
             foreach (Trade trd in my_trade.repeat)
             {
-                text66 = text66 + "," + trd.buyer_message;
+                messages = messages + "," + trd.buyer_message;
             }
-            SellerMemo.Text = text13 + "    " + text66;
+            SellerMemo.Text = memos + "    " + messages;
             panel1.Controls.Add(SellerMemo);
             Label Default_10 = new Label();
             Default_10.Name = "Default_10";
@@ -2096,7 +2096,7 @@ namespace BrareZo.Tool.Logic
             InitPanel(panel1);
             // The shop's whole saved layout is deleted first and every field is written again, so
             // a field removed with button6 also disappears from storage.
-            new BLL.GetShoplist().DeleteFHD(shopid.shopid);
+            new BLL.GetShoplist().DeleteFHD(shop.shopid);
             foreach (Control temp in panel1.Controls)
             {
                 // Controls whose name contains "LS_" are the item table, which InitTable and
@@ -2120,11 +2120,11 @@ namespace BrareZo.Tool.Logic
                         {
                             // The argument order here is height, then width; GetStoreText reads
                             // the width back from the "Length" column.
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shopid.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shop.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
                         }
                         else
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shopid.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shop.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
                         }
                     }
                     else
@@ -2132,11 +2132,11 @@ namespace BrareZo.Tool.Logic
                         temp.Name = temp.Name + "Bottom_";
                         if (temp.Name.Contains("Default"))
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shopid.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shop.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
                         }
                         else
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shopid.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shop.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
                         }
                     }
                     temp.Name = temp.Name.Replace("Top_", "").Replace("Bottom_", "");
@@ -2149,7 +2149,7 @@ namespace BrareZo.Tool.Logic
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string url = GetUrl(shopid.shopid, @"/main/spname.html", 1);
+            string url = GetUrl(shop.shopid, @"/main/spname.html", 1);
             System.Diagnostics.Process.Start(url);
             this.Focus();
         }
@@ -2660,7 +2660,7 @@ namespace BrareZo.Tool.Logic
                 list1.Add(my_trade.tid+"");
                 list1.AddRange(my_trade.repeat.ConvertAll(t => t.tid));
                 // The list holds this order's tid and those of the merged orders printed with it.
-                new BLL.HisMainTable().UpdateTradePrintStatue(shopid.shopid, "FHD_IsPrint", list1,shopid.TradeConnection,1);
+                new BLL.HisMainTable().UpdateTradePrintStatue(shop.shopid, "FHD_IsPrint", list1,shop.TradeConnection,1);
             }
         }
 
@@ -2709,7 +2709,7 @@ namespace BrareZo.Tool.Logic
 
         private void button11_Click(object sender, EventArgs e)
         {
-            PageSize temp = new PageSize(this, shopid.shopid);
+            PageSize temp = new PageSize(this, shop.shopid);
             temp.ShowDialog();
         }
 
@@ -2751,7 +2751,7 @@ namespace BrareZo.Tool.Logic
         {
             // The order "top,left" must match the split in Print_AllPrint and Form2_Load.
             string data = txtTopBottom.Text + "," + txtLeftRight.Text;
-            new BLL.GetShoplist().UpdateFHDPosition(shopid.shopid, data);
+            new BLL.GetShoplist().UpdateFHDPosition(shop.shopid, data);
 
         }
     }

@@ -33,7 +33,7 @@ namespace BrareZo.Tool.Logic
                     // Keys that vary per order line. Matching uses Contains, so "iids" also
                     // matches "NuAlliids". "Weight" is read from the trade, but it still counts
                     // here and makes the whole box repeat for each line.
-                    const string c_1 = "Num_Weight_Perpori_SimpleCheck_Num_iids_GoodTitle";
+                    const string lineKeys = "Num_Weight_Perpori_SimpleCheck_Num_iids_GoodTitle";
 
                     // A composite box is rebuilt once per detail line. If sp_trade.detail is empty
                     // it stays blank.
@@ -41,19 +41,19 @@ namespace BrareZo.Tool.Logic
                     {
                         foreach (var detail in sp_trade.detail)
                         {
-                            var error = false;
-                            var order_detail = c_1.Split('_');
+                            var perLine = false;
+                            var order_detail = lineKeys.Split('_');
                             foreach (var item in temp)
                             {
                                 foreach (var od in order_detail)
                                 {
                                     if (item.Contains(od))
                                     {
-                                        error = true;
+                                        perLine = true;
                                         break;
                                     }
                                 }
-                                if (error)
+                                if (perLine)
                                     break;
                             }
                             foreach (var item in temp)
@@ -132,7 +132,7 @@ namespace BrareZo.Tool.Logic
                             // detail, so trade-level fields print once. Otherwise each detail adds
                             // one line. Example: "GoodTitle_Num" with two lines gives "TitleA 2
                             // \r\nTitleB 1 \r\n".
-                            if (!error)
+                            if (!perLine)
                                 break;
                             c.Text += "\r\n";
 
@@ -193,12 +193,12 @@ namespace BrareZo.Tool.Logic
                     {
                         // Total quantity across all detail lines. In Print_List this includes
                         // lines merged in from repeat trades.
-                        long num = 0;
+                        long sum = 0;
                         foreach (var s in sp_trade.detail)
                         {
-                            num += s.num;
+                            sum += s.num;
                         }
-                        c.Text = "" + num;
+                        c.Text = "" + sum;
                     }
                     else if (_name.Contains("PayMent"))
                         c.Text = "" + sp_trade.payment;

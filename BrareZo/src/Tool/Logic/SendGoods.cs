@@ -205,24 +205,24 @@ namespace BrareZo.Tool.Logic
             // If a later step fails, the shipment has already been sent.
             if (isSuccess)
             {
-                long xxx = new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                long count = new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = Math.Min(xxx, new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
+                    count = Math.Min(count, new BLL.HisMainTable().UpdateStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
-                // xxx holds the smallest result of the chain, so one missed row fails the check.
-                if (xxx == 0)
+                // count holds the smallest result of the chain, so one missed row fails the check.
+                if (count == 0)
                 {
                     Msg.Show("发货成功，但是主订单数据更新失败！");
                     this.Focus();
                     return;
                 }
-                xxx = new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
+                count = new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(my_trade.tid), "WAIT_BUYER_CONFIRM_GOODS");
                 foreach (Trade t in my_trade.repeat)
                 {
-                    xxx = Math.Min(xxx, new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
+                    count = Math.Min(count, new BLL.HisChildStore().UpdateDeatilStatue(shop.TradeConnection, shop.shopid, long.Parse(t.tid), "WAIT_BUYER_CONFIRM_GOODS"));
                 }
-                if (xxx == 0)
+                if (count == 0)
                 {
                     Msg.Show("发货成功，但是子订单数据更新失败！");
                     this.Focus();
@@ -234,11 +234,11 @@ namespace BrareZo.Tool.Logic
                     // Company_SelectedIndexChanged reads back for the next suggestion.
                     if (ShopInfoList.PrintAll == 0)
                     {
-                        xxx = new GetShoplist().Update_OutSid(shop.shopid, OutSid.Text, Company.Text);
+                        count = new GetShoplist().Update_OutSid(shop.shopid, OutSid.Text, Company.Text);
                     }
                     else
                     {
-                        xxx = new ShareInfo().UpdatenOut_sid(ShopInfoList.userid, OutSid.Text, Company.Text);
+                        count = new ShareInfo().UpdatenOut_sid(ShopInfoList.userid, OutSid.Text, Company.Text);
 
                     }
                 }
