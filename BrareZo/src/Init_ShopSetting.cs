@@ -393,9 +393,9 @@ namespace BrareZo
         {
             // The controls are read from the selected panel. The button sits on its own tab's
             // panel, so the selected tab is the tab that was clicked.
-            TextBox ShopId = ((Control)superTabControl1.SelectedPanel).Controls.Find("ShopId", false)[0] as TextBox;
-            QQTextBoxEx SessionKeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx AppkeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
+            TextBox ShopId = superTabControl1.SelectedPanel.Controls.Find("ShopId", false)[0] as TextBox;
+            QQTextBoxEx SessionKeyText = superTabControl1.SelectedPanel.Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx AppkeyText = superTabControl1.SelectedPanel.Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
             // The authorization dialog is built from the app key, so an empty key is rejected
             // before it opens.
             if (AppkeyText.Text.Equals(""))
@@ -447,12 +447,12 @@ namespace BrareZo
             // Clears the six text fields of the selected tab. The checkbox and the hidden shop id
             // keep their values.
             SuperTabItem tab = superTabControl1.SelectedTab;
-            QQTextBoxEx nickNameText = ((Control)superTabControl1.SelectedPanel).Controls.Find("UserName", false)[0] as QQTextBoxEx;
-            QQTextBoxEx TBpasswordText = ((Control)superTabControl1.SelectedPanel).Controls.Find("psswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx passwordwordText = ((Control)superTabControl1.SelectedPanel).Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx AppKeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx AppsecretText = ((Control)superTabControl1.SelectedPanel).Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx SessionKeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx nickNameText = superTabControl1.SelectedPanel.Controls.Find("UserName", false)[0] as QQTextBoxEx;
+            QQTextBoxEx TBpasswordText = superTabControl1.SelectedPanel.Controls.Find("psswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx passwordwordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx AppKeyText = superTabControl1.SelectedPanel.Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx AppsecretText = superTabControl1.SelectedPanel.Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx SessionKeyText = superTabControl1.SelectedPanel.Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
 
             nickNameText.Text = "";
             TBpasswordText.Text = "";
@@ -477,14 +477,14 @@ namespace BrareZo
         public void CommitS()
         {
             SuperTabItem tab = superTabControl1.SelectedTab;
-            QQTextBoxEx nickNameText = ((Control)superTabControl1.SelectedPanel).Controls.Find("UserName", false)[0] as QQTextBoxEx;
-            QQTextBoxEx TBpasswordText = ((Control)superTabControl1.SelectedPanel).Controls.Find("psswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx passwordwordText = ((Control)superTabControl1.SelectedPanel).Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx AppKeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx AppsecretText = ((Control)superTabControl1.SelectedPanel).Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx SessionKeyText = ((Control)superTabControl1.SelectedPanel).Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
-            TextBox ShopId = ((Control)superTabControl1.SelectedPanel).Controls.Find("ShopId", false)[0] as TextBox;
-            QQCheckBox checkbox = ((Control)superTabControl1.SelectedPanel).Controls.Find("CheckBox", false)[0] as QQCheckBox;
+            QQTextBoxEx nickNameText = superTabControl1.SelectedPanel.Controls.Find("UserName", false)[0] as QQTextBoxEx;
+            QQTextBoxEx TBpasswordText = superTabControl1.SelectedPanel.Controls.Find("psswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx passwordwordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx AppKeyText = superTabControl1.SelectedPanel.Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx AppsecretText = superTabControl1.SelectedPanel.Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx SessionKeyText = superTabControl1.SelectedPanel.Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
+            TextBox ShopId = superTabControl1.SelectedPanel.Controls.Find("ShopId", false)[0] as TextBox;
+            QQCheckBox checkbox = superTabControl1.SelectedPanel.Controls.Find("CheckBox", false)[0] as QQCheckBox;
             // A mismatch returns before anything is written, either to the database or to the
             // in-memory list.
             if (!TBpasswordText.Text.Equals(passwordwordText.Text))

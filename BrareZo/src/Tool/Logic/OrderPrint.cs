@@ -2686,7 +2686,7 @@ namespace BrareZo.Tool.Logic
             {
 
                 // The catch also covers con_temp being null before any field has been clicked.
-                con_temp.Font = new System.Drawing.Font(com_Font.Text.ToString(), con_temp.Font.Size);
+                con_temp.Font = new System.Drawing.Font(com_Font.Text, con_temp.Font.Size);
             }
             catch (Exception myex)
             {
@@ -2700,7 +2700,7 @@ namespace BrareZo.Tool.Logic
                 // The items are whole numbers from 6 to 19, so int.Parse succeeds. The catch
                 // covers con_temp being null.
                 con_temp.Font = new System.Drawing.Font(con_temp.Font.Name,
-                (float)int.Parse(com_Size.Text));
+                int.Parse(com_Size.Text));
             }
             catch (Exception myex)
             {

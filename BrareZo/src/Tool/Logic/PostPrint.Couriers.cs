@@ -801,7 +801,7 @@ namespace BrareZo.Tool.Logic
             {
                 // Only the family changes; the current size of con_temp is kept. Any exception,
                 // such as con_temp being null, is swallowed.
-                con_temp.Font = new Font(com_Font.Text.ToString(), con_temp.Font.Size);
+                con_temp.Font = new Font(com_Font.Text, con_temp.Font.Size);
             }
             catch (System.Exception)
             {

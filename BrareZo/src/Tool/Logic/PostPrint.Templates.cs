@@ -532,7 +532,7 @@ namespace BrareZo.Tool.Logic
                     // to 4.
                     int X = Convert.ToInt32(float.Parse(txtLeftRight.Text) * 2.5);
                 int Y = Convert.ToInt32(float.Parse(txtTopBottom.Text) * 2.5);
-                e.Graphics.DrawString(s2.ToString(), font, bru, y.Location.X + X, y.Location.Y + Y);
+                e.Graphics.DrawString(s2, font, bru, y.Location.X + X, y.Location.Y + Y);
                 font.Dispose();
             }
         }  
@@ -1015,7 +1015,7 @@ namespace BrareZo.Tool.Logic
                     GoodTitle.Checked = true;
                 }
             }
-            this.com_Font.Text = con_temp.Font.Name.ToString();
+            this.com_Font.Text = con_temp.Font.Name;
             this.com_Size.Text = ((int)con_temp.Font.Size).ToString();//强制转换为int32：
             AllowPage = true;
         }
