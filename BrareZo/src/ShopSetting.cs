@@ -905,7 +905,7 @@ namespace BrareZo
                     // The parse is only a check. An AppKey must be all digits and fit in a long,
                     // and an empty AppKey fails here too, so it is required. The 10-character
                     // limit in fill mode keeps any accepted key within range.
-                    long num = long.Parse(txtAppKey.Text);
+                    long.Parse(txtAppKey.Text);
 
                 }
                 catch (Exception)

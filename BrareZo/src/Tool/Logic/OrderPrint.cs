@@ -805,9 +805,7 @@ namespace BrareZo.Tool.Logic
             DataSet set = new BLL.GetShoplist().GetPageSize(shop.shopid);
             if (set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
             {
-                string str = set.Tables[0].Rows[0]["DeFaultText"].ToString();
-                string aa = str;
-                string[] sl = aa.Split(',');
+                string[] sl = set.Tables[0].Rows[0]["DeFaultText"].ToString().Split(',');
 
                 printDocument1.DefaultPageSettings.PaperSize =
                     new PaperSize("Custom", int.Parse(sl[0]), int.Parse(sl[1]));
@@ -2209,8 +2207,7 @@ namespace BrareZo.Tool.Logic
             final = url + "|" + url1 + "|" + url2;
             final = dat.Encryption(final);
             final = getRandomizer(4, true, false, true, true) + final;
-            string mmm = "http://www.shop-portal.example/cs.html?" + final;
-            return mmm;
+            return "http://www.shop-portal.example/cs.html?" + final;
         }
         /// <summary> 
         /// 产生随机字符串 

@@ -410,10 +410,9 @@ namespace BrareZo.Tool.Logic
             {
                 tabControl1.SelectedIndex = i;
                 var pa = tabControl1.SelectedTab.Controls["panel" + (i + 1)] as Panel;
-                foreach (var c in pa.Controls)
+                foreach (Control c in pa.Controls)
                 {
-                    var c_text = c as Control;
-                    c_text.Text = "";
+                    c.Text = "";
                 }
             }
             InitAllCompany();
@@ -486,8 +485,7 @@ namespace BrareZo.Tool.Logic
                 {
                     con_temp.Focus();
                 }
-                CheckBox cb = null;
-                cb = sender as CheckBox;
+                CheckBox cb = sender as CheckBox;
                 var text = cb.Text;
                 var _name = GetName(text);
 
