@@ -186,23 +186,23 @@ namespace BrareZo
                         temperpasswordLabel.BackColor = Color.Transparent;
                         temperpasswordLabel.Show();
                         tab.AttachedControl.Controls.Add(temperpasswordLabel);
-                        QQTextBoxEx temperpassword = new QQTextBoxEx();
-                        temperpassword.Width = 230;
-                        temperpassword.Left = 105;
-                        temperpassword.Height = height;
-                        temperpassword.Top = h + 74;
+                        QQTextBoxEx RepasswordText = new QQTextBoxEx();
+                        RepasswordText.Width = 230;
+                        RepasswordText.Left = 105;
+                        RepasswordText.Height = height;
+                        RepasswordText.Top = h + 74;
                         // The repeat box starts with the same stored password, so a tab left
                         // untouched passes the equality check in CommitS.
-                        temperpassword.Text = shopinfo.TBPassword;  
-                        temperpassword.MaxLength = 64 ;
-                        temperpassword.RightToLeft = RightToLeft.No;
-                        temperpassword.TextAlign = HorizontalAlignment.Left;
-                        temperpassword.Font = new System.Drawing.Font("微软雅黑", 10f);
-                        temperpassword.IsPasswordChat = '*';
-                        temperpassword.Name = "RepsswordText";
-                        temperpassword.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
-                        temperpassword.Show();
-                        tab.AttachedControl.Controls.Add(temperpassword);
+                        RepasswordText.Text = shopinfo.TBPassword;  
+                        RepasswordText.MaxLength = 64 ;
+                        RepasswordText.RightToLeft = RightToLeft.No;
+                        RepasswordText.TextAlign = HorizontalAlignment.Left;
+                        RepasswordText.Font = new System.Drawing.Font("微软雅黑", 10f);
+                        RepasswordText.IsPasswordChat = '*';
+                        RepasswordText.Name = "RepsswordText";
+                        RepasswordText.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+                        RepasswordText.Show();
+                        tab.AttachedControl.Controls.Add(RepasswordText);
 
 
                         LabelX AppKeyLabel = new LabelX();
@@ -449,14 +449,14 @@ namespace BrareZo
             SuperTabItem tab = superTabControl1.SelectedTab;
             QQTextBoxEx nickNameText = superTabControl1.SelectedPanel.Controls.Find("UserName", false)[0] as QQTextBoxEx;
             QQTextBoxEx TBpasswordText = superTabControl1.SelectedPanel.Controls.Find("psswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx passwordwordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx RepasswordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
             QQTextBoxEx AppKeyText = superTabControl1.SelectedPanel.Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
             QQTextBoxEx AppsecretText = superTabControl1.SelectedPanel.Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
             QQTextBoxEx SessionKeyText = superTabControl1.SelectedPanel.Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
 
             nickNameText.Text = "";
             TBpasswordText.Text = "";
-            passwordwordText.Text = "";
+            RepasswordText.Text = "";
             AppKeyText.Text = "";
             AppsecretText.Text = "";
             SessionKeyText.Text = "";
@@ -479,7 +479,7 @@ namespace BrareZo
             SuperTabItem tab = superTabControl1.SelectedTab;
             QQTextBoxEx nickNameText = superTabControl1.SelectedPanel.Controls.Find("UserName", false)[0] as QQTextBoxEx;
             QQTextBoxEx TBpasswordText = superTabControl1.SelectedPanel.Controls.Find("psswordText", false)[0] as QQTextBoxEx;
-            QQTextBoxEx passwordwordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
+            QQTextBoxEx RepasswordText = superTabControl1.SelectedPanel.Controls.Find("RepsswordText", false)[0] as QQTextBoxEx;
             QQTextBoxEx AppKeyText = superTabControl1.SelectedPanel.Controls.Find("AppKeyText", false)[0] as QQTextBoxEx;
             QQTextBoxEx AppsecretText = superTabControl1.SelectedPanel.Controls.Find("AppsecretText", false)[0] as QQTextBoxEx;
             QQTextBoxEx SessionKeyText = superTabControl1.SelectedPanel.Controls.Find("SessionKeyText", false)[0] as QQTextBoxEx;
@@ -487,7 +487,7 @@ namespace BrareZo
             QQCheckBox checkbox = superTabControl1.SelectedPanel.Controls.Find("CheckBox", false)[0] as QQCheckBox;
             // A mismatch returns before anything is written, either to the database or to the
             // in-memory list.
-            if (!TBpasswordText.Text.Equals(passwordwordText.Text))
+            if (!TBpasswordText.Text.Equals(RepasswordText.Text))
             {
                 Msg.Show("两次输入的密码不一致，请重新输入！");
                 this.Focus();
@@ -511,7 +511,7 @@ namespace BrareZo
             {
                 if (ss.ServiceEndTime.CompareTo(CurTime) > 0)
                 {
-                    if (TBpasswordText.Text.Equals("") || passwordwordText.Text.Equals("") || nickNameText.Text.Equals(""))
+                    if (TBpasswordText.Text.Equals("") || RepasswordText.Text.Equals("") || nickNameText.Text.Equals(""))
                     {
                         if (Msg.Show("亲爱的会员，如果您不输入淘宝账户密码的话，请将无法享受部分会员服务，您确认不输入账户密码吗？","友情提示") == DialogResult.Cancel)
                         {

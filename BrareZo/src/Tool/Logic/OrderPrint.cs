@@ -76,27 +76,27 @@ namespace BrareZo.Tool.Logic
                 int LeftX = System.Convert.ToInt32(float.Parse(txtLeftRight.Text) * 2.5);
                 int TopY = System.Convert.ToInt32(float.Parse(txtTopBottom.Text) * 2.5);
                 text = "";
-                string temp1 = "";
+                string line = "";
                 string temp = con.Text;
                 // Manual wrap: characters are added until the measured width reaches the control
                 // width, then a line break is inserted. The character that reaches the width stays
                 // on the finished line, so a line can end up slightly wider than the control.
                 for (int i = 0; i < temp.Length; i++)
                 {
-                    char temp2 = temp[i];
-                    temp1 = temp1 + temp2;
+                    char ch = temp[i];
+                    line = line + ch;
                     // Measuring uses the form's screen Graphics, not e.Graphics, so the breaks
                     // follow the on-screen layout.
                     Graphics g = this.CreateGraphics();
-                    SizeF size = g.MeasureString(temp1, myFont);
+                    SizeF size = g.MeasureString(line, myFont);
                     g.Dispose();
                     if (size.Width >= con.Width)
                     {
-                        text = text + temp1 + "\r\n";
-                        temp1 = "";
+                        text = text + line + "\r\n";
+                        line = "";
                     }
                 }
-                text = text + temp1;
+                text = text + line;
                 e.Graphics.DrawString(text, myFont, myBrush,
                     con.Location.X + LeftX, con.Location.Y + TopY);
                 myFont.Dispose();
@@ -1307,30 +1307,30 @@ namespace BrareZo.Tool.Logic
                 Detail3.Multiline = true;
                 Detail3.Width = 149;
                 Detail3.Location = new Point(x + 501, y + 14);
-                string aa = "";
-                string aa1 = "";
-                int te1 = 0;
+                string wrapped = "";
+                string line = "";
+                int lines = 0;
                 // Counts wrapped lines the same way the print handler wraps them: one extra line
                 // each time the measured text reaches the box width. Example: spec text about 320
-                // px wide in the 149 px box breaks twice, so te1 is 3 and the box is 39 px high.
+                // px wide in the 149 px box breaks twice, so lines is 3 and the box is 39 px high.
                 // Enumerating sku_properties_name requires it to be non-null.
-                foreach (char aaa in personal.sku_properties_name)
+                foreach (char ch in personal.sku_properties_name)
                 {
-                    aa1 = aa1 + aaa;
+                    line = line + ch;
                     Graphics g = this.CreateGraphics();
-                    SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                    SizeF sizes = g.MeasureString(line, Detail3.Font);
                     g.Dispose();
                     if (sizes.Width >= Detail3.Width)
                     {
-                        aa = aa + aa1 + "\r\n";
-                        te1 = te1 + 1;
-                        aa1 = "";
+                        wrapped = wrapped + line + "\r\n";
+                        lines = lines + 1;
+                        line = "";
                     }
                 }
-                te1 = te1 + 1;
+                lines = lines + 1;
                 Detail3.Text = personal.sku_properties_name;
                 // The box gets 13 px per wrapped line.
-                Detail3.Height = 13 * te1;
+                Detail3.Height = 13 * lines;
                 Detail3.Show();
                 panel1.Controls.Add(Detail3);
                 MyTextBox Detail14 = new MyTextBox();
@@ -1395,25 +1395,25 @@ namespace BrareZo.Tool.Logic
                     Detail3.Multiline = true;
                     Detail3.Width = 149;
                     Detail3.Location = new Point(x + 501, y + 14);
-                    string aa = "";
-                    string aa1 = "";
-                    int te1 = 0;
-                    foreach (char aaa in personal.sku_properties_name)
+                    string wrapped = "";
+                    string line = "";
+                    int lines = 0;
+                    foreach (char ch in personal.sku_properties_name)
                     {
-                        aa1 = aa1 + aaa;
+                        line = line + ch;
                         Graphics g = this.CreateGraphics();
-                        SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                        SizeF sizes = g.MeasureString(line, Detail3.Font);
                         g.Dispose();
                         if (sizes.Width >= Detail3.Width)
                         {
-                            aa = aa + aa1 + "\r\n";
-                            te1 = te1 + 1;
-                            aa1 = "";
+                            wrapped = wrapped + line + "\r\n";
+                            lines = lines + 1;
+                            line = "";
                         }
                     }
-                    te1 = te1 + 1;
+                    lines = lines + 1;
                     Detail3.Text = personal.sku_properties_name;
-                    Detail3.Height = 13 * te1;
+                    Detail3.Height = 13 * lines;
                     Detail3.Show();
                     panel1.Controls.Add(Detail3);
                     MyTextBox Detail14 = new MyTextBox();
@@ -2713,35 +2713,35 @@ namespace BrareZo.Tool.Logic
         private void buttonX1_Click(object sender, EventArgs e)
         {
             //上移
-            int pp = int.Parse(txtTopBottom.Text);
+            int top = int.Parse(txtTopBottom.Text);
             // Each click moves the offset by one unit and stores it at once. The text boxes are
             // disabled, so the print handler parses only values written here or loaded from
             // storage.
-            txtTopBottom.Text = (pp - 1).ToString();
+            txtTopBottom.Text = (top - 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
             //下移
-            int pp = int.Parse(txtTopBottom.Text);
-            txtTopBottom.Text = (pp + 1).ToString();
+            int top = int.Parse(txtTopBottom.Text);
+            txtTopBottom.Text = (top + 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX3_Click(object sender, EventArgs e)
         {
             //左移
-            int pp = int.Parse(txtLeftRight.Text);
-            txtLeftRight.Text = (pp - 1).ToString();
+            int left = int.Parse(txtLeftRight.Text);
+            txtLeftRight.Text = (left - 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
             //右移
-            int pp = int.Parse(txtLeftRight.Text);
-            txtLeftRight.Text = (pp + 1).ToString();
+            int left = int.Parse(txtLeftRight.Text);
+            txtLeftRight.Text = (left + 1).ToString();
             UpdateFHDPosition();
         }
         private void UpdateFHDPosition()
