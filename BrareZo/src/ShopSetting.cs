@@ -850,8 +850,8 @@ namespace BrareZo
                 // success message is shown.
                 txtSessionKey.Text = WebBrs.sessionkey;
                 BLL.GetShoplist shoplist = new BLL.GetShoplist();
-                long flag = shoplist.UpdateAuthorizeTime(sTime, long.Parse(txtShopId.Text));
-                if (flag > 0)
+                long count = shoplist.UpdateAuthorizeTime(sTime, long.Parse(txtShopId.Text));
+                if (count > 0)
                 {
                     foreach (Model.ShopInfo one in ShopInfo.ShopInfoList.shop)
                     {
@@ -905,7 +905,7 @@ namespace BrareZo
                     // The parse is only a check. An AppKey must be all digits and fit in a long,
                     // and an empty AppKey fails here too, so it is required. The 10-character
                     // limit in fill mode keeps any accepted key within range.
-                    long num = long.Parse(txtAppKey.Text);
+                    long.Parse(txtAppKey.Text);
 
                 }
                 catch (Exception)

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Threading;
-using BrareZo.Common;
 using Model;
 using BLL;
 using BrareZo.ShopInfo;
@@ -33,7 +32,7 @@ namespace BrareZo.Tool.Logic
         private Bitmap bit;
         private List<Trade> list = new List<Trade>();
         private List<Trade> all_trade;
-        private Model.ShopInfo shopid;
+        private Model.ShopInfo shop;
         private bool IsSetOk = true;
         private List<ListControls> oldco = new List<ListControls>();
         private Control con_temp;
@@ -49,9 +48,9 @@ namespace BrareZo.Tool.Logic
         public double PrintHeight = 0;
         //---------商品名称截取-------------------------
         private List<int> LinePosition = new List<int>();
-        private PickBoxTest.PickBox pb = new PickBoxTest.PickBox();
+        private PickBox pb = new PickBox();
         //---------商品名称截取-------------------------
-        public OrderPrint(Trade my_trade, SendInfos sends, List<Trade> all_trades, Model.ShopInfo shopids)
+        public OrderPrint(Trade my_trade, SendInfos sends, List<Trade> all_trades, Model.ShopInfo shop)
         {
             InitializeComponent();
             // Lets the page setup dialog show margins in millimetres.
@@ -61,7 +60,7 @@ namespace BrareZo.Tool.Logic
             this.my_trade = my_trade;
             this.send = sends;
             this.all_trade = all_trades;
-            this.shopid = shopids;
+            this.shop = shop;
         }
         // 为PrintDocument的PrintPage事件添加打印处理程序
         private void printDocument1_PrintPage(object sender, PrintPageEventArgs e)
@@ -77,27 +76,27 @@ namespace BrareZo.Tool.Logic
                 int LeftX = System.Convert.ToInt32(float.Parse(txtLeftRight.Text) * 2.5);
                 int TopY = System.Convert.ToInt32(float.Parse(txtTopBottom.Text) * 2.5);
                 text = "";
-                string temp1 = "";
+                string line = "";
                 string temp = con.Text;
                 // Manual wrap: characters are added until the measured width reaches the control
                 // width, then a line break is inserted. The character that reaches the width stays
                 // on the finished line, so a line can end up slightly wider than the control.
                 for (int i = 0; i < temp.Length; i++)
                 {
-                    char temp2 = temp[i];
-                    temp1 = temp1 + temp2;
+                    char ch = temp[i];
+                    line = line + ch;
                     // Measuring uses the form's screen Graphics, not e.Graphics, so the breaks
                     // follow the on-screen layout.
                     Graphics g = this.CreateGraphics();
-                    SizeF size = g.MeasureString(temp1, myFont);
+                    SizeF size = g.MeasureString(line, myFont);
                     g.Dispose();
                     if (size.Width >= con.Width)
                     {
-                        text = text + temp1 + "\r\n";
-                        temp1 = "";
+                        text = text + line + "\r\n";
+                        line = "";
                     }
                 }
-                text = text + temp1;
+                text = text + line;
                 e.Graphics.DrawString(text, myFont, myBrush,
                     con.Location.X + LeftX, con.Location.Y + TopY);
                 myFont.Dispose();
@@ -313,7 +312,7 @@ namespace BrareZo.Tool.Logic
             int x = 50;
             int y = 150;
             int n = 0;
-            long num = 0;
+            long sum = 0;
 
             foreach (TradeDetail personal in my_trade.detail)
             {
@@ -362,7 +361,7 @@ namespace BrareZo.Tool.Logic
 
                 y = y + 40;
                 n = n + 1;
-                num = num + personal.num;
+                sum = sum + personal.num;
 
             }
             Label LS_TOTAL = new Label();
@@ -378,7 +377,7 @@ namespace BrareZo.Tool.Logic
             Total1.Width = 120;
             Total1.Height = 20;
             Total1.Location = new Point(x + 100, y + 7);
-            Total1.Text = "数量:" + num;
+            Total1.Text = "数量:" + sum;
             panel1.Controls.Add(Total1);
 
             MyTextBox Total2 = new MyTextBox();
@@ -644,7 +643,7 @@ namespace BrareZo.Tool.Logic
         {
             // Cleared first so repeated calls (every batch, first paint) do not duplicate fields.
             StoreText.Clear();
-            DataSet set = new BLL.GetShoplist().GetFHDPrint(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetFHDPrint(shop.shopid);
             if (set != null && set.Tables.Count > 0)
             {
                 for (int i = 0; i < set.Tables[0].Rows.Count; i++)
@@ -791,7 +790,7 @@ namespace BrareZo.Tool.Logic
         }
         private void InitPosition()
         {
-            DataSet set = new BLL.GetShoplist().GetFHDPosition(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetFHDPosition(shop.shopid);
             // With no stored row, offset.Position is left unchanged. Callers use 0,0 when it is
             // null or empty.
             if (set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
@@ -803,12 +802,10 @@ namespace BrareZo.Tool.Logic
         {
             // The stored text is "width,height" in hundredths of an inch, the unit PaperSize
             // takes. int.Parse throws on anything else.
-            DataSet set = new BLL.GetShoplist().GetPageSize(shopid.shopid);
+            DataSet set = new BLL.GetShoplist().GetPageSize(shop.shopid);
             if (set.Tables.Count > 0 && set.Tables[0].Rows.Count > 0)
             {
-                string str = set.Tables[0].Rows[0]["DeFaultText"].ToString();
-                string aa = str;
-                string[] sl = aa.Split(',');
+                string[] sl = set.Tables[0].Rows[0]["DeFaultText"].ToString().Split(',');
 
                 printDocument1.DefaultPageSettings.PaperSize =
                     new PaperSize("Custom", int.Parse(sl[0]), int.Parse(sl[1]));
@@ -1296,7 +1293,7 @@ namespace BrareZo.Tool.Logic
             int x = 50;
             int y = 150;
             int n = 0;
-            long num = 0;
+            long sum = 0;
             // Cleared on every build so that index 0 in the grid loops is this trade's first row.
             LinePosition.Clear();
             foreach (TradeDetail personal in my_trade.detail)
@@ -1310,30 +1307,30 @@ namespace BrareZo.Tool.Logic
                 Detail3.Multiline = true;
                 Detail3.Width = 149;
                 Detail3.Location = new Point(x + 501, y + 14);
-                string aa = "";
-                string aa1 = "";
-                int te1 = 0;
+                string wrapped = "";
+                string line = "";
+                int lines = 0;
                 // Counts wrapped lines the same way the print handler wraps them: one extra line
                 // each time the measured text reaches the box width. Example: spec text about 320
-                // px wide in the 149 px box breaks twice, so te1 is 3 and the box is 39 px high.
+                // px wide in the 149 px box breaks twice, so lines is 3 and the box is 39 px high.
                 // Enumerating sku_properties_name requires it to be non-null.
-                foreach (char aaa in personal.sku_properties_name)
+                foreach (char ch in personal.sku_properties_name)
                 {
-                    aa1 = aa1 + aaa;
+                    line = line + ch;
                     Graphics g = this.CreateGraphics();
-                    SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                    SizeF sizes = g.MeasureString(line, Detail3.Font);
                     g.Dispose();
                     if (sizes.Width >= Detail3.Width)
                     {
-                        aa = aa + aa1 + "\r\n";
-                        te1 = te1 + 1;
-                        aa1 = "";
+                        wrapped = wrapped + line + "\r\n";
+                        lines = lines + 1;
+                        line = "";
                     }
                 }
-                te1 = te1 + 1;
+                lines = lines + 1;
                 Detail3.Text = personal.sku_properties_name;
                 // The box gets 13 px per wrapped line.
-                Detail3.Height = 13 * te1;
+                Detail3.Height = 13 * lines;
                 Detail3.Show();
                 panel1.Controls.Add(Detail3);
                 MyTextBox Detail14 = new MyTextBox();
@@ -1384,7 +1381,7 @@ namespace BrareZo.Tool.Logic
                     y = y + Detail3.Height + 14 + 14;
                 }
                 n = n + 1;
-                num = num + personal.num;
+                sum = sum + personal.num;
             }
             // Item rows of merged repeat trades follow the main trade's rows, and numbering
             // continues from n. The grid loops walk rows in the same order, so both must stay in
@@ -1398,25 +1395,25 @@ namespace BrareZo.Tool.Logic
                     Detail3.Multiline = true;
                     Detail3.Width = 149;
                     Detail3.Location = new Point(x + 501, y + 14);
-                    string aa = "";
-                    string aa1 = "";
-                    int te1 = 0;
-                    foreach (char aaa in personal.sku_properties_name)
+                    string wrapped = "";
+                    string line = "";
+                    int lines = 0;
+                    foreach (char ch in personal.sku_properties_name)
                     {
-                        aa1 = aa1 + aaa;
+                        line = line + ch;
                         Graphics g = this.CreateGraphics();
-                        SizeF sizes = g.MeasureString(aa1, Detail3.Font);
+                        SizeF sizes = g.MeasureString(line, Detail3.Font);
                         g.Dispose();
                         if (sizes.Width >= Detail3.Width)
                         {
-                            aa = aa + aa1 + "\r\n";
-                            te1 = te1 + 1;
-                            aa1 = "";
+                            wrapped = wrapped + line + "\r\n";
+                            lines = lines + 1;
+                            line = "";
                         }
                     }
-                    te1 = te1 + 1;
+                    lines = lines + 1;
                     Detail3.Text = personal.sku_properties_name;
-                    Detail3.Height = 13 * te1;
+                    Detail3.Height = 13 * lines;
                     Detail3.Show();
                     panel1.Controls.Add(Detail3);
                     MyTextBox Detail14 = new MyTextBox();
@@ -1462,7 +1459,7 @@ namespace BrareZo.Tool.Logic
                         y = y + Detail3.Height + 14 + 14;
                     }
                     n = n + 1;
-                    num = num + personal.num;
+                    sum = sum + personal.num;
                 }
 
             }
@@ -1481,7 +1478,7 @@ namespace BrareZo.Tool.Logic
             Total1.Width = 120;
             Total1.Height = 20;
             Total1.Location = new Point(x + 100, y + 7);
-            Total1.Text = "数量:" + num;
+            Total1.Text = "数量:" + sum;
             panel1.Controls.Add(Total1);
 
             MyTextBox LS_POSTFEE = new MyTextBox();
@@ -1553,20 +1550,20 @@ namespace BrareZo.Tool.Logic
             SellerMemo.Width = 400;
             SellerMemo.Height = 20;
             SellerMemo.Location = new Point(x1 + 80, y + 40);
-            string text13 = my_trade.seller_memo;
+            string memos = my_trade.seller_memo;
             foreach (Trade trd in my_trade.repeat)
             {
-                text13 = text13 + "," + trd.seller_memo;
+                memos = memos + "," + trd.seller_memo;
             }
 
             // The buyer messages follow the joined seller memos, separated from them by four
             // spaces.
-            string text66 = my_trade.buyer_message;
+            string messages = my_trade.buyer_message;
             foreach (Trade trd in my_trade.repeat)
             {
-                text66 = text66 + "," + trd.buyer_message;
+                messages = messages + "," + trd.buyer_message;
             }
-            SellerMemo.Text = text13 + "    " + text66;
+            SellerMemo.Text = memos + "    " + messages;
             panel1.Controls.Add(SellerMemo);
             Label Default_10 = new Label();
             Default_10.Name = "Default_10";
@@ -2097,7 +2094,7 @@ namespace BrareZo.Tool.Logic
             InitPanel(panel1);
             // The shop's whole saved layout is deleted first and every field is written again, so
             // a field removed with button6 also disappears from storage.
-            new BLL.GetShoplist().DeleteFHD(shopid.shopid);
+            new BLL.GetShoplist().DeleteFHD(shop.shopid);
             foreach (Control temp in panel1.Controls)
             {
                 // Controls whose name contains "LS_" are the item table, which InitTable and
@@ -2121,11 +2118,11 @@ namespace BrareZo.Tool.Logic
                         {
                             // The argument order here is height, then width; GetStoreText reads
                             // the width back from the "Length" column.
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shopid.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shop.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
                         }
                         else
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shopid.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y, shop.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
                         }
                     }
                     else
@@ -2133,11 +2130,11 @@ namespace BrareZo.Tool.Logic
                         temp.Name = temp.Name + "Bottom_";
                         if (temp.Name.Contains("Default"))
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shopid.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shop.shopid, temp.Height, temp.Width, temp.Text, temp.Font.Name, temp.Font.Size.ToString());
                         }
                         else
                         {
-                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shopid.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
+                            new BLL.GetShoplist().UpdateFHD(temp.Name, temp.Location.X, temp.Location.Y - lasty, shop.shopid, temp.Height, temp.Width, "", temp.Font.Name, temp.Font.Size.ToString());
                         }
                     }
                     temp.Name = temp.Name.Replace("Top_", "").Replace("Bottom_", "");
@@ -2150,7 +2147,7 @@ namespace BrareZo.Tool.Logic
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string url = GetUrl(shopid.shopid, @"/main/spname.html", 1);
+            string url = GetUrl(shop.shopid, @"/main/spname.html", 1);
             System.Diagnostics.Process.Start(url);
             this.Focus();
         }
@@ -2210,8 +2207,7 @@ namespace BrareZo.Tool.Logic
             final = url + "|" + url1 + "|" + url2;
             final = dat.Encryption(final);
             final = getRandomizer(4, true, false, true, true) + final;
-            string mmm = "http://www.shop-portal.example/cs.html?" + final;
-            return mmm;
+            return "http://www.shop-portal.example/cs.html?" + final;
         }
         /// <summary> 
         /// 产生随机字符串 
@@ -2661,7 +2657,7 @@ namespace BrareZo.Tool.Logic
                 list1.Add(my_trade.tid+"");
                 list1.AddRange(my_trade.repeat.ConvertAll(t => t.tid));
                 // The list holds this order's tid and those of the merged orders printed with it.
-                new BLL.HisMainTable().UpdateTradePrintStatus(shopid.shopid, "FHD_IsPrint", list1,shopid.TradeConnection,1);
+                new BLL.HisMainTable().UpdateTradePrintStatus(shop.shopid, "FHD_IsPrint", list1,shop.TradeConnection,1);
             }
         }
 
@@ -2687,7 +2683,7 @@ namespace BrareZo.Tool.Logic
             {
 
                 // The catch also covers con_temp being null before any field has been clicked.
-                con_temp.Font = new System.Drawing.Font(com_Font.Text.ToString(), con_temp.Font.Size);
+                con_temp.Font = new System.Drawing.Font(com_Font.Text, con_temp.Font.Size);
             }
             catch (Exception myex)
             {
@@ -2701,7 +2697,7 @@ namespace BrareZo.Tool.Logic
                 // The items are whole numbers from 6 to 19, so int.Parse succeeds. The catch
                 // covers con_temp being null.
                 con_temp.Font = new System.Drawing.Font(con_temp.Font.Name,
-                (float)int.Parse(com_Size.Text));
+                int.Parse(com_Size.Text));
             }
             catch (Exception myex)
             {
@@ -2710,49 +2706,49 @@ namespace BrareZo.Tool.Logic
 
         private void button11_Click(object sender, EventArgs e)
         {
-            PageSize temp = new PageSize(this, shopid.shopid);
+            PageSize temp = new PageSize(this, shop.shopid);
             temp.ShowDialog();
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
         {
             //上移
-            int pp = int.Parse(txtTopBottom.Text);
+            int top = int.Parse(txtTopBottom.Text);
             // Each click moves the offset by one unit and stores it at once. The text boxes are
             // disabled, so the print handler parses only values written here or loaded from
             // storage.
-            txtTopBottom.Text = (pp - 1).ToString();
+            txtTopBottom.Text = (top - 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX2_Click(object sender, EventArgs e)
         {
             //下移
-            int pp = int.Parse(txtTopBottom.Text);
-            txtTopBottom.Text = (pp + 1).ToString();
+            int top = int.Parse(txtTopBottom.Text);
+            txtTopBottom.Text = (top + 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX3_Click(object sender, EventArgs e)
         {
             //左移
-            int pp = int.Parse(txtLeftRight.Text);
-            txtLeftRight.Text = (pp - 1).ToString();
+            int left = int.Parse(txtLeftRight.Text);
+            txtLeftRight.Text = (left - 1).ToString();
             UpdateFHDPosition();
         }
 
         private void buttonX4_Click(object sender, EventArgs e)
         {
             //右移
-            int pp = int.Parse(txtLeftRight.Text);
-            txtLeftRight.Text = (pp + 1).ToString();
+            int left = int.Parse(txtLeftRight.Text);
+            txtLeftRight.Text = (left + 1).ToString();
             UpdateFHDPosition();
         }
         private void UpdateFHDPosition()
         {
             // The order "top,left" must match the split in Print_AllPrint and Form2_Load.
             string data = txtTopBottom.Text + "," + txtLeftRight.Text;
-            new BLL.GetShoplist().UpdateFHDPosition(shopid.shopid, data);
+            new BLL.GetShoplist().UpdateFHDPosition(shop.shopid, data);
 
         }
     }

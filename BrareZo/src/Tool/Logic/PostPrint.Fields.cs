@@ -33,7 +33,7 @@ namespace BrareZo.Tool.Logic
                     // Keys that vary per order line. Matching uses Contains, so "iids" also
                     // matches "NuAlliids". "Weight" is read from the trade, but it still counts
                     // here and makes the whole box repeat for each line.
-                    const string c_1 = "Num_Weight_Perpori_SimpleCheck_Num_iids_GoodTitle";
+                    const string lineKeys = "Num_Weight_Perpori_SimpleCheck_Num_iids_GoodTitle";
 
                     // A composite box is rebuilt once per detail line. If sp_trade.detail is empty
                     // it stays blank.
@@ -41,19 +41,19 @@ namespace BrareZo.Tool.Logic
                     {
                         foreach (var detail in sp_trade.detail)
                         {
-                            var error = false;
-                            var order_detail = c_1.Split('_');
+                            var perLine = false;
+                            var order_detail = lineKeys.Split('_');
                             foreach (var item in temp)
                             {
                                 foreach (var od in order_detail)
                                 {
                                     if (item.Contains(od))
                                     {
-                                        error = true;
+                                        perLine = true;
                                         break;
                                     }
                                 }
-                                if (error)
+                                if (perLine)
                                     break;
                             }
                             foreach (var item in temp)
@@ -132,7 +132,7 @@ namespace BrareZo.Tool.Logic
                             // detail, so trade-level fields print once. Otherwise each detail adds
                             // one line. Example: "GoodTitle_Num" with two lines gives "TitleA 2
                             // \r\nTitleB 1 \r\n".
-                            if (!error)
+                            if (!perLine)
                                 break;
                             c.Text += "\r\n";
 
@@ -193,12 +193,12 @@ namespace BrareZo.Tool.Logic
                     {
                         // Total quantity across all detail lines. In Print_List this includes
                         // lines merged in from repeat trades.
-                        long num = 0;
+                        long sum = 0;
                         foreach (var s in sp_trade.detail)
                         {
-                            num += s.num;
+                            sum += s.num;
                         }
-                        c.Text = "" + num;
+                        c.Text = "" + sum;
                     }
                     else if (_name.Contains("PayMent"))
                         c.Text = "" + sp_trade.payment;
@@ -365,8 +365,8 @@ namespace BrareZo.Tool.Logic
             {
                 printDocument1.DefaultPageSettings.PaperSize = new PaperSize("Custum", 905, 500);
             }
-            // InitTetx selects every tab in turn, so the chosen tab is restored right after.
-            InitTetx();
+            // InitText selects every tab in turn, so the chosen tab is restored right after.
+            InitText();
             tabControl1.SelectedIndex = index;
             // Uses the classic print dialog instead of the XP-style one.
             printDialog1.UseEXDialog = false;
@@ -403,17 +403,16 @@ namespace BrareZo.Tool.Logic
         /// for tab i must be named "panel" + (i + 1). Otherwise the cast gives null and the next
         /// line throws.
         /// </summary>
-        public void InitTetx()
+        public void InitText()
         {
             //初始化打印页面数据清空
             for (var i = 0; i < tabControl1.TabCount; i++)
             {
                 tabControl1.SelectedIndex = i;
                 var pa = tabControl1.SelectedTab.Controls["panel" + (i + 1)] as Panel;
-                foreach (var c in pa.Controls)
+                foreach (Control c in pa.Controls)
                 {
-                    var c_text = c as Control;
-                    c_text.Text = "";
+                    c.Text = "";
                 }
             }
             InitAllCompany();
@@ -486,8 +485,7 @@ namespace BrareZo.Tool.Logic
                 {
                     con_temp.Focus();
                 }
-                CheckBox cb = null;
-                cb = sender as CheckBox;
+                CheckBox cb = sender as CheckBox;
                 var text = cb.Text;
                 var _name = GetName(text);
 
