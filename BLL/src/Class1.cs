@@ -73,7 +73,7 @@ namespace BLL
 
     public class CheckAll
     {
-        DAL.QueryInformaotion query = new DAL.QueryInformaotion();
+        DAL.QueryInformation query = new DAL.QueryInformation();
         public DataSet FindTradDetail (string Tid, string Oid, long shopid, SqlConnection connection)
         {
             return query.QueryTradeDetail(Tid, Oid, shopid, connection);

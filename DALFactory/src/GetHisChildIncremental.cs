@@ -173,7 +173,7 @@ namespace DALFactory
                      try
                      {
 
-                         QueryInformaotion query = new QueryInformaotion();
+                         QueryInformation query = new QueryInformation();
 
                          TradeDetail query_info = new TradeDetail();
 
@@ -383,7 +383,7 @@ namespace DALFactory
                            connection = new SqlConnection(con);
                            connection.Open();
                        }
-                       QueryInformaotion query = new QueryInformaotion();
+                       QueryInformation query = new QueryInformation();
 
                        TradeDetail query_info = new TradeDetail();
 

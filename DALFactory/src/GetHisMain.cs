@@ -178,7 +178,7 @@ namespace DALFactory
                     tidString = tidString.Remove(tidString.Length - 1);
                 }
                 tidString += ")";
-                Data = new QueryInformaotion().GetMyLogic(tidString, shopid,con);
+                Data = new QueryInformation().GetMyLogic(tidString, shopid,con);
             }
             //结束if
             //查询结束
@@ -532,7 +532,7 @@ namespace DALFactory
 
                 List<Trade> list = new List<Trade>();
                 Top.Api.Domain.Trade tr = response.Trade;
-                QueryInformaotion quer = new QueryInformaotion();
+                QueryInformation quer = new QueryInformation();
                 Trade trad = new Trade();
 
 
@@ -755,7 +755,7 @@ namespace DALFactory
 
         protected void TradeLogistics(Trade tr, long shopid, SqlConnection con, Top.Api.Domain.Trade trad)
         {
-            QueryInformaotion qu = new QueryInformaotion();
+            QueryInformation qu = new QueryInformation();
             string tid = tr.tid;
             DataSet dt = qu.GgetLogsic(tid, shopid, con);
 
@@ -874,7 +874,7 @@ namespace DALFactory
 
         protected void TradeLogistics(long shopid, SqlConnection con, List<Logistics> list)
         {
-            QueryInformaotion qu = new QueryInformaotion();
+            QueryInformation qu = new QueryInformation();
 
             DataSet dt = qu.GgetLogsic("", shopid, con);
             //开始if

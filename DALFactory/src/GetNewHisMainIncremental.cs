@@ -134,7 +134,7 @@ namespace DALFactory
                     tid = tid.Remove(tid.Length - 1);
                 }
                 tid = tid + ")";
-                DAL.QueryInformaotion tr1_Data = new DAL.QueryInformaotion();
+                DAL.QueryInformation tr1_Data = new DAL.QueryInformation();
                 // dt holds the stored logistics rows for the whole page. It stays null for an
                 // empty page, and TradeLogisticsWithDt then uses the API's receiver fields.
                 dt = tr1_Data.GetMyLogic(tid, shopid,con);
@@ -144,7 +144,7 @@ namespace DALFactory
             {
                 try
                 {
-                    DAL.QueryInformaotion tr_data = new DAL.QueryInformaotion();
+                    DAL.QueryInformation tr_data = new DAL.QueryInformation();
                     Trade tr = new Model.Trade();
                     // The stored row is read first, so its cost, profit, weight and postage can be
                     // carried into the new record. It is deleted only once that record is built, so
@@ -342,7 +342,7 @@ namespace DALFactory
         /// <param name="con"></param>
         protected void TradeLogistics(Trade tr, long shopid, SqlConnection con, Top.Api.Domain.Trade trad)
         {
-            DAL.QueryInformaotion tr1_Data = new DAL.QueryInformaotion();
+            DAL.QueryInformation tr1_Data = new DAL.QueryInformation();
             DataSet dt = tr1_Data.GgetLogsic(tr.tid, shopid, con);
             if (dt != null)
             {
@@ -723,7 +723,7 @@ namespace DALFactory
                     tid = tid.Remove(tid.Length - 1);
                 }
                 tid = tid + ")";
-                DAL.QueryInformaotion tr1_Data = new DAL.QueryInformaotion();
+                DAL.QueryInformation tr1_Data = new DAL.QueryInformation();
                 dt = tr1_Data.GetMyLogic(tid, shopid, con);
             }
             List<Trade> list = new List<Trade>();

@@ -6,7 +6,7 @@ using Model;
 
 namespace DAL
 {
-    public class QueryInformaotion
+    public class QueryInformation
     {
         public DataSet QueryTradeDetail(string Tid, string Oid, Int64 shopid, SqlConnection connection)
         {
