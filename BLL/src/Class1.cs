@@ -286,7 +286,7 @@ namespace BLL
     }
 
     public class GoodsStore
-    {   DAL.GetComIformation info = new DAL.GetComIformation();
+    {   DAL.GetComInformation info = new DAL.GetComInformation();
 
         public long SetComIformation(List<Model.Commondity> list, string con,int Is_Syn)
         {

@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace DAL
 {
-    public class GetComIformation
+    public class GetComInformation
     {
         //插入 参数 获取商品列表
         public long GetList(List<Commondity> list, string con,int Is_Syn)
