@@ -94,7 +94,7 @@ namespace BLL
 
         public DataSet GetGgetLogsic(string Tid, long shopid, SqlConnection connection)
         {
-            return query.GgetLogsic(Tid, shopid, connection);
+            return query.GetLogistics(Tid, shopid, connection);
         }
 
 

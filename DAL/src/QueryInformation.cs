@@ -122,7 +122,7 @@ namespace DAL
             }
         }
 
-        public DataSet GgetLogsic(string Tid, Int64 shopid, SqlConnection connection)
+        public DataSet GetLogistics(string Tid, Int64 shopid, SqlConnection connection)
         {
             string sql = "";
 

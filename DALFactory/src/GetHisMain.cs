@@ -757,7 +757,7 @@ namespace DALFactory
         {
             QueryInformation qu = new QueryInformation();
             string tid = tr.tid;
-            DataSet dt = qu.GgetLogsic(tid, shopid, con);
+            DataSet dt = qu.GetLogistics(tid, shopid, con);
 
             //开始if
             if (dt != null)
@@ -876,7 +876,7 @@ namespace DALFactory
         {
             QueryInformation qu = new QueryInformation();
 
-            DataSet dt = qu.GgetLogsic("", shopid, con);
+            DataSet dt = qu.GetLogistics("", shopid, con);
             //开始if
             if (dt != null)
             {

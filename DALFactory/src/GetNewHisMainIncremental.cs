@@ -343,7 +343,7 @@ namespace DALFactory
         protected void TradeLogistics(Trade tr, long shopid, SqlConnection con, Top.Api.Domain.Trade trad)
         {
             DAL.QueryInformation tr1_Data = new DAL.QueryInformation();
-            DataSet dt = tr1_Data.GgetLogsic(tr.tid, shopid, con);
+            DataSet dt = tr1_Data.GetLogistics(tr.tid, shopid, con);
             if (dt != null)
             {
                 if (dt.Tables[0].Rows.Count > 0)
