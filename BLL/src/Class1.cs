@@ -176,7 +176,7 @@ namespace BLL
         DAL.SetHisChildInformation child = new DAL.SetHisChildInformation();
         public Int64 SetHisChildInformation(List<Model.TradeDetail> list, string con)
         {
-            return child.GetTeadeDetail(list, con);
+            return child.GetTradeDetail(list, con);
         }
 
         public long UpdateChildList(List<Model.TradeDetail> list, string con)

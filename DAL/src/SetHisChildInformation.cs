@@ -10,7 +10,7 @@ namespace DAL
 {
     public class SetHisChildInformation
     {
-        public Int64 GetTeadeDetail(List<TradeDetail> list, string con)
+        public Int64 GetTradeDetail(List<TradeDetail> list, string con)
         {
             Int64 result = 0;
 
