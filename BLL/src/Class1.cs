@@ -181,7 +181,7 @@ namespace BLL
 
         public long UpdateChildList(List<Model.TradeDetail> list, string con)
         {
-            return child.UpdateOrserList(list, con);
+            return child.UpdateOrderList(list, con);
         }
 
         public long DeleteChildTrade(List<Model.TradeDetail> list, string con)

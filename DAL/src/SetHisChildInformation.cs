@@ -94,7 +94,7 @@ namespace DAL
         /// <param name="list"></param>
         /// <param name="con"></param>
         /// <returns></returns>
-        public Int64 UpdateOrserList(List<TradeDetail> list, string con)
+        public Int64 UpdateOrderList(List<TradeDetail> list, string con)
         {
             Int64 result = 0;
             Int64 changeResult = 0;
