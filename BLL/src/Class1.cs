@@ -191,7 +191,7 @@ namespace BLL
 
         public DataSet GetPrintChiledInfo(string con, string sql)
         {
-            return child.GetPrintChiledInfo(con, sql);
+            return child.GetPrintChildInfo(con, sql);
         }
 
         public long UpdateDeatilStatue(string con, long shopid, long tid, string statue)

@@ -192,7 +192,7 @@ namespace DAL
                 if (deatailInfo.Count > 0)
                 {
                     Parameter = " Oid in" + SQL + " and ShopId=" + Shopid;
-                    DataSet dsChild = this.GetPrintChiledInfo(con, Parameter);
+                    DataSet dsChild = this.GetPrintChildInfo(con, Parameter);
                     if ((dsChild != null) && (dsChild.Tables.Count > 0) && (dsChild.Tables[0].Rows.Count > 0))
                     {
                         foreach (TradeDetail detail in deatailInfo)
@@ -272,7 +272,7 @@ namespace DAL
         /// <param name="con"></param>
         /// <param name="SQL"></param>
         /// <returns></returns>
-        public DataSet GetPrintChiledInfo(string con, string SQL)
+        public DataSet GetPrintChildInfo(string con, string SQL)
         {
 
             DataSet ds = null;
