@@ -206,7 +206,7 @@ namespace BLL
 
         public long UpdateEnval(Int64 shopid, List<string> oid, string con)
         {
-            return child.UpdateEnval(shopid,oid,con);
+            return child.UpdateEval(shopid,oid,con);
         }
     }
 

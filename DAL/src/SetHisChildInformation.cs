@@ -373,7 +373,7 @@ namespace DAL
             }
         }
 
-        public Int64 UpdateEnval(long shopid,List<string> oid, string con)
+        public Int64 UpdateEval(long shopid,List<string> oid, string con)
         {
             Int64 result = 0;
 
