@@ -161,7 +161,7 @@ namespace BLL
 
         public DataSet GetMyEnavleOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
         {
-            return main.GetMyEnavleOrder(startTime,endTime,shopid,con,sqls);
+            return main.GetMyEvalOrder(startTime,endTime,shopid,con,sqls);
         }
 
 

@@ -362,7 +362,7 @@ namespace DAL
         /// <summary>
         /// 时间段内卖家未评价的订单（sqls 为附加条件，可为空）
         /// </summary>
-        public DataSet GetMyEnavleOrder(string startTime, string endTime, long shopid, string con, string sqls)
+        public DataSet GetMyEvalOrder(string startTime, string endTime, long shopid, string con, string sqls)
         {
             DataSet ds = null;
             SqlConnection sqlconnection = new SqlConnection(con);
