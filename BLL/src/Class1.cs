@@ -305,7 +305,7 @@ namespace BLL
 
         public List<Model.Commondity> GetGoodTitile(string con,string append)
         {
-            return info.GetGoodTitile(con,append);
+            return info.GetGoodTitle(con,append);
         }
 
         public bool SetAllData(DataTable dt, string con)

@@ -302,7 +302,7 @@ namespace DAL
 		
 		
         //查询对应的商品简称
-        public List<Commondity> GetGoodTitile(string con, string append)
+        public List<Commondity> GetGoodTitle(string con, string append)
         {
             DataSet ds = null;
             List<Commondity> list = new List<Commondity>();
