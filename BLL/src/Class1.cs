@@ -140,13 +140,13 @@ namespace BLL
 
         public long UpdateStatue(string con, long shopid, long tid, string statue)
         {
-            return main.UpdateTradeStatue(con,shopid,tid,statue);
+            return main.UpdateTradeStatus(con,shopid,tid,statue);
         }
 
 
         public long UpdateTradePrintStatue(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
         {
-            return main.UpdateTradePrintStatue(shopid, filename, tid, con,IsSend);
+            return main.UpdateTradePrintStatus(shopid, filename, tid, con,IsSend);
         }
 
         public long UpdateMemo(string tid, long shopid, string memo, int sellerflag, string con)
@@ -196,7 +196,7 @@ namespace BLL
 
         public long UpdateDeatilStatue(string con, long shopid, long tid, string statue)
         {
-            return child.UpdateDetailStatue(con, shopid, tid, statue);
+            return child.UpdateDetailStatus(con, shopid, tid, statue);
         }
 
         public bool SetAllData(DataTable dt, string con)

@@ -94,7 +94,7 @@ namespace DAL
         }
 
         //更新商品操作数据到 商品资料表
-        public long UpdateCommonList(List<Commondity> list, long shopid,string statue,string con,int Is_Syn)
+        public long UpdateCommonList(List<Commondity> list, long shopid,string status,string con,int Is_Syn)
         {
             SqlConnection SQLcon = new SqlConnection(con);
             SQLcon.Open();
@@ -156,7 +156,7 @@ namespace DAL
                     sbsql.Append("Num=" + com.num + ",");
                     
                     sbsql.Append("Approve_status=@Approve_status,");
-                    if (statue.Equals(""))
+                    if (status.Equals(""))
                     {
                         sbsql.Append("Is_virtual='" + com.is_virtual + "',");
                         sbsql.Append("Goods_status=@Goods_status,");

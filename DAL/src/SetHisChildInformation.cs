@@ -293,7 +293,7 @@ namespace DAL
             return ds;
         }
 
-        public Int64 UpdateDetailStatue(string con, long shopid, long tid, string statue)
+        public Int64 UpdateDetailStatus(string con, long shopid, long tid, string status)
         {
             Int64 result = 0;
 
@@ -306,7 +306,7 @@ namespace DAL
             {
                 using (SqlCommand command = new SqlCommand(sql, sqlconnection))
                 {
-                    command.Parameters.AddWithValue("@Status", Text(statue));
+                    command.Parameters.AddWithValue("@Status", Text(status));
                     result = command.ExecuteNonQuery();
                 }
             }

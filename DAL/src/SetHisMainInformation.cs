@@ -276,15 +276,15 @@ namespace DAL
             return ds;
         }
 
-        public Int64 UpdateTradeStatue(string con, long shopid, long tid, string statue)
+        public Int64 UpdateTradeStatus(string con, long shopid, long tid, string status)
         {
-            return Execute(con, "update TradeList set Status=@Status where Tid=" + tid + " and ShopId=" + shopid, shopid, "@Status", statue);
+            return Execute(con, "update TradeList set Status=@Status where Tid=" + tid + " and ShopId=" + shopid, shopid, "@Status", status);
         }
 
         /// <summary>
         /// 修改打印状态，filename 为列名（KDD_IsPrint 快递单，FHD_IsPrint 发货清单）
         /// </summary>
-        public Int64 UpdateTradePrintStatue(long shopid, string filename, List<string> tid, string con, int IsSend)
+        public Int64 UpdateTradePrintStatus(long shopid, string filename, List<string> tid, string con, int IsSend)
         {
             Int64 result = 0;
             if (tid.Count > 0)
