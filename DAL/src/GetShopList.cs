@@ -149,9 +149,9 @@ namespace DAL
             return CentralDb.Query("select * from PrintInfo where ShopId=@ShopId and Flag=1", shopid, "@ShopId", shopid);
         }
 
-        public Int64 UpdateLocationFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSzie)
+        public Int64 UpdateLocationFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSize)
         {
-            return CentralDb.InsertLocation("ShopId", shopid, 1, null, textbox, x, y, height, length, defaultString, Font_Name, FontSzie);
+            return CentralDb.InsertLocation("ShopId", shopid, 1, null, textbox, x, y, height, length, defaultString, Font_Name, FontSize);
         }
 
         public Int64 DeleteLocationFHD(long shopid)
