@@ -99,8 +99,8 @@ namespace DAL
             Int64 result = 0;
             Int64 changeResult = 0;
             string SQL = "(";
-            List<TradeDetail> deatailInsert = new List<TradeDetail>();
-            List<TradeDetail> deatailInfo = new List<TradeDetail>();
+            List<TradeDetail> detailInsert = new List<TradeDetail>();
+            List<TradeDetail> detailInfo = new List<TradeDetail>();
             long Shopid = 0;
 
             SqlConnection connection = new SqlConnection(con);
@@ -162,7 +162,7 @@ namespace DAL
                     //判断修改的行数，为0则说明该数据不存在，需要插入新数据
                     if (changeResult <= 0)
                     {
-                        deatailInfo.Add(tradeDetail);
+                        detailInfo.Add(tradeDetail);
                         Shopid = tradeDetail.shopid;
                         SQL += tradeDetail.oid + ",";//构造SQL语句
                     }
@@ -189,13 +189,13 @@ namespace DAL
             string Parameter;
             try
             {
-                if (deatailInfo.Count > 0)
+                if (detailInfo.Count > 0)
                 {
                     Parameter = " Oid in" + SQL + " and ShopId=" + Shopid;
                     DataSet dsChild = this.GetPrintChildInfo(con, Parameter);
                     if ((dsChild != null) && (dsChild.Tables.Count > 0) && (dsChild.Tables[0].Rows.Count > 0))
                     {
-                        foreach (TradeDetail detail in deatailInfo)
+                        foreach (TradeDetail detail in detailInfo)
                         {
                             bool isExit = false;
 
@@ -210,13 +210,13 @@ namespace DAL
 
                             if (!isExit)
                             {
-                                deatailInsert.Add(detail);//获取需要插入的数据                            
+                                detailInsert.Add(detail);//获取需要插入的数据                            
                             }
                         }
                     }
                     else
                     {
-                        deatailInsert.AddRange(deatailInfo);
+                        detailInsert.AddRange(detailInfo);
                     }
 
                 }
@@ -227,9 +227,9 @@ namespace DAL
 
 
 
-            if (deatailInsert.Count > 0)
+            if (detailInsert.Count > 0)
             {
-                DataTable dtSKu = new ListToTable().ListToDataTable(deatailInsert);
+                DataTable dtSKu = new ListToTable().ListToDataTable(detailInsert);
                 this.SetAllData(dtSKu, con);//插入数据
             }
 
