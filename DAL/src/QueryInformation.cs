@@ -27,8 +27,7 @@ namespace DAL
             {
                 using (SqlCommand command = CreateCommand(sql, connection, Tid, Oid))
                 {
-                    DataSet ds = Query(command);
-                    return ds;
+                    return Query(command);
                 }
             }
             catch (Exception ex)
@@ -54,8 +53,7 @@ namespace DAL
             {
                 using (SqlCommand command = CreateCommand(sql, connection, Tid, null))
                 {
-                    DataSet ds = Query(command);
-                    return ds;
+                    return Query(command);
                 }
             }
             catch (Exception ex)

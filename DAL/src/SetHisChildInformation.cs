@@ -186,13 +186,11 @@ namespace DAL
             }
             SQL = SQL + ")";
 
-            string Parameter;
             try
             {
                 if (detailInfo.Count > 0)
                 {
-                    Parameter = " Oid in" + SQL + " and ShopId=" + Shopid;
-                    DataSet dsChild = this.GetPrintChildInfo(con, Parameter);
+                    DataSet dsChild = this.GetPrintChildInfo(con, " Oid in" + SQL + " and ShopId=" + Shopid);
                     if ((dsChild != null) && (dsChild.Tables.Count > 0) && (dsChild.Tables[0].Rows.Count > 0))
                     {
                         foreach (TradeDetail detail in detailInfo)
@@ -229,8 +227,7 @@ namespace DAL
 
             if (detailInsert.Count > 0)
             {
-                DataTable dtSKu = new ListToTable().ListToDataTable(detailInsert);
-                this.SetAllData(dtSKu, con);//插入数据
+                this.SetAllData(new ListToTable().ListToDataTable(detailInsert), con);//插入数据
             }
 
 
