@@ -13,7 +13,7 @@ namespace DAL
         //插入 参数 获取商品列表
         public long GetList(List<Commondity> list, string con,int Is_Syn)
         {
-            long num = 0;
+            long result = 0;
             SqlConnection SQLcon = new SqlConnection(con);
             SQLcon.Open();
             foreach (Commondity com in list)
@@ -81,7 +81,7 @@ namespace DAL
                     {
                         sbsql.Append(com.YHPrice + ")");
                     }
-                    num += ExecuteSql(sbsql.ToString(), SQLcon, com);
+                    result += ExecuteSql(sbsql.ToString(), SQLcon, com);
                 }
                 catch (Exception ex)
                 {
@@ -90,7 +90,7 @@ namespace DAL
                 }
             }
             SQLcon.Close();
-            return num;
+            return result;
         }
 
         //更新商品操作数据到 商品资料表
@@ -107,14 +107,14 @@ namespace DAL
                 }
                 str = str.Remove(str.Length - 1);
                 str += ")";
-                string sql3 = "delete from GoodsList where ShopId="+ shopid + " and Num_iid not in" + str;
+                string sql = "delete from GoodsList where ShopId="+ shopid + " and Num_iid not in" + str;
                 System.Threading.Thread.Sleep(200);
-                SQLHelper.Sqlserver.ExecuteSql(sql3, SQLcon);
+                SQLHelper.Sqlserver.ExecuteSql(sql, SQLcon);
             }
             catch(Exception)
             { }
             
-            long num = 0;
+            long result = 0;
             foreach (Commondity com in list)
             {
                 StringBuilder sbsql = new StringBuilder();
@@ -175,9 +175,9 @@ namespace DAL
                         sbsql.Append("CX_Price=" + com.YHPrice + " ");
                     }
                     sbsql.Append("where Num_iid=" + com.num_iid + " and ShopId=" + shopid);
-                    long x = ExecuteSql(sbsql.ToString(), SQLcon, com);
+                    long changeResult = ExecuteSql(sbsql.ToString(), SQLcon, com);
 
-                    if (x == 0)
+                    if (changeResult == 0)
                     {
                         string Append = " Num_iid=" + com.num_iid + " and ShopId=" + shopid;
                         DataSet ds = GoodQuery(con, Append);
@@ -185,9 +185,9 @@ namespace DAL
                         {
                             InsertCommon(com, SQLcon, Is_Syn);
                         }
-                        num = num + 1;
+                        result = result + 1;
                     }
-                    num = num + x;
+                    result = result + changeResult;
 
                 }
                 catch (Exception ex)
@@ -197,7 +197,7 @@ namespace DAL
                 }
             }
             SQLcon.Close();
-            return num;
+            return result;
         }
 
         //插入一个对象的参数 到 商品资料表
@@ -284,12 +284,12 @@ namespace DAL
             string sql = "delete from GoodsList where Num_iid=" + num_iid;
             try
             {
-                long o= SQLHelper.Sqlserver.ExecuteSql(sql,SQLcon);
+                long result= SQLHelper.Sqlserver.ExecuteSql(sql,SQLcon);
                 if (SQLcon != null)
                 {
                     SQLcon.Close();
                 }
-                return o;
+                return result;
             }
             catch (Exception ex)
             {
