@@ -121,11 +121,11 @@ namespace DAL
         }
 
         /// <summary>
-        /// 快递单背景图（Flag 4）：sql1 为快递公司，sql2 为底图文件名（调用者 ChangeReproduction）
+        /// 快递单背景图（Flag 4）：company 为快递公司，imageUrl 为底图文件名（调用者 ChangeReproduction）
         /// </summary>
-        public Int64 Update_ImageUrl(long shopid, string sql1, string sql2)
+        public Int64 Update_ImageUrl(long shopid, string company, string imageUrl)
         {
-            return CentralDb.SaveSetting("ShopId", shopid, 4, sql1, "BackImageUrl", sql2);
+            return CentralDb.SaveSetting("ShopId", shopid, 4, company, "BackImageUrl", imageUrl);
         }
 
         public Int64 DeleteFromPrintInfo(string sql)

@@ -34,9 +34,9 @@ namespace DAL
             return CentralDb.SaveSetting("UserId", userid, 5, null, "DefaultIndex", index);
         }
 
-        public Int64 Update_ImageUrl(long userid, string sql1, string sql2)
+        public Int64 Update_ImageUrl(long userid, string company, string imageUrl)
         {
-            return CentralDb.SaveSetting("UserId", userid, 4, sql1, "BackImageUrl", sql2);   // sql1 快递公司，sql2 底图文件名
+            return CentralDb.SaveSetting("UserId", userid, 4, company, "BackImageUrl", imageUrl);   // imageUrl 为底图文件名
         }
 
         public Int64 DeleteFromPrintInfo(string sql)
