@@ -73,7 +73,7 @@ namespace BLL
 
     public class CheckAll
     {
-        DAL.QueryInformaotion query = new DAL.QueryInformaotion();
+        DAL.QueryInformation query = new DAL.QueryInformation();
         public DataSet FindTradDetail (string Tid, string Oid, long shopid, SqlConnection connection)
         {
             return query.QueryTradeDetail(Tid, Oid, shopid, connection);
@@ -94,7 +94,7 @@ namespace BLL
 
         public DataSet GetLogistics(string Tid, long shopid, SqlConnection connection)
         {
-            return query.GgetLogsic(Tid, shopid, connection);
+            return query.GetLogistics(Tid, shopid, connection);
         }
 
 
@@ -140,13 +140,13 @@ namespace BLL
 
         public long UpdateStatus(string con, long shopid, long tid, string status)
         {
-            return main.UpdateTradeStatue(con,shopid,tid,status);
+            return main.UpdateTradeStatus(con,shopid,tid,status);
         }
 
 
         public long UpdateTradePrintStatus(Int64 shopid, string filename, List<string> tid, string con,int IsSend)
         {
-            return main.UpdateTradePrintStatue(shopid, filename, tid, con,IsSend);
+            return main.UpdateTradePrintStatus(shopid, filename, tid, con,IsSend);
         }
 
         public long UpdateMemo(string tid, long shopid, string memo, int sellerflag, string con)
@@ -161,7 +161,7 @@ namespace BLL
 
         public DataSet GetMyEvalOrder(string startTime, string endTime, Int64 shopid, string con,string sqls)
         {
-            return main.GetMyEnavleOrder(startTime,endTime,shopid,con,sqls);
+            return main.GetMyEvalOrder(startTime,endTime,shopid,con,sqls);
         }
 
 
@@ -176,12 +176,12 @@ namespace BLL
         DAL.SetHisChildInformation child = new DAL.SetHisChildInformation();
         public Int64 SetHisChildInformation(List<Model.TradeDetail> list, string con)
         {
-            return child.GetTeadeDetail(list, con);
+            return child.GetTradeDetail(list, con);
         }
 
         public long UpdateChildList(List<Model.TradeDetail> list, string con)
         {
-            return child.UpdateOrserList(list, con);
+            return child.UpdateOrderList(list, con);
         }
 
         public long DeleteChildTrade(List<Model.TradeDetail> list, string con)
@@ -191,12 +191,12 @@ namespace BLL
 
         public DataSet GetPrintChildInfo(string con, string sql)
         {
-            return child.GetPrintChiledInfo(con, sql);
+            return child.GetPrintChildInfo(con, sql);
         }
 
         public long UpdateDetailStatus(string con, long shopid, long tid, string status)
         {
-            return child.UpdateDetailStatue(con, shopid, tid, status);
+            return child.UpdateDetailStatus(con, shopid, tid, status);
         }
 
         public bool SetAllData(DataTable dt, string con)
@@ -206,7 +206,7 @@ namespace BLL
 
         public long UpdateEval(Int64 shopid, List<string> oid, string con)
         {
-            return child.UpdateEnval(shopid,oid,con);
+            return child.UpdateEval(shopid,oid,con);
         }
     }
 
@@ -286,7 +286,7 @@ namespace BLL
     }
 
     public class GoodsStore
-    {   DAL.GetComIformation info = new DAL.GetComIformation();
+    {   DAL.GetComInformation info = new DAL.GetComInformation();
 
         public long SetComInformation(List<Model.Commondity> list, string con,int Is_Syn)
         {
@@ -305,7 +305,7 @@ namespace BLL
 
         public List<Model.Commondity> GetGoodTitle(string con,string append)
         {
-            return info.GetGoodTitile(con,append);
+            return info.GetGoodTitle(con,append);
         }
 
         public bool SetAllData(DataTable dt, string con)

@@ -121,11 +121,11 @@ namespace DAL
         }
 
         /// <summary>
-        /// 快递单背景图（Flag 4）：sql1 为快递公司，sql2 为底图文件名（调用者 ChangeReproduction）
+        /// 快递单背景图（Flag 4）：company 为快递公司，imageUrl 为底图文件名（调用者 ChangeReproduction）
         /// </summary>
-        public Int64 Update_ImageUrl(long shopid, string sql1, string sql2)
+        public Int64 Update_ImageUrl(long shopid, string company, string imageUrl)
         {
-            return CentralDb.SaveSetting("ShopId", shopid, 4, sql1, "BackImageUrl", sql2);
+            return CentralDb.SaveSetting("ShopId", shopid, 4, company, "BackImageUrl", imageUrl);
         }
 
         public Int64 DeleteFromPrintInfo(string sql)
@@ -149,9 +149,9 @@ namespace DAL
             return CentralDb.Query("select * from PrintInfo where ShopId=@ShopId and Flag=1", shopid, "@ShopId", shopid);
         }
 
-        public Int64 UpdateLocationFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSzie)
+        public Int64 UpdateLocationFHD(string textbox, int x, int y, long shopid, int height, int length, string defaultString, string Font_Name, string FontSize)
         {
-            return CentralDb.InsertLocation("ShopId", shopid, 1, null, textbox, x, y, height, length, defaultString, Font_Name, FontSzie);
+            return CentralDb.InsertLocation("ShopId", shopid, 1, null, textbox, x, y, height, length, defaultString, Font_Name, FontSize);
         }
 
         public Int64 DeleteLocationFHD(long shopid)

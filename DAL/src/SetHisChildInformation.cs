@@ -10,7 +10,7 @@ namespace DAL
 {
     public class SetHisChildInformation
     {
-        public Int64 GetTeadeDetail(List<TradeDetail> list, string con)
+        public Int64 GetTradeDetail(List<TradeDetail> list, string con)
         {
             Int64 result = 0;
 
@@ -94,13 +94,13 @@ namespace DAL
         /// <param name="list"></param>
         /// <param name="con"></param>
         /// <returns></returns>
-        public Int64 UpdateOrserList(List<TradeDetail> list, string con)
+        public Int64 UpdateOrderList(List<TradeDetail> list, string con)
         {
             Int64 result = 0;
             Int64 changeResult = 0;
             string SQL = "(";
-            List<TradeDetail> deatailInsert = new List<TradeDetail>();
-            List<TradeDetail> deatailInfo = new List<TradeDetail>();
+            List<TradeDetail> detailInsert = new List<TradeDetail>();
+            List<TradeDetail> detailInfo = new List<TradeDetail>();
             long Shopid = 0;
 
             SqlConnection connection = new SqlConnection(con);
@@ -162,7 +162,7 @@ namespace DAL
                     //判断修改的行数，为0则说明该数据不存在，需要插入新数据
                     if (changeResult <= 0)
                     {
-                        deatailInfo.Add(tradeDetail);
+                        detailInfo.Add(tradeDetail);
                         Shopid = tradeDetail.shopid;
                         SQL += tradeDetail.oid + ",";//构造SQL语句
                     }
@@ -186,16 +186,14 @@ namespace DAL
             }
             SQL = SQL + ")";
 
-            string Parameter;
             try
             {
-                if (deatailInfo.Count > 0)
+                if (detailInfo.Count > 0)
                 {
-                    Parameter = " Oid in" + SQL + " and ShopId=" + Shopid;
-                    DataSet dsChild = this.GetPrintChiledInfo(con, Parameter);
+                    DataSet dsChild = this.GetPrintChildInfo(con, " Oid in" + SQL + " and ShopId=" + Shopid);
                     if ((dsChild != null) && (dsChild.Tables.Count > 0) && (dsChild.Tables[0].Rows.Count > 0))
                     {
-                        foreach (TradeDetail detail in deatailInfo)
+                        foreach (TradeDetail detail in detailInfo)
                         {
                             bool isExit = false;
 
@@ -210,13 +208,13 @@ namespace DAL
 
                             if (!isExit)
                             {
-                                deatailInsert.Add(detail);//获取需要插入的数据                            
+                                detailInsert.Add(detail);//获取需要插入的数据                            
                             }
                         }
                     }
                     else
                     {
-                        deatailInsert.AddRange(deatailInfo);
+                        detailInsert.AddRange(detailInfo);
                     }
 
                 }
@@ -227,10 +225,9 @@ namespace DAL
 
 
 
-            if (deatailInsert.Count > 0)
+            if (detailInsert.Count > 0)
             {
-                DataTable dtSKu = new ListToTable().ListToDataTable(deatailInsert);
-                this.SetAllData(dtSKu, con);//插入数据
+                this.SetAllData(new ListToTable().ListToDataTable(detailInsert), con);//插入数据
             }
 
 
@@ -272,7 +269,7 @@ namespace DAL
         /// <param name="con"></param>
         /// <param name="SQL"></param>
         /// <returns></returns>
-        public DataSet GetPrintChiledInfo(string con, string SQL)
+        public DataSet GetPrintChildInfo(string con, string SQL)
         {
 
             DataSet ds = null;
@@ -293,7 +290,7 @@ namespace DAL
             return ds;
         }
 
-        public Int64 UpdateDetailStatue(string con, long shopid, long tid, string statue)
+        public Int64 UpdateDetailStatus(string con, long shopid, long tid, string status)
         {
             Int64 result = 0;
 
@@ -306,7 +303,7 @@ namespace DAL
             {
                 using (SqlCommand command = new SqlCommand(sql, sqlconnection))
                 {
-                    command.Parameters.AddWithValue("@Status", Text(statue));
+                    command.Parameters.AddWithValue("@Status", Text(status));
                     result = command.ExecuteNonQuery();
                 }
             }
@@ -373,7 +370,7 @@ namespace DAL
             }
         }
 
-        public Int64 UpdateEnval(long shopid,List<string> oid, string con)
+        public Int64 UpdateEval(long shopid,List<string> oid, string con)
         {
             Int64 result = 0;
 

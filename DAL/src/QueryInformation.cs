@@ -6,7 +6,7 @@ using Model;
 
 namespace DAL
 {
-    public class QueryInformaotion
+    public class QueryInformation
     {
         public DataSet QueryTradeDetail(string Tid, string Oid, Int64 shopid, SqlConnection connection)
         {
@@ -27,8 +27,7 @@ namespace DAL
             {
                 using (SqlCommand command = CreateCommand(sql, connection, Tid, Oid))
                 {
-                    DataSet ds = Query(command);
-                    return ds;
+                    return Query(command);
                 }
             }
             catch (Exception ex)
@@ -54,8 +53,7 @@ namespace DAL
             {
                 using (SqlCommand command = CreateCommand(sql, connection, Tid, null))
                 {
-                    DataSet ds = Query(command);
-                    return ds;
+                    return Query(command);
                 }
             }
             catch (Exception ex)
@@ -122,7 +120,7 @@ namespace DAL
             }
         }
 
-        public DataSet GgetLogsic(string Tid, Int64 shopid, SqlConnection connection)
+        public DataSet GetLogistics(string Tid, Int64 shopid, SqlConnection connection)
         {
             string sql = "";
 
