@@ -328,39 +328,39 @@ namespace BrareZo
             Random rd = new Random();
             rd.Next(10, 99);
             DataMemory da = new DataMemory();
-            string str1 = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
+            string accountPart = "";
+            string checkPart = "";
+            string shopPart = "";
+            string token = "";
             if (Is_ShopList == 1)
             { 
-                 str1 = ShopInfoList.userid + "::" + ShopInfoList.ParentId + "|" + shopid + "|2|" + type;
+                 accountPart = ShopInfoList.userid + "::" + ShopInfoList.ParentId + "|" + shopid + "|2|" + type;
             }
             else
             {
-                str1 = ShopInfoList.userid + "::" + ShopInfoList.ParentId + "|-1|" + info.ServerId + "|" + type;
+                accountPart = ShopInfoList.userid + "::" + ShopInfoList.ParentId + "|-1|" + info.ServerId + "|" + type;
             }
-            str1 = da.Encryption(str1);
-            str1 = getRandomizer(6, true, false, true, true) + str1;
+            accountPart = da.Encryption(accountPart);
+            accountPart = getRandomizer(6, true, false, true, true) + accountPart;
             if (type.Equals("10"))
             {
-                str2 = "asdfg|";
+                checkPart = "asdfg|";
             }
             else
             {
-                str2 = ShopInfoList.usercheck + "|";
+                checkPart = ShopInfoList.usercheck + "|";
             }
-            str2 = str2 + getRandomizer(3, true, false, true, true) + da.Encryption(GetIpAdress()) + "|";
-            str2 = str2 + getRandomizer(3, true, false, true, true) + da.Encryption(time.ToString("yyyy-MM-dd HH:mm:ss"));
-            str2 = da.Encryption(str2);
-            str2 = getRandomizer(6, true, false, true, true) + str2;
-            str3 = info.shopname + "|" + info.ShopUrl;
-            str3 = da.Encryption(str3);
-            str3 = getRandomizer(6, true, false, true, true) + str3;
-            str4 = str1 + "|" + str2 + "|" + str3;
-            str4 = da.Encryption(str4);
-            str4 = getRandomizer(4, true, false, true, true) + str4;
-            string url = "http://www.brarezo.example/cs.html?" + str4;
+            checkPart = checkPart + getRandomizer(3, true, false, true, true) + da.Encryption(GetIpAdress()) + "|";
+            checkPart = checkPart + getRandomizer(3, true, false, true, true) + da.Encryption(time.ToString("yyyy-MM-dd HH:mm:ss"));
+            checkPart = da.Encryption(checkPart);
+            checkPart = getRandomizer(6, true, false, true, true) + checkPart;
+            shopPart = info.shopname + "|" + info.ShopUrl;
+            shopPart = da.Encryption(shopPart);
+            shopPart = getRandomizer(6, true, false, true, true) + shopPart;
+            token = accountPart + "|" + checkPart + "|" + shopPart;
+            token = da.Encryption(token);
+            token = getRandomizer(4, true, false, true, true) + token;
+            string url = "http://www.brarezo.example/cs.html?" + token;
             return url;
         }
      

@@ -407,13 +407,13 @@ namespace BrareZo
             // The time is taken before the dialog opens, so the stored authorize time is the
             // moment of the click and not of the dialog closing.
             DateTime CurTime = new WebService().GetTime();
-            AverageUserAuthorization aa = new AverageUserAuthorization(AppkeyText.Text);
-            aa.ShowDialog();
-            aa.Dispose();
+            AverageUserAuthorization dialog = new AverageUserAuthorization(AppkeyText.Text);
+            dialog.ShowDialog();
+            dialog.Dispose();
             // Any result other than OK, including closing the dialog, counts as a failure.
-            if (aa.DialogResult == DialogResult.OK)
+            if (dialog.DialogResult == DialogResult.OK)
             {
-                SessionKeyText.Text = aa.sessionkey;
+                SessionKeyText.Text = dialog.sessionkey;
                 GetShoplist gs = new BLL.GetShoplist();
                 long count1 = gs.UpdateAuthorizeTime(CurTime, long.Parse(ShopId.Text));
                 // The in-memory shop and the success message depend on a changed row. When none
