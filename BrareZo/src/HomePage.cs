@@ -291,7 +291,6 @@ namespace BrareZo
                                     dataGridViewX1.ClearSelection();
                                     break;
                                 case "Column6":
-                                    string str1 = Convert.ToString(linkcell.Value);
                                     if (linkcell.ToolTipText != null && !linkcell.ToolTipText.Equals(""))
                                     {
                                         string[] texts1 = linkcell.ToolTipText.Split(',');
